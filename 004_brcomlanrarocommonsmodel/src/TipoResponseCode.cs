@@ -1,0 +1,10 @@
+namespace br.com.lanraro.commons.model
+{
+    /// <summary>
+    /// Only value the services define here; the number must match theirs.
+    /// </summary>
+    public enum TipoResponseCode
+    {
+        TokenInvalido = 33,
+    }
+}
