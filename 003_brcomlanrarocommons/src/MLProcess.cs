@@ -2,7 +2,7 @@ using System;
 using System.Collections.Generic;
 using br.com.lanraro.commons.model;
 using br.com.lanraro.commons.dao;
-using br.com.lanraro.commons.dao.SQLiteHelper;
+using static br.com.lanraro.commons.dao.SQLiteHelper;
 using System.Text.RegularExpressions;
 
 namespace br.com.lanraro.commons

@@ -6,5 +6,8 @@ namespace br.com.lanraro.commons.model
     public enum TipoResponseCode
     {
         TokenInvalido = 33,
+        ContaExpirada = 34,
+        DESLOGADO = 35,
+        SessaoExpirada = 36
     }
 }

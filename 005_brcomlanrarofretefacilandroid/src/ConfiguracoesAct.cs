@@ -14,10 +14,7 @@ using Android.Content.PM;
 using Android.Graphics;
 using Calligraphy;
 using Xamarin.InAppBilling.Utilities;
-using br.com.lanraro.commons.android.dao;
 using Java.Security;
-using br.com.lanraro.commons.android.process;
-using br.com.lanraro.fretefacil.android.process;
 
 
 namespace br.com.lanraro.fretefacil.android

@@ -321,7 +321,7 @@ namespace br.com.lanraro.fretefacil.android
                 {
                     MostrarBotoesSeFechado();
 
-                    if(_pedido.Status == Status.EM_TRANSPORTE || _pedido.Status == Status.ENTREGUE)
+                    if(_pedido.Status == Status.EM_TRANSPORTE || _pedido.Status == Status.Entregue)
                     {
                         // Release is offered in transport or delivered state and only once; the
                         // button is hidden after a successful release.
@@ -331,7 +331,7 @@ namespace br.com.lanraro.fretefacil.android
                         }
                     }
 
-                    if (_pedido.Status == Status.EM_TRANSPORTE || _pedido.Status == Status.ENTREGUE || _pedido.Status == Status.CONFIRMADO)
+                    if (_pedido.Status == Status.EM_TRANSPORTE || _pedido.Status == Status.Entregue || _pedido.Status == Status.CONFIRMADO)
                     {
                         ShowMsgBtn();
                     }
@@ -353,7 +353,7 @@ namespace br.com.lanraro.fretefacil.android
         /// </summary>
         void MostrarBotoesSeFechado()
         {
-            if (_pedido.Status == Status.EM_TRANSPORTE || _pedido.Status == Status.ENTREGUE || _pedido.Status == Status.CONFIRMADO)
+            if (_pedido.Status == Status.EM_TRANSPORTE || _pedido.Status == Status.Entregue || _pedido.Status == Status.CONFIRMADO)
             {
                 _(Resource.Id.layoutCancelarPedido).Visibility = ViewStates.Visible;
                 _(Resource.Id.layoutDiarioMotorista).Visibility = ViewStates.Visible;

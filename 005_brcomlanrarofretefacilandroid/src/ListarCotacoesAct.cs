@@ -15,7 +15,6 @@ using br.com.lanraro.fretefacil.model;
 using br.com.lanraro.fretefacil.process;
 using br.com.lanraro.commons.android;
 using br.com.lanraro.commons.model;
-using br.com.lanraro.commons.android.process;
 
 
 namespace br.com.lanraro.fretefacil.android
@@ -47,7 +46,7 @@ namespace br.com.lanraro.fretefacil.android
 
 			SetContentView(Resource.Layout.cotacoes);
 
-			_isEmbarcador = ((Usuario)ProcessServices.Perfil.UsuarioLogado).TipoConta == TipoConta.EMBARCADOR;
+			_isEmbarcador = ((Usuario)ProcessServices.Perfil.UsuarioLogado).TipoConta == TipoConta.Embarcador;
 
 			if (_isEmbarcador) {
 				// The starting tab depends on the account type. It has to match a button id
@@ -119,7 +118,7 @@ namespace br.com.lanraro.fretefacil.android
 			// Each tab maps to a fixed set of statuses. resp stays null if the selected id matches
 			// no branch.
 			if (_idBtnAbaSelecionada == Resource.Id.cotacoes_abrirColetaBtn) {
-				statusPedidos.Add(Status.ABERTO);
+				statusPedidos.Add(Status.Aberto);
 
 				LoadingArea("Carregando...", () => {
 					resp = ProcessServices.Cotacao.ListarMeusPedidos(_pagina, statusPedidos);
@@ -137,7 +136,7 @@ namespace br.com.lanraro.fretefacil.android
             } else if (_idBtnAbaSelecionada == Resource.Id.cotacoes_agendadasBtn) {
 				statusPedidos.Add(Status.COLETA);
 				statusPedidos.Add(Status.TRANSITO);
-				statusPedidos.Add(Status.ENTREGUE);
+				statusPedidos.Add(Status.Entregue);
 
 				LoadingArea("Carregando...", () => {
 					resp = ProcessServices.Cotacao.ListarMeusPedidos(_pagina, statusPedidos);
@@ -161,7 +160,7 @@ namespace br.com.lanraro.fretefacil.android
 					resp = ProcessServices.Cotacao.ListarRotasFavoritas(_pagina);
 				});
 			} else if (_idBtnAbaSelecionada == Resource.Id.cotacoes_minhasVigenteBtn) {
-				statusPedidos.Add(Status.ABERTO);
+				statusPedidos.Add(Status.Aberto);
 				statusPedidos.Add(Status.EMBARCADOR_ACEITOU);
 				statusPedidos.Add(Status.ACEITO);
 
@@ -173,7 +172,7 @@ namespace br.com.lanraro.fretefacil.android
 				statusPedidos.Add(Status.COLETA);
 				statusPedidos.Add(Status.TRANSITO);
 				statusPedidos.Add(Status.NAO_DISPUTADO);
-				statusPedidos.Add(Status.ENTREGUE);
+				statusPedidos.Add(Status.Entregue);
 
 				LoadingArea("Carregando...", () => {
 					resp = ProcessServices.Cotacao.ListarCotacoesTransportadorPorStatus(_pagina, statusPedidos);
@@ -508,7 +507,7 @@ namespace br.com.lanraro.fretefacil.android
 
 			// Expiry is shown only for open requests. Every other status hides both the label and
 			// the value.
-			if (p.Status != Status.ABERTO) {
+			if (p.Status != Status.Aberto) {
 				rowView._<TextView>(Resource.Id.cotacao_validade).Visibility = ViewStates.Gone;
 				dataExp.Visibility = ViewStates.Gone;
 

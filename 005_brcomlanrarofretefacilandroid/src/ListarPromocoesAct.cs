@@ -11,7 +11,6 @@ using br.com.lanraro.commons.android;
 using br.com.lanraro.fretefacil.model;
 using br.com.lanraro.fretefacil.process;
 using Android.Content.PM;
-using br.com.lanraro.fretefacil.android.process;
 using Android.Text;
 using System.Globalization;
 

@@ -47,7 +47,7 @@ namespace br.com.lanraro.fretefacil.android
             var sdkInt = Build.VERSION.SdkInt.ToString();
             // Initialized here because this screen can be opened directly from a push alert
             // without passing through startup; background work is run on the thread pool.
-            ProcessServices.Initialize(MLAndroidInfo.GetDataPath("fretefacil"), MLPlataforma.android, Build.Manufacturer + " " + Build.Model, sdkInt, action =>
+            ProcessServices.Initialize(MLAndroidInfo.GetDataPath("fretefacil"), MLPlataforma.Android, Build.Manufacturer + " " + Build.Model, sdkInt, action =>
             {
                System.Threading.ThreadPool.QueueUserWorkItem(o => 
                 {
@@ -236,7 +236,7 @@ namespace br.com.lanraro.fretefacil.android
                 case TipoAcao.NaoAceitarTransportador:
                     FillCotacaoNotification(n, textTitulo, rowView);
                     break;
-                case TipoAcao.NovaMensagemCotacao:
+                case TipoAcao.CotacaoNovaMensagem:
                     FillCotacaoMensagemNotification(n, textTitulo, rowView);
                     break;
 
@@ -249,7 +249,7 @@ namespace br.com.lanraro.fretefacil.android
                     FillPromocaoNotification(n, textTitulo, rowView);
                     break;
                 
-                case TipoAcao.NovaMensagemPromocao:
+                case TipoAcao.PromocaoNovaMensagem:
                     FillPromocaoMensagemNotification(n, textTitulo, rowView);
                     break;
 

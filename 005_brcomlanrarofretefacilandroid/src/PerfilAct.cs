@@ -12,7 +12,6 @@ using br.com.lanraro.commons.android;
 using br.com.lanraro.commons.model;
 using br.com.lanraro.fretefacil.process;
 using Calligraphy;
-using br.com.lanraro.fretefacil.android.process;
 
 namespace br.com.lanraro.fretefacil.android
 {

@@ -4,7 +4,6 @@ using br.com.lanraro.fretefacil.model;
 using System.Linq;
 using System;
 using System.Text;
-using br.com.lanraro.fretefacil.android.dao;
 using System.IO;
 
 namespace br.com.lanraro.fretefacil.process {

@@ -295,12 +295,12 @@ namespace br.com.lanraro.fretefacil.process
         {
             TipoAcaoTexto = new Dictionary<TipoAcao, string>();
 
-            Adicionar(TipoAcao.NovoInteresseCotacao, "Novo Interesse");
-            Adicionar(TipoAcao.NovoInteressePromocao, "Novo Interesse");
+            Adicionar(TipoAcao.CotacaoNovoInteresse, "Novo Interesse");
+            Adicionar(TipoAcao.PromocaoNovoInteresse, "Novo Interesse");
             Adicionar(TipoAcao.CotacaoExpirou, "Cotação Expirada");
             Adicionar(TipoAcao.PromocaoExpirou, "Promoção Expirada");
-            Adicionar(TipoAcao.NovaMensagemCotacao, "Nova Mensagem");
-            Adicionar(TipoAcao.NovaMensagemPromocao, "Nova Mensagem");
+            Adicionar(TipoAcao.CotacaoNovaMensagem, "Nova Mensagem");
+            Adicionar(TipoAcao.PromocaoNovaMensagem, "Nova Mensagem");
             Adicionar(TipoAcao.CotacaoPedidoEntregue , "Pedido Entregue");
             Adicionar(TipoAcao.PromocaoPedidoEntregue , "Pedido Entregue");
             Adicionar(TipoAcao.CotacaoBateuReview , "Recebeu Avaliação");

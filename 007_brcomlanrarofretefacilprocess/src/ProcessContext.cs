@@ -7,7 +7,6 @@ using br.com.lanraro.commons;
 using br.com.lanraro.commons.model;
 
 using br.com.lanraro.fretefacil.model;
-using br.com.lanraro.fretefacil.android.dao;
 
 
 namespace br.com.lanraro.fretefacil.process

@@ -2,7 +2,6 @@ using br.com.lanraro.commons;
 using br.com.lanraro.commons.model;
 
 using br.com.lanraro.fretefacil.model;
-using br.com.lanraro.fretefacil.android.dao;
 
 using Android.Content;
 

@@ -2,7 +2,6 @@ using System;
 using System.Collections.Generic;
 using System.Linq;
 using br.com.lanraro.commons.model;
-using br.com.lanraro.commons.android.process;
 using br.com.lanraro.fretefacil.model;
 
 namespace br.com.lanraro.fretefacil.process
@@ -352,8 +351,8 @@ namespace br.com.lanraro.fretefacil.process
             promocao.LongitudeDestino = longitude;
 
             promocao.TipoDeFrete = TipoFrete.OS;
-            promocao.MoedaValorCarga = TipoMoeda.REAL;
-            promocao.MoedaPreco = TipoMoeda.REAL;
+            promocao.MoedaValorCarga = TipoMoeda.Real;
+            promocao.MoedaPreco = TipoMoeda.Real;
 
             CadastrarPromocaoRequest request = new CadastrarPromocaoRequest(ProcessServices.Token);
             request.NovaPromocao = promocao;

@@ -7,6 +7,8 @@ namespace br.com.lanraro.fretefacil.model
     public enum StatusTrajeto
     {
         EmTrajeto = 6,
-        Entregue = 4
+        Entregue = 4,
+        Cancelado = 33,
+        EmAndamento = 34
     }
 }

@@ -6,6 +6,7 @@ namespace br.com.lanraro.fretefacil.model
 	public enum TipoMoeda
 	{
 		Real = 1,
-		Dolar
-	}
+		Dolar,
+        NENHUMA = 3
+    }
 }

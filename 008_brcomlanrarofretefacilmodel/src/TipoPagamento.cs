@@ -7,6 +7,7 @@ namespace br.com.lanraro.fretefacil.model
 	{
 		Apple = 1,
 		Google,
-		PayPal
-	}
+		PayPal,
+        Android = 4
+    }
 }

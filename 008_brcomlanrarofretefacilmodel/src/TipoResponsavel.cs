@@ -6,6 +6,7 @@ namespace br.com.lanraro.fretefacil.model
 	public enum TipoResponsavel
 	{
 		Embarcador = 1,
-		Transportador
-	}
+		Transportador,
+        Negociar = 3
+    }
 }
