@@ -8,6 +8,7 @@ using Android.OS;
 using Android.Views;
 using Android.Widget;
 using br.com.lanraro.commons.android;
+using br.com.lanraro.commons.model;
 using br.com.lanraro.fretefacil.model;
 using br.com.lanraro.fretefacil.process;
 using Android.Content.PM;

@@ -36,7 +36,7 @@ namespace br.com.lanraro.fretefacil.android
 		{
 			string voucher = null, senha = null;
 
-			ProcessServices.Trajeto.CarregarLogin(ref voucher, ref senha);
+			ProcessServices.Trajeto.CarregarLogin(out voucher, out senha);
 
 			Ui (() => PreencherVoucherESenhaAnteriores(voucher, senha));
 		}

@@ -112,7 +112,7 @@ namespace br.com.lanraro.fretefacil.android
             stackBuilder.AddNextIntent(resultIntent);
             // UpdateCurrent replaces the extras of an existing pending intent with request code 0
             // instead of keeping stale ones.
-            PendingIntent resultPendingIntent = stackBuilder.GetPendingIntent(0, (int)PendingIntentFlags.UpdateCurrent);
+            PendingIntent resultPendingIntent = stackBuilder.GetPendingIntent(0, PendingIntentFlags.UpdateCurrent);
 
             Support.NotificationCompat.Builder builder = new Support.NotificationCompat.Builder(this)
                 .SetAutoCancel(true)

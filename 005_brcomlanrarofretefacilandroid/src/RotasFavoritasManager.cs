@@ -2,7 +2,6 @@ using Android.App;
 using System;
 using System.Collections.Generic;
 using br.com.lanraro.fretefacil.model;
-using System.Diagnostics;
 using System.Linq;
 using Android.Widget;
 using br.com.lanraro.commons.android;

@@ -63,6 +63,8 @@ namespace Android.Content
         public Intent AddFlags(ActivityFlags flags) { Flags |= flags; return this; }
         public Intent AddCategory(string category) { Categories.Add(category); return this; }
         public Intent SetClass(Context ctx, Type type) { Component = type; return this; }
+        public string Package { get; set; }
+        public Intent SetPackage(string packageName) { Package = packageName; return this; }
 
         Intent Put(string name, object value) { _extras.Valores[name] = value; return this; }
         public Intent PutExtra(string name, string value) => Put(name, value);
@@ -131,6 +133,10 @@ namespace Android.Content
             lock (_registrados)
                 return _registrados.Where(x => x.f.Actions.Contains(action)).Select(x => (x.r, x.c)).ToList();
         }
+
+        public Android.App.Result ResultCode { get; set; }
+        public string ResultData { get; set; }
+        public void SetResult(Android.App.Result code, string data, Bundle extras) { ResultCode = code; ResultData = data; }
 
         public PendingResult GoAsync() => new PendingResult();
         public class PendingResult { public void Finish() { } }

@@ -30,6 +30,8 @@ namespace Android.Graphics
             return Encoded.Length > 0;
         }
 
+        public Bitmap Copy(Config config, bool isMutable) => new Bitmap(Width, Height, Encoded);
+
         public void Recycle() => IsRecycled = true;
     }
 

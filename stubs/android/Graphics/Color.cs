@@ -102,10 +102,26 @@ namespace Android.Graphics.Drawables
         public int ResourceId { get; set; }
         public virtual int IntrinsicWidth => -1;
         public virtual int IntrinsicHeight => -1;
-        public void SetCallback(ICallback cb) { }
-        public void SetBounds(int left, int top, int right, int bottom) { }
+        public ICallback Callback { get; set; }
+        public void SetCallback(ICallback cb) => Callback = cb;
+        public Rect Bounds { get; set; } = new Rect();
+        public void SetBounds(int left, int top, int right, int bottom) => Bounds = new Rect(left, top, right, bottom);
+        public virtual void Draw(Canvas canvas) { }
         public int Alpha { get; set; } = 255;
         public interface ICallback { }
+
+        /// <summary>Makes new drawables like this one (each with its own bounds).</summary>
+        public virtual ConstantState GetConstantState() => new Copia(this);
+        public abstract class ConstantState : Java.Lang.Object
+        {
+            public abstract Drawable NewDrawable();
+        }
+        class Copia : ConstantState
+        {
+            readonly Drawable _d;
+            public Copia(Drawable d) { _d = d; }
+            public override Drawable NewDrawable() => (Drawable)_d.MemberwiseClone();
+        }
     }
 
     public class BitmapDrawable : Drawable

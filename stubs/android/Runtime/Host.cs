@@ -26,8 +26,8 @@ namespace Android.Runtime
         /// <summary>The device starts activities, sends out intents and finishes activities.</summary>
         public static Action<Context, Intent, int> StartActivity = (c, i, r) => Print("intent: " + i);
         public static Action<Activity> Finish = a => { };
-        public static Action<Context, Intent> SendBroadcast = (c, i) => { };
-        public static Action<Context, Intent> StartService = (c, i) => { };
+        public static Action<Context, Intent> SendBroadcast = Broadcasts.Deliver;
+        public static Action<Context, Intent> StartService = ServiceHost.Start;
 
         /// <summary>The app's data folder (MLAndroidInfo.GetDataPath lives under it).</summary>
         public static string DataDir = System.IO.Path.Combine(System.IO.Path.GetTempPath(), "android-data");

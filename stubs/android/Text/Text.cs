@@ -41,6 +41,7 @@ namespace Android.Text
         readonly System.Text.StringBuilder _sb;
         public SpannableStringBuilder() { _sb = new System.Text.StringBuilder(); }
         public SpannableStringBuilder(string text) { _sb = new System.Text.StringBuilder(text ?? ""); }
+        public SpannableStringBuilder(string text, int start, int end) { _sb = new System.Text.StringBuilder(text.Substring(start, end - start)); }
         public int Length() => _sb.Length;
         public void Clear() => _sb.Clear();
         public IEditable Append(string text) { _sb.Append(text); return this; }

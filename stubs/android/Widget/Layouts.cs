@@ -74,6 +74,7 @@ namespace Android.Widget
         public RelativeLayout(Context context) : base(context) { }
         public RelativeLayout(Context context, IAttributeSet attrs) : base(context, attrs) { }
         public RelativeLayout(Context context, IAttributeSet attrs, int defStyle) : base(context, attrs, defStyle) { }
+        public RelativeLayout(IntPtr handle, JniHandleOwnership transfer) : base(handle, transfer) { }
 
         public new class LayoutParams : MarginLayoutParams
         {

@@ -80,7 +80,11 @@ namespace Android.Content.Res
         public int GetInt(int index, int def) => int.TryParse(Raw(index), out var i) ? i : def;
         public int GetInteger(int index, int def) => GetInt(index, def);
         public float GetFloat(int index, float def) => float.TryParse(Raw(index), NumberStyles.Float, CultureInfo.InvariantCulture, out var f) ? f : def;
-        public int GetColor(int index, int def) => Raw(index) is string s ? Color.ParseColor(s).ToArgb() : def;
+        public Color GetColor(int index, int def) => Raw(index) is string s ? Color.ParseColor(s) : new Color(def);
+        /// <summary>A colour value, or the drawable resource it names (a blank placeholder).</summary>
+        public Drawable GetDrawable(int index) => Raw(index) is string s
+            ? (s.StartsWith("#") ? new ColorDrawable(Color.ParseColor(s)) : new ShapeDrawable { ResourceId = ResourceTable.Id("Drawable", s.Substring(s.LastIndexOf('/') + 1)) })
+            : null;
         public float GetDimension(int index, float def) => Raw(index) is string s ? Resources.Instance.ParseDimen(s) : def;
         public int GetDimensionPixelSize(int index, int def) => Raw(index) is string s ? (int)Resources.Instance.ParseDimen(s) : def;
         public void Recycle() { }
