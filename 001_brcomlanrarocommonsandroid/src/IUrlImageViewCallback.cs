@@ -14,4 +14,9 @@ namespace br.com.lanraro.commons.android
 		void OnLoaded(ImageView imageView, Drawable loadedDrawable, String url, Boolean loadedFromCache);
 	}
 
+	/// <summary>
+	/// The same callback as a delegate, so a lambda can be given to SetUrlDrawable.
+	/// </summary>
+	public delegate void UrlImageViewCallback(ImageView imageView, Drawable loadedDrawable, String url, Boolean loadedFromCache);
+
 }

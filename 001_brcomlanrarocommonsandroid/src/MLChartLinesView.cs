@@ -169,7 +169,7 @@ namespace br.com.lanraro.commons.android
                     }
                     else
                     {
-                        x = Math.Round(axisX + i*horizontalSpaceBetweenPoints);
+                        x = (int) Math.Round(axisX + i*horizontalSpaceBetweenPoints);
                         y = (int) (axisYEnd - value*verticalSpaceBetweenPoints);
                     }
                     if (i == 0)

@@ -7,7 +7,6 @@ using Calligraphy;
 using Android.Widget;
 using br.com.lanraro.commons.android;
 using br.com.lanraro.fretefacil.model;
-using Android.Support.V4.Widget;
 
 namespace br.com.lanraro.fretefacil.android
 {

@@ -1,7 +1,6 @@
 using Android.App;
 using Android.Content;
 using Android.Graphics;
-using Android.Media;
 using Android.OS;
 using Android.Widget;
 using br.com.lanraro.commons.android;

@@ -15,7 +15,6 @@ using br.com.lanraro.fretefacil.model;
 using br.com.lanraro.fretefacil.process;
 
 using System.Globalization;
-using Android.Support.V4.Graphics;
 
 namespace br.com.lanraro.fretefacil.android
 {

@@ -22,4 +22,3 @@ namespace Android.Graphics
         public void DrawBitmap(Bitmap bitmap, Rect src, Rect dst, Paint paint) { }
     }
 }
-namespace Android.Animation { }

@@ -69,6 +69,8 @@ namespace Java.IO
         public string AbsolutePath { get; }
         public string Path => AbsolutePath;
         public string Name => System.IO.Path.GetFileName(AbsolutePath);
+        public bool IsDirectory => System.IO.Directory.Exists(AbsolutePath);
+        public bool SetReadable(bool readable, bool ownerOnly) => Exists();
         public bool Exists() => System.IO.File.Exists(AbsolutePath) || System.IO.Directory.Exists(AbsolutePath);
         public bool Mkdirs() { System.IO.Directory.CreateDirectory(AbsolutePath); return true; }
         public bool Delete() { if (!System.IO.File.Exists(AbsolutePath)) return false; System.IO.File.Delete(AbsolutePath); return true; }

@@ -47,7 +47,9 @@ namespace Android.Locations
 
         LocationManager() { }
 
+#pragma warning disable CA2255 // registers the system service before the app asks for it
         [System.Runtime.CompilerServices.ModuleInitializer]
+#pragma warning restore CA2255
         internal static void Registrar() => SystemServices.Fabricas[Context.LocationService] = c => _unico;
 
         public bool IsProviderEnabled(string provider)

@@ -20,35 +20,43 @@ namespace Android.Runtime
 
         static Dictionary<string, string> _valores;
 
-        static IEnumerable<Type> Classes(string kind)
+        static readonly Dictionary<string, (Dictionary<int, string> nomes, Dictionary<string, int> ids)> _tabelas =
+            new Dictionary<string, (Dictionary<int, string>, Dictionary<string, int>)>();
+        static int _assemblies;
+
+        /// <summary>The names and ids of a kind, read once from the Resource classes (the app's win).</summary>
+        static (Dictionary<int, string> nomes, Dictionary<string, int> ids) Tabela(string kind)
         {
-            var tipos = AppDomain.CurrentDomain.GetAssemblies()
-                .Where(a => !a.IsDynamic)
-                .SelectMany(a => { try { return a.GetTypes(); } catch (ReflectionTypeLoadException e) { return e.Types.Where(t => t != null); } })
-                .Where(t => t.DeclaringType != null && t.DeclaringType.Name == "Resource" && t.Name == kind);
-            return tipos.OrderBy(t => t.DeclaringType.FullName == AppResource ? 0 : 1);
+            lock (_tabelas)
+            {
+                // A part loaded later may bring its Resource class: the tables are read again then.
+                int n = AppDomain.CurrentDomain.GetAssemblies().Length;
+                if (n != _assemblies) { _tabelas.Clear(); _assemblies = n; }
+                if (_tabelas.TryGetValue(kind, out var t)) return t;
+                ResourceIdManager.UpdateIdValues();
+                t = (new Dictionary<int, string>(), new Dictionary<string, int>());
+                var classes = AppDomain.CurrentDomain.GetAssemblies()
+                    .Where(a => !a.IsDynamic)
+                    .SelectMany(a => { try { return a.GetTypes(); } catch (ReflectionTypeLoadException e) { return e.Types.Where(x => x != null); } })
+                    .Where(x => x.DeclaringType != null && x.DeclaringType.Name == "Resource" && x.Name == kind)
+                    .OrderBy(x => x.DeclaringType.FullName == AppResource ? 0 : 1);
+                foreach (var c in classes)
+                    foreach (var f in c.GetFields(BindingFlags.Public | BindingFlags.Static).Where(f => f.FieldType == typeof(int)))
+                    {
+                        int v = (int)f.GetValue(null);
+                        if (!t.Item1.ContainsKey(v)) t.Item1[v] = f.Name;
+                        if (!t.Item2.ContainsKey(f.Name)) t.Item2[f.Name] = v;
+                    }
+                _tabelas[kind] = t;
+                return t;
+            }
         }
 
         /// <summary>The name of a resource id of a kind (Layout, Id, String, Color...), or null.</summary>
-        public static string Name(string kind, int id)
-        {
-            foreach (var t in Classes(kind))
-                foreach (var f in t.GetFields(BindingFlags.Public | BindingFlags.Static))
-                    if (f.FieldType == typeof(int) && (int)f.GetValue(null) == id)
-                        return f.Name;
-            return null;
-        }
+        public static string Name(string kind, int id) => Tabela(kind).nomes.TryGetValue(id, out var n) ? n : null;
 
         /// <summary>The id of a named resource of a kind, or 0.</summary>
-        public static int Id(string kind, string name)
-        {
-            foreach (var t in Classes(kind))
-            {
-                var f = t.GetField(name, BindingFlags.Public | BindingFlags.Static);
-                if (f != null && f.FieldType == typeof(int)) return (int)f.GetValue(null);
-            }
-            return 0;
-        }
+        public static int Id(string kind, string name) => name != null && Tabela(kind).ids.TryGetValue(name, out var v) ? v : 0;
 
         public static string File(string folder, string name)
         {

@@ -97,7 +97,11 @@ namespace Android.Views
             AppDomain.CurrentDomain.GetAssemblies().Where(a => !a.IsDynamic)
                 .SelectMany(a => { try { return a.GetTypes(); } catch (ReflectionTypeLoadException x) { return x.Types.Where(t => t != null); } });
 
-        static Type Tipo(string nome)
+        static readonly System.Collections.Concurrent.ConcurrentDictionary<string, Type> _tipos = new System.Collections.Concurrent.ConcurrentDictionary<string, Type>();
+
+        static Type Tipo(string nome) => _tipos.TryGetValue(nome, out var t) ? t : (_tipos[nome] = Procurar(nome));
+
+        static Type Procurar(string nome)
         {
             if (nome.Contains('.'))
                 return Tipos().FirstOrDefault(t => t.FullName == nome) ?? Tipos().FirstOrDefault(t => t.Name == Ultimo(nome, '.') && typeof(View).IsAssignableFrom(t));

@@ -89,6 +89,7 @@ namespace Android.Widget
         public void SetTypeface(Typeface tf, TypefaceStyle style) => Typeface = tf;
         public void SetTypeface(Typeface tf) => Typeface = tf;
         public void SetSingleLine(bool singleLine) { }
+        public void SetLineSpacing(float add, float mult) { }
         public void SetMaxLines(int maxLines) { }
         public void SetLines(int lines) { }
         public void SetError(string error, Drawable icon) => Error = error;

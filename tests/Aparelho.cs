@@ -1,0 +1,29 @@
+using System;
+using System.IO;
+using br.com.lanraro.fretefacil.servidor;
+
+namespace FreteFacil.Tests
+{
+    /// <summary>
+    /// Runs the device (stubs/device) on a script, as a person would type it, against the test server,
+    /// with a fresh data folder unless one is given; returns what the device printed.
+    /// </summary>
+    public static class Aparelho
+    {
+        public static string NovaPasta() => Path.Combine(Path.GetTempPath(), "fretefacil-aparelho-" + Guid.NewGuid().ToString("N"));
+
+        public static string Rodar(string script, string pasta = null)
+        {
+            Assert.NotNull(ServidorDeTeste.Instancia);
+            Android.Runtime.Host.DataDir = pasta ?? NovaPasta();
+            var saida = new StringWriter();
+            new Dispositivo.Dispositivo(typeof(br.com.lanraro.fretefacil.android.Resource).Assembly, saida).Executar(new StringReader(script));
+            return saida.ToString();
+        }
+
+        static class Assert
+        {
+            public static void NotNull(object o) => Xunit.Assert.NotNull(o);
+        }
+    }
+}
