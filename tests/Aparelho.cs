@@ -21,6 +21,10 @@ namespace FreteFacil.Tests
             return saida.ToString();
         }
 
+        /// <summary>The script lines that wait out the splash and log in on the form.</summary>
+        public static string Entrar(string email, string senha = ServidorTests.Senha) =>
+            "wait 4500\ntype loginemail " + email + "\ntype loginsenha " + senha + "\nclick loginbotao\nwait 1500\n";
+
         static class Assert
         {
             public static void NotNull(object o) => Xunit.Assert.NotNull(o);

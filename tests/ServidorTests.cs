@@ -41,7 +41,7 @@ namespace FreteFacil.Tests
     public class ServidorTests
     {
         static readonly byte[] Logo = { 0xFF, 0xD8, 0xFF, 0xE0, 0x00, 0x10, 0x4A, 0x46, 0xFF, 0xD9 };
-        const string Senha = "segredo1";
+        internal const string Senha = "segredo1";
 
         public ServidorTests(AppData app)
         {
@@ -60,7 +60,7 @@ namespace FreteFacil.Tests
             return u;
         }
 
-        static string CadastrarEmbarcador()
+        internal static string CadastrarEmbarcador()
         {
             var u = Dados(new Usuario());
             var resp = ProcessServices.Perfil.CadastrarEmbarcador(u, Senha, Logo);
@@ -68,7 +68,7 @@ namespace FreteFacil.Tests
             return u.Email;
         }
 
-        static string CadastrarTransportador()
+        internal static string CadastrarTransportador()
         {
             var t = (Transportador)Dados(new Transportador());
             t.ANTT = Guid.NewGuid().ToString("N").Substring(0, 8);
@@ -80,7 +80,7 @@ namespace FreteFacil.Tests
             return t.Email;
         }
 
-        static void Entrar(string email)
+        internal static void Entrar(string email)
         {
             var resp = ProcessServices.Perfil.Login(email, Senha);
             Assert.True(resp.Success, resp.Message);
@@ -89,7 +89,7 @@ namespace FreteFacil.Tests
         /// <summary>
         /// As AbrirCotacaoAct does: the addresses come from ViaCEP, then CadastrarPedido geocodes them and asks the distance.
         /// </summary>
-        static Pedido CriarCotacao()
+        internal static Pedido CriarCotacao()
         {
             var origem = ProcessServices.Google.CarregarCep("01310-100");
             var destino = ProcessServices.Google.CarregarCep("20010-000");
