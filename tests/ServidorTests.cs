@@ -89,7 +89,7 @@ namespace FreteFacil.Tests
         /// <summary>
         /// As AbrirCotacaoAct does: the addresses come from ViaCEP, then CadastrarPedido geocodes them and asks the distance.
         /// </summary>
-        internal static Pedido CriarCotacao()
+        internal static Pedido CriarCotacao(string titulo = "Caixas para o Rio")
         {
             var origem = ProcessServices.Google.CarregarCep("01310-100");
             var destino = ProcessServices.Google.CarregarCep("20010-000");
@@ -99,7 +99,7 @@ namespace FreteFacil.Tests
             var hoje = DateTime.Now;
             var pedido = new Pedido
             {
-                Titulo = "Caixas para o Rio", Altura = 1, Largura = 1.2, Profundidade = 2, PesoCarga = 300, ValorCarga = 5000,
+                Titulo = titulo, Altura = 1, Largura = 1.2, Profundidade = 2, PesoCarga = 300, ValorCarga = 5000,
                 MoedaValorCarga = TipoMoeda.Real, TipoDeFrete = TipoFrete.Truck, TipoDeCarga = "Caixas",
                 DataExpiracao = hoje.AddDays(2), DataDeSaida = hoje.AddDays(3), DataDeChegada = hoje.AddDays(5)
             };
@@ -184,7 +184,7 @@ namespace FreteFacil.Tests
             Assert.Equal(pedido.IdOferta, JsonConvert.DeserializeObject<Pedido>(aviso.DataJson).IdOferta);
         }
 
-        static long DarLance(Pedido pedido)
+        internal static long DarLance(Pedido pedido)
         {
             var lance = new InteresseEmPedido { Preco = 1500, MoedaPreco = TipoMoeda.Real, PrazoHoras = 48, FormaDePagamento = "Boleto", Detalhe = "Caminhão baú" };
             var resp = ProcessServices.Cotacao.DarInteresseEmPedido(pedido.IdOferta, lance);
@@ -241,7 +241,7 @@ namespace FreteFacil.Tests
             Entrar(embarcador);
             var entregues = ProcessServices.Cotacao.ListarMeusPedidos(1, new[] { Status.COLETA, Status.TRANSITO, Status.Entregue });
             Assert.Contains(entregues.Data.SelectMany(s => s.Pedidos), p => p.IdOferta == pedido.IdOferta);
-            var avaliar = ProcessServices.Perfil.ListarNotificacoes().Data.SelectMany(s => s.Notificacaoes).Single(n => n.Acao == TipoAcao.PromocaoPedidoEntregueBateuReview);
+            var avaliar = ProcessServices.Perfil.ListarNotificacoes().Data.SelectMany(s => s.Notificacaoes).Single(n => n.Acao == TipoAcao.AvaliarTransportador);
             Assert.Equal(idTransportador, JsonConvert.DeserializeObject<Pedido>(avaliar.DataJson).InteresseEscolhido.Autor.IdUsuario);
             Assert.True(ProcessServices.Perfil.AvaliarTransportador(new Review { Nota = 4, Texto = "Pontual" }, pedido.IdOferta).Success);
             Assert.False(ProcessServices.Perfil.AvaliarTransportador(new Review { Nota = 1, Texto = "De novo" }, pedido.IdOferta).Success);

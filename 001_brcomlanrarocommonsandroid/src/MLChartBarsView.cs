@@ -41,8 +41,8 @@ namespace br.com.lanraro.commons.android
             // The bottom axis sits above a row of value labels and the tick margin.
             int axisYStart = GetViewHeight() - GetLabelsSizeInPixels() - GetAxisMarginInPixels() - 1;
 
-            // The view height also serves as the right end of the bars and the value axis.
-            int maxHeight = GetViewHeight();
+            // The view width is the right end of the bars and the value axis.
+            int maxHeight = GetViewWidth();
 
             var maxLabelW = 0;
             var maxValue = 0d;

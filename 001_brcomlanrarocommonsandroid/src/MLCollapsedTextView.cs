@@ -53,7 +53,7 @@ namespace br.com.lanraro.commons.android
 		}
 
 		private void SetText() {
-			SetText (GetDisplayableText (), _bufferType);
+			base.SetText (new Java.Lang.String (GetDisplayableText ()), _bufferType);
 		}
 
 		public string OriginalText {
@@ -92,9 +92,7 @@ namespace br.com.lanraro.commons.android
 		string GetCollapsedText (string text) {
 			// Text no longer than the limit, or null text, is shown unchanged.
 			if (_sOriginalText != null && _sOriginalText.Length > _iCollapsedLength) {
-				// Keeps CollapsedLength + 1 characters, so the default of 200 gives 201 characters
-				// and then "...".
-				return (new SpannableStringBuilder (_sOriginalText, 0, _iCollapsedLength + 1).Append (ELLIPSIS)).ToString ();
+				return (new SpannableStringBuilder (_sOriginalText, 0, _iCollapsedLength).Append (ELLIPSIS)).ToString ();
 			} else {
 				return _sOriginalText;
 			}

@@ -179,10 +179,10 @@ namespace br.com.lanraro.fretefacil.android
             _(Resource.Id.ContainerOrigem).Visibility = ViewStates.Visible;
             // Destino, mostra:
             _(Resource.Id.ContainerDestino).Visibility = ViewStates.Visible;
-            // Datas, oculta:
-            _(Resource.Id.ContainerDatas).Visibility = ViewStates.Gone;
-            // Expiração, oculta:
-            _(Resource.Id.ContainerExpiracao).Visibility = ViewStates.Gone;
+            // Datas, mostra:
+            _(Resource.Id.ContainerDatas).Visibility = ViewStates.Visible;
+            // Expiração, mostra:
+            _(Resource.Id.ContainerExpiracao).Visibility = ViewStates.Visible;
 
             _<EditText>(Resource.Id.TxtTituloOferta).Hint = GetString (Resource.String.TxtAtributoTituloPromocao);
             _<EditText>(Resource.Id.TxtPesoCarga).Hint = GetString (Resource.String.TxtAtributoPesoPromocao);

@@ -117,9 +117,9 @@ namespace br.com.lanraro.fretefacil.android {
 
       private void NavEscolherTipoFrete() {
          var i = new Intent(_act, typeof (EscolherTipoFreteAct));
-         // The picker is opened with tipoFrete 0 and must return its choice as the tipoFrete extra
-         // with request code 1.
-         i.PutExtra("tipoFrete", 0);
+         // The picker is opened at the root of the vehicle tree (Todos) and must return its choice
+         // as the tipoFrete extra with request code 1.
+         i.PutExtra("tipoFrete", (int)TipoFrete.Todos);
          _act.StartActivityForResult(i, 1);
       }
 

@@ -25,7 +25,12 @@ namespace br.com.lanraro.fretefacil.android
 
             if (resp.Success)
             {
-                Ui(HideDialogoRemoverInteresse);
+                // The render below only shows views, so the withdrawn bid is hidden here.
+                Ui(() =>
+                {
+                    HideDialogoRemoverInteresse();
+                    _(Resource.Id.layoutInfoMeuInteresse).Visibility = Android.Views.ViewStates.Gone;
+                });
                 UiShowToast("Sucesso!", "Sua proposta foi removida", true);
                 PopularCotacao();
             }

@@ -227,25 +227,25 @@ namespace br.com.lanraro.fretefacil.android
             // but still get a description.
             switch (n.Acao)
             {
-                case TipoAcao.CotacaoPublicada:
-                case TipoAcao.CotacaoVigenciaExpirada:
-                case TipoAcao.CotacaoFechada:
-                case TipoAcao.CotacaoEncerrada:
-                case TipoAcao.CancelarOferta:
-                case TipoAcao.AceitarTransportador:
-                case TipoAcao.NaoAceitarTransportador:
+                case TipoAcao.NovaCotacaoCompativel:
+                case TipoAcao.CotacaoExpirado:
+                case TipoAcao.CotacaoFechado:
+                case TipoAcao.CotacaoEntregue:
+                case TipoAcao.CotacaoCancelado:
+                case TipoAcao.CotacaoNovoInteresse:
+                case TipoAcao.CotacaoEmTrajeto:
                     FillCotacaoNotification(n, textTitulo, rowView);
                     break;
                 case TipoAcao.CotacaoNovaMensagem:
                     FillCotacaoMensagemNotification(n, textTitulo, rowView);
                     break;
 
-                case TipoAcao.PromocaoPublicada:
-                case TipoAcao.PromocaoVigenciaExpirada:
-                case TipoAcao.PromocaoFechada:
-                case TipoAcao.PromocaoEncerrada:
-                case TipoAcao.CancelarPromocao:
-                case TipoAcao.AceitarContratante:
+                case TipoAcao.PromocaoEmTrajeto:
+                case TipoAcao.PromocaoExpirado:
+                case TipoAcao.PromocaoFechado:
+                case TipoAcao.PromocaoEntregue:
+                case TipoAcao.PromocaoCancelado:
+                case TipoAcao.PromocaoNovoInteresse:
                     FillPromocaoNotification(n, textTitulo, rowView);
                     break;
                 

@@ -317,8 +317,7 @@ namespace br.com.lanraro.fretefacil.android
             {
                 var lay = this._ <LinearLayout> (Resource.Id.lay_avaliacoes_anteriores_card);
 
-                // This shows the not-found label even when reviews exist.
-                this._ (Resource.Id.txv_avaliacoesanteriores_notfound).Visibility = ViewStates.Visible;
+                this._ (Resource.Id.txv_avaliacoesanteriores_notfound).Visibility = ViewStates.Gone;
 
                 TextView txvTitulo = null;
                 TextView txvComentario = null;

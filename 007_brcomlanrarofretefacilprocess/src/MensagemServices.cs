@@ -135,6 +135,8 @@ namespace br.com.lanraro.fretefacil.process
             Adicionar(TipoFrete.Frete, "Frete");
             Adicionar(TipoFrete.Rodoviario, "Rodoviário");
             Adicionar(TipoFrete.Maritimo, "Marítimo");
+            // The type PromocaoProcess.CadastrarPromocaoFechada gives every voucher.
+            Adicionar(TipoFrete.OS, "OS");
 
             // Sub-types of Rodoviario; the parent name is left out of the label.
             Adicionar(TipoFrete.RodoviarioFracionado, "Fracionado");
@@ -285,6 +287,23 @@ namespace br.com.lanraro.fretefacil.process
 
             Adicionar(TipoFrete.AereoSecosVinte, "20 pés");
             Adicionar(TipoFrete.AereoSecosQuarenta, "40 pés");
+
+            // The vehicle tree of ConfiguracaoProcess.ObterTipoFretes, from its root Todos.
+            Adicionar(TipoFrete.Todos, "Todos");
+            Adicionar(TipoFrete.Fracionado, "Fracionado");
+            Adicionar(TipoFrete.Lotacao, "Lotação");
+            Adicionar(TipoFrete.Agregamento, "Agregamento");
+            Adicionar(TipoFrete.Frota, "Frota");
+            Adicionar(TipoFrete.Seca, "Seca");
+            Adicionar(TipoFrete.Refrigerada, "Refrigerada");
+            Adicionar(TipoFrete.Dedicado, "Dedicado");
+            Adicionar(TipoFrete.DedicadoPesado, "Pesado");
+            Adicionar(TipoFrete.DedicadoLeve, "Leve");
+            Adicionar(TipoFrete.Toco, "Toco");
+            Adicionar(TipoFrete.Truck, "Truck");
+            Adicionar(TipoFrete.Carreta, "Carreta");
+            Adicionar(TipoFrete.Vuc, "VUC");
+            Adicionar(TipoFrete.Caminhão3_4, "3/4");
         }
 
         /// <summary>
@@ -297,18 +316,18 @@ namespace br.com.lanraro.fretefacil.process
 
             Adicionar(TipoAcao.CotacaoNovoInteresse, "Novo Interesse");
             Adicionar(TipoAcao.PromocaoNovoInteresse, "Novo Interesse");
-            Adicionar(TipoAcao.CotacaoExpirou, "Cotação Expirada");
-            Adicionar(TipoAcao.PromocaoExpirou, "Promoção Expirada");
+            Adicionar(TipoAcao.CotacaoExpirado, "Cotação Expirada");
+            Adicionar(TipoAcao.PromocaoExpirado, "Promoção Expirada");
             Adicionar(TipoAcao.CotacaoNovaMensagem, "Nova Mensagem");
             Adicionar(TipoAcao.PromocaoNovaMensagem, "Nova Mensagem");
-            Adicionar(TipoAcao.CotacaoPedidoEntregue , "Pedido Entregue");
-            Adicionar(TipoAcao.PromocaoPedidoEntregue , "Pedido Entregue");
-            Adicionar(TipoAcao.CotacaoBateuReview , "Recebeu Avaliação");
-            Adicionar(TipoAcao.CotacaoNegocioFechado, "Negócio Fechado");
-            Adicionar(TipoAcao.PromocaoNegocioFechado, "Negócio Fechado");
-            Adicionar(TipoAcao.CotacaoCancelada, "Cotação Cancelada");
-            Adicionar(TipoAcao.PromocaoCancelada , "Promoção Cancelada");
-            Adicionar(TipoAcao.PromocaoPedidoEntregueBateuReview , "Avalie Transportador");
+            Adicionar(TipoAcao.CotacaoEntregue , "Pedido Entregue");
+            Adicionar(TipoAcao.PromocaoEntregue , "Pedido Entregue");
+            Adicionar(TipoAcao.RecebeuAvaliacao , "Recebeu Avaliação");
+            Adicionar(TipoAcao.CotacaoFechado, "Negócio Fechado");
+            Adicionar(TipoAcao.PromocaoFechado, "Negócio Fechado");
+            Adicionar(TipoAcao.CotacaoCancelado, "Cotação Cancelada");
+            Adicionar(TipoAcao.PromocaoCancelado , "Promoção Cancelada");
+            Adicionar(TipoAcao.AvaliarTransportador , "Avalie Transportador");
             Adicionar(TipoAcao.CotacaoEmTrajeto , "Cotação em Trajeto");
             Adicionar(TipoAcao.PromocaoEmTrajeto, "Promoção em Trajeto");
             Adicionar(TipoAcao.NovaCotacaoCompativel, "Nova Cotação Compatível");

@@ -24,29 +24,6 @@ namespace br.com.lanraro.fretefacil.model
         /// <summary>
         /// Sent for a newly posted quote matching a user's settings.
         /// </summary>
-        NovaCotacaoCompativel = 17,
-        AceitarContratante = 18,
-        AceitarTransportador = 19,
-        CancelarOferta = 20,
-        CancelarPromocao = 21,
-        CotacaoBateuReview = 22,
-        CotacaoCancelada = 23,
-        CotacaoEncerrada = 24,
-        CotacaoExpirou = 25,
-        CotacaoFechada = 26,
-        CotacaoNegocioFechado = 27,
-        CotacaoPedidoEntregue = 28,
-        CotacaoPublicada = 29,
-        CotacaoVigenciaExpirada = 30,
-        NaoAceitarTransportador = 31,
-        PromocaoCancelada = 32,
-        PromocaoEncerrada = 33,
-        PromocaoExpirou = 34,
-        PromocaoFechada = 35,
-        PromocaoNegocioFechado = 36,
-        PromocaoPedidoEntregue = 37,
-        PromocaoPedidoEntregueBateuReview = 38,
-        PromocaoPublicada = 39,
-        PromocaoVigenciaExpirada = 40
+        NovaCotacaoCompativel = 17
     }
 }

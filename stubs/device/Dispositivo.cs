@@ -43,8 +43,15 @@ namespace Dispositivo
         public void Executar(TextReader entrada)
         {
             Host.Print = Escrever;
+            // The app blocks pool threads on its web calls (each CEP keystroke queues a lookup); on a
+            // machine with few cores the pool would add threads only slowly and the app would stall.
+            ThreadPool.SetMinThreads(Math.Max(32, Environment.ProcessorCount), Math.Max(32, Environment.ProcessorCount));
             Host.StartActivity = (ctx, intent, codigo) => Host.RunOnUi(() => Iniciar(ctx as Activity, intent, codigo));
             Host.Finish = act => Host.RunOnUi(() => Encerrar(act));
+            // A new process: nothing a previous run of the app registered is left.
+            BroadcastReceiver.Esquecer();
+            Android.Locations.LocationManager.Esquecer();
+            lock (Host.Dialogs) Host.Dialogs.Clear();
 
             using (var fim = new CancellationTokenSource())
             {
@@ -250,8 +257,17 @@ namespace Dispositivo
                 if (v is CompoundButton c && c.Checked) estado += " [checked]";
                 if (!v.Enabled) estado += " [disabled]";
                 if (v is Spinner s && s.SelectedItem != null) texto = " \"" + s.SelectedItem + "\"";
+                if (v is ImageView img && img.Drawable != null && img.Drawable.ResourceId != 0) estado += " [" + ResourceTable.Name("Drawable", img.Drawable.ResourceId) + "]";
                 Escrever(recuo + nome + " (" + v.GetType().Name + ")" + texto + estado);
             }
+            if (v is Android.Gms.Maps.MapView mapa)
+                lock (mapa.Map)
+                {
+                    foreach (var m in mapa.Map.Markers) Escrever(recuo + "  marker: " + m);
+                    foreach (var p in mapa.Map.Polylines) Escrever(recuo + "  line: " + string.Join(" ", p.Points));
+                    foreach (var c in mapa.Map.Circles) Escrever(recuo + "  circle: " + c.Center);
+                    Escrever(recuo + "  camera: " + mapa.Map.CameraPosition);
+                }
             if (v is AdapterView lista && !(v is Spinner))
             {
                 for (int i = 0; i < lista.ChildCount; i++)

@@ -126,8 +126,8 @@ namespace br.com.lanraro.fretefacil.servidor
                 // Mensagens
                 { "ObterResumoOfertaComInteresse", ObterResumo }, { "ObterMensagensAntigas", j => ObterMensagens(j, false) },
                 { "ObterMensagensPorHorario", j => ObterMensagens(j, true) }, { "EnviarMensagem", EnviarMensagem },
-                // Fora do app: o log de erros (MLUrl.Erro) e a loja do stand-in de cobrança
-                { "erro", ReceberErros }, { "play/RegistrarCompra", RegistrarCompraRota },
+                // Fora do app: o log de erros (MLUrl.Erro)
+                { "erro", ReceberErros },
             };
         }
 
@@ -336,7 +336,7 @@ namespace br.com.lanraro.fretefacil.servidor
             foreach (var r in _ofertas.Values.Where(r => r.O.Status == Status.Aberto && r.O.DataExpiracao < DateTime.Now).ToList())
             {
                 MudarStatus(r, Status.Expirou);
-                Notificar(r.O.Autor.IdUsuario, r.P != null ? TipoAcao.CotacaoExpirou : TipoAcao.PromocaoExpirou, Resumo(r));
+                Notificar(r.O.Autor.IdUsuario, r.P != null ? TipoAcao.CotacaoExpirado : TipoAcao.PromocaoExpirado, Resumo(r));
             }
         }
 

@@ -103,6 +103,12 @@ namespace br.com.lanraro.fretefacil.servidor
             return Ok();
         }
 
+        public string PushId(string email)
+        {
+            lock (_lock)
+                return _contas.Values.Where(x => IgualSemCaixa(x.U.Email, email)).Select(x => x.PushId).FirstOrDefault();
+        }
+
         #endregion
 
         #region Cadastro e perfil
@@ -338,7 +344,7 @@ namespace br.com.lanraro.fretefacil.servidor
             t.U.ReviewsRecebidas.Add(new Review { Texto = req.Texto, Nota = req.Nota, TituloCotacao = r.O.Titulo });
             t.U.AvaliacaoMedia = t.U.ReviewsRecebidas.Average(x => x.Nota);
             r.Avaliada = true;
-            Notificar(t.Id, TipoAcao.CotacaoBateuReview, Resumo(r));
+            Notificar(t.Id, TipoAcao.RecebeuAvaliacao, Resumo(r));
             return Ok(null, "Avaliação enviada.");
         }
 
@@ -446,17 +452,10 @@ namespace br.com.lanraro.fretefacil.servidor
             }
         }
 
-        /// <summary>
-        /// A loja, por HTTP, para um stand-in de cobrança fora deste processo: {PurchaseToken, ProductId}.
-        /// </summary>
-        OpResponse<object> RegistrarCompraRota(string json)
+        public void DatarTeste(string email, DateTime inicio)
         {
-            var j = JObject.Parse(json);
-            var token = (string)j["PurchaseToken"];
-            if (string.IsNullOrWhiteSpace(token) || _compras.ContainsKey(token))
-                throw new Recusa("Compra inválida.");
-            _compras[token] = new Compra { Token = token, Produto = (string)j["ProductId"], Data = DateTime.Now };
-            return Ok();
+            lock (_lock)
+                _contas.Values.First(c => c.EhTransportador && IgualSemCaixa(c.U.Email, email)).U.DataAssinaturaTeste = inicio;
         }
 
         OpResponse<object> ReceberErros(string json)

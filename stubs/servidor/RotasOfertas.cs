@@ -84,9 +84,9 @@ namespace br.com.lanraro.fretefacil.servidor
             r.SenhaMotorista = RandomNumberGenerator.GetInt32(100000, 1000000).ToString();
             MudarStatus(r, Status.NegocioFechado);
             if (r.P != null)
-                Notificar(LadoTransportador(r), TipoAcao.CotacaoNegocioFechado, Resumo(r, escolhido));
+                Notificar(LadoTransportador(r), TipoAcao.CotacaoFechado, Resumo(r, escolhido));
             else
-                Notificar(LadoEmbarcador(r), TipoAcao.PromocaoNegocioFechado, Resumo(r, escolhido));
+                Notificar(LadoEmbarcador(r), TipoAcao.PromocaoFechado, Resumo(r, escolhido));
         }
 
         /// <summary>
@@ -108,7 +108,7 @@ namespace br.com.lanraro.fretefacil.servidor
             r.O.MotivoCancelamento = req.Motivo;
             MudarStatus(r, s == Status.EmTrajeto ? Status.CanceladaPosInicio : Status.CanceladaPreInicio);
             foreach (var i in Interesses(r))
-                Notificar(i.Autor.IdUsuario, pedido ? TipoAcao.CotacaoCancelada : TipoAcao.PromocaoCancelada, Resumo(r, i));
+                Notificar(i.Autor.IdUsuario, pedido ? TipoAcao.CotacaoCancelado : TipoAcao.PromocaoCancelado, Resumo(r, i));
             return Ok(null, pedido ? "Cotação cancelada." : "Promoção cancelada.");
         }
 
@@ -301,7 +301,7 @@ namespace br.com.lanraro.fretefacil.servidor
             if (string.IsNullOrWhiteSpace(req.Motivo))
                 throw new Recusa("Informe o motivo.");
             MudarStatus(r, Status.Entregue);
-            Notificar(LadoTransportador(r), TipoAcao.CotacaoPedidoEntregue, Resumo(r));
+            Notificar(LadoTransportador(r), TipoAcao.CotacaoEntregue, Resumo(r));
             return Ok(null, "Cotação encerrada.");
         }
 

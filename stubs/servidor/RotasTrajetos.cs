@@ -72,8 +72,8 @@ namespace br.com.lanraro.fretefacil.servidor
             };
             MudarStatus(r, Status.Entregue);
             var embarcador = LadoEmbarcador(r);
-            Notificar(embarcador, r.P != null ? TipoAcao.CotacaoPedidoEntregue : TipoAcao.PromocaoPedidoEntregue, Resumo(r));
-            Notificar(embarcador, TipoAcao.PromocaoPedidoEntregueBateuReview, new Pedido
+            Notificar(embarcador, r.P != null ? TipoAcao.CotacaoEntregue : TipoAcao.PromocaoEntregue, Resumo(r));
+            Notificar(embarcador, TipoAcao.AvaliarTransportador, new Pedido
             {
                 IdOferta = r.O.IdOferta,
                 Titulo = r.O.Titulo,

@@ -10,13 +10,15 @@ using br.com.lanraro.commons.model;
 using Newtonsoft.Json;
 using Newtonsoft.Json.Linq;
 
+[assembly: System.Runtime.CompilerServices.InternalsVisibleTo("FreteFacil.Tests")]
+
 namespace br.com.lanraro.fretefacil.servidor
 {
     /// <summary>
     /// Substituto do backend do app. Atende em http://127.0.0.1:PORTA/ as rotas do backend
     /// (POST "data=" + JSON codificado para URL, resposta {Success, Message, Code, Data} sempre com
     /// HTTP 200), "google/..." (geocodificação e distâncias), "viacep/..." (CEPs), "fotos/N.jpg"
-    /// (imagens guardadas), "erro/..." (log de erros do app) e "play/RegistrarCompra" (a loja).
+    /// (imagens guardadas) e "erro/..." (log de erros do app).
     /// </summary>
     public static class Servidor
     {
@@ -71,6 +73,22 @@ namespace br.com.lanraro.fretefacil.servidor
         public static void RegistrarCompra(HttpListener servidor, string purchaseToken, string productId)
         {
             Backends[servidor].RegistrarCompra(purchaseToken, productId);
+        }
+
+        /// <summary>
+        /// Para os testes: o id de push (GCM) que a conta do e-mail mandou por último, ou null.
+        /// </summary>
+        public static string PushId(HttpListener servidor, string email)
+        {
+            return Backends[servidor].PushId(email);
+        }
+
+        /// <summary>
+        /// Só para testes: o teste de um mês do transportador com este e-mail passa a ter começado em inicio.
+        /// </summary>
+        internal static void DatarTeste(HttpListener servidor, string email, DateTime inicio)
+        {
+            Backends[servidor].DatarTeste(email, inicio);
         }
 
         static readonly System.Collections.Concurrent.ConcurrentDictionary<HttpListener, Backend> Backends =

@@ -127,6 +127,8 @@ namespace Android.Content
 
         internal static void Registrar(Context c, BroadcastReceiver r, IntentFilter f) { lock (_registrados) _registrados.Add((r, f, c)); }
         internal static void Desregistrar(BroadcastReceiver r) { lock (_registrados) _registrados.RemoveAll(x => x.r == r); }
+        /// <summary>A new process starts with no receiver registered in code.</summary>
+        public static void Esquecer() { lock (_registrados) _registrados.Clear(); }
 
         /// <summary>The receivers registered in code whose filter takes this action.</summary>
         public static List<(BroadcastReceiver receiver, Context context)> Registrados(string action)

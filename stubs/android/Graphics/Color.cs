@@ -106,7 +106,7 @@ namespace Android.Graphics.Drawables
         public void SetCallback(ICallback cb) => Callback = cb;
         public Rect Bounds { get; set; } = new Rect();
         public void SetBounds(int left, int top, int right, int bottom) => Bounds = new Rect(left, top, right, bottom);
-        public virtual void Draw(Canvas canvas) { }
+        public virtual void Draw(Canvas canvas) => canvas?.Gravar("Draw", GetType().Name, Bounds.Left, Bounds.Top, Bounds.Right, Bounds.Bottom);
         public int Alpha { get; set; } = 255;
         public interface ICallback { }
 

@@ -52,6 +52,9 @@ namespace Android.Locations
 #pragma warning restore CA2255
         internal static void Registrar() => SystemServices.Fabricas[Context.LocationService] = c => _unico;
 
+        /// <summary>A new process starts with no location listener.</summary>
+        public static void Esquecer() { lock (_unico._registros) _unico._registros.Clear(); }
+
         public bool IsProviderEnabled(string provider)
         {
             lock (_registros) return !_desligados.Contains(provider);

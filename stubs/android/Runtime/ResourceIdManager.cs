@@ -13,11 +13,13 @@ namespace Android.Runtime
         public static void UpdateIdValues()
         {
             if (_updated) return;
-            _updated = true;
             var app = AppDomain.CurrentDomain.GetAssemblies()
                 .Select(a => a.GetType("br.com.lanraro.fretefacil.android.Resource", false))
                 .FirstOrDefault(t => t != null);
-            app?.GetMethod("UpdateIdValues", BindingFlags.Public | BindingFlags.Static)?.Invoke(null, null);
+            // Until the app is loaded (a library used alone, or before the device starts it) there is nothing to fix.
+            if (app == null) return;
+            _updated = true;
+            app.GetMethod("UpdateIdValues", BindingFlags.Public | BindingFlags.Static)?.Invoke(null, null);
         }
     }
 }

@@ -1,0 +1,197 @@
+using System;
+using System.IO;
+using System.Linq;
+using Android.Locations;
+using br.com.lanraro.fretefacil.dao;
+using br.com.lanraro.fretefacil.model;
+using br.com.lanraro.fretefacil.process;
+using br.com.lanraro.fretefacil.servidor;
+using Xunit;
+
+namespace FreteFacil.Tests
+{
+    /// <summary>The driver's trip (voucher login, GPS, receipt) and the trips seen by each side, from the device's start.</summary>
+    [Collection("android-host")]
+    public class TrajetoJobsTests : IClassFixture<AppData>
+    {
+        static readonly byte[] Foto = { 0xFF, 0xD8, 0xFF, 0xC0, 0x00, 0x11, 0x08, 0x01, 0x00, 0x02, 0x00, 0x03, 1, 0x22, 0, 2, 0x11, 1, 3, 0x11, 1, 0xFF, 0xD9 };
+
+        public TrajetoJobsTests(AppData app)
+        {
+            Assert.NotNull(ServidorDeTeste.Instancia);
+        }
+
+        /// <summary>
+        /// A shipper's quote, a carrier's bid and the deal closed; the carrier stays logged in. Returns the carrier's view of
+        /// the quote: the voucher and the driver's password (the app shows only the voucher; the password is in the reply).
+        /// </summary>
+        static (string embarcador, string transportador, Pedido pedido) Fechar()
+        {
+            var embarcador = ServidorTests.CadastrarEmbarcador();
+            ServidorTests.Entrar(embarcador);
+            var pedido = ServidorTests.CriarCotacao();
+            var transportador = ServidorTests.CadastrarTransportador();
+            ServidorTests.Entrar(transportador);
+            var idInteresse = ServidorTests.DarLance(pedido);
+            ServidorTests.Entrar(embarcador);
+            var fechar = ProcessServices.Cotacao.FecharCotacao(new Pedido { IdOferta = pedido.IdOferta, InteresseEscolhido = new InteresseEmPedido { IdInteresse = idInteresse } });
+            Assert.True(fechar.Success, fechar.Message);
+            ServidorTests.Entrar(transportador);
+            return (embarcador, transportador, ProcessServices.Cotacao.ObterDetalhesPedidoTransportador(pedido.IdOferta).Data);
+        }
+
+        /// <summary>A closed deal whose trip the carrier let the shipper see, with the driver's positions recorded.</summary>
+        static (string embarcador, string transportador) EmTrajeto()
+        {
+            var (embarcador, transportador, pedido) = Fechar();
+            Assert.True(ProcessServices.Trajeto.LiberarTrajeto(pedido.IdOferta).Success);
+            Assert.True(ProcessServices.Trajeto.ValidarVoucher(pedido.VoucherLocalizacao, pedido.SenhaVoucherLocalizacao).Success);
+            foreach (var (lat, lng) in new[] { (-23.56, -46.65), (-23.2, -45.9), (-22.9, -44.5), (-22.9, -43.2) })
+                Assert.True(ProcessServices.Trajeto.RegistrarTrajeto(new PosicaoMapa(lat, lng)).Success);
+            return (embarcador, transportador);
+        }
+
+        const string Motorista = "wait 4500\nclick logincomomotorista\n";
+
+        static string Validar(Pedido pedido, string senha = null) =>
+            "type TxtMotoristaVoucherCod " + pedido.VoucherLocalizacao + "\ntype TxtMotoristaVoucherSenha " + (senha ?? pedido.SenhaVoucherLocalizacao) +
+            "\nclick BtnMotoristaValidarVoucher\nwait 500\n";
+
+        static Pedido Visto(string transportador, long idOferta)
+        {
+            ServidorTests.Entrar(transportador);
+            return ProcessServices.Cotacao.ObterDetalhesPedidoTransportador(idOferta).Data;
+        }
+
+        [Fact]
+        public void J45_TheDriverLogsInWithTheVoucherAndAWrongOneIsRefused()
+        {
+            var (_, _, pedido) = Fechar();
+
+            var saida = Aparelho.Rodar(Motorista + "click BtnMotoristaValidarVoucher\nwait 300\n" + Validar(pedido, "000000") + Validar(pedido) + "screen\nback\nquit\n");
+
+            Assert.Contains("toast: Voucher inválido.\n", saida);
+            Assert.Contains("toast: Voucher ou senha inválidos.\n", saida);
+            Assert.Contains("screen: RegistrarTrajetoAct", saida);
+            Assert.Contains("TxtVoucher (TextView) \"" + pedido.VoucherLocalizacao + "\"", saida);
+        }
+
+        [Fact]
+        public void J45_WithGpsOffTheDriverIsAskedToTurnItOnAndNothingIsSent()
+        {
+            LocationManager.Ligar(LocationManager.GpsProvider, false);
+            string saida;
+            try { saida = Aparelho.Rodar(Motorista + "type TxtMotoristaVoucherCod ABC12\ntype TxtMotoristaVoucherSenha 123456\nclick BtnMotoristaValidarVoucher\nwait 300\nquit\n"); }
+            finally { LocationManager.Ligar(LocationManager.GpsProvider, true); }
+
+            Assert.Contains("> click BtnMotoristaValidarVoucher\ntoast: Ative o seu GPS | Para registrarmos o trajeto é necessário o uso do GPS\n", saida);
+            Assert.DoesNotContain("Enviando", saida);
+        }
+
+        /// <summary>A device script that runs the test's action on each line it hands over (lines starting with # are the test's own).</summary>
+        class Roteiro : StringReader
+        {
+            readonly Action<string> _acao;
+            public Roteiro(string script, Action<string> acao) : base(script) { _acao = acao; }
+            public override string ReadLine()
+            {
+                var linha = base.ReadLine();
+                if (linha != null) _acao(linha);
+                return linha;
+            }
+        }
+
+        [Fact]
+        public void J46_GpsFixesAreSentAndAFailedSendIsKeptForTheNextTry()
+        {
+            var (_, transportador, pedido) = Fechar();
+            var servidor = Environment.GetEnvironmentVariable("SERVIDOR_URL");
+            int pendentes = -1;
+            var saida = new StringWriter();
+            Android.Runtime.Host.DataDir = Aparelho.NovaPasta();
+            try
+            {
+                new Dispositivo.Dispositivo(typeof(br.com.lanraro.fretefacil.android.Resource).Assembly, saida).Executar(new Roteiro(
+                    Motorista + Validar(pedido) + "gps -23.56 -46.65\nwait 500\n# fora\ngps -23.2 -45.9\nwait 500\n# volta\ngps -22.9 -43.2\nwait 500\nback\nquit\n",
+                    linha =>
+                    {
+                        if (linha == "# fora") Redirecionador.Apontar(servidor + "fora/");
+                        if (linha == "# volta")
+                        {
+                            Redirecionador.Apontar(servidor);
+                            pendentes = DaoServices.Trajeto.Carregar(pedido.VoucherLocalizacao, pedido.SenhaVoucherLocalizacao.ToSHA1()).Count;
+                        }
+                    }));
+            }
+            finally { Redirecionador.Apontar(servidor); }
+
+            Assert.Contains("screen: RegistrarTrajetoAct\n> wait 500\n> gps -23.56 -46.65", saida.ToString());
+            Assert.Equal(1, pendentes);
+            Assert.Empty(DaoServices.Trajeto.Carregar(pedido.VoucherLocalizacao, pedido.SenhaVoucherLocalizacao.ToSHA1()));
+            var posicoes = Visto(transportador, pedido.IdOferta).Trajeto.Posicoes;
+            Assert.Equal(new[] { -46.65, -45.9, -43.2 }, posicoes.Select(p => p.Longitude));
+        }
+
+        [Fact]
+        public void J47_AReceiptPhotoFinishesTheTripAndTheQuoteIsDelivered()
+        {
+            var (_, transportador, pedido) = Fechar();
+            var arquivo = Aparelho.NovaPasta() + ".jpg";
+            File.WriteAllBytes(arquivo, Foto);
+
+            var saida = Aparelho.Rodar(Motorista + Validar(pedido) + "click BtnEnviarComprovante\nclick BtnFinalizarViagemCamera\nphoto " + arquivo + "\nwait 500\nquit\n");
+
+            Assert.Contains("screen: FinalizarRegistroTrajetoAct\n> click BtnFinalizarViagemCamera\nintent: Intent{action=android.media.action.IMAGE_CAPTURE", saida);
+            Assert.Contains("toast: Sucesso! | Trajeto finalizado\nscreen: MotoristaLoginAct", saida);
+            var entregue = Visto(transportador, pedido.IdOferta);
+            Assert.Equal(Status.Entregue, entregue.Status);
+            Assert.False(string.IsNullOrEmpty(entregue.Comprovante.URLComprovanteEntrega));
+        }
+
+        [Fact]
+        public void J32_EachSideListsTheTripInProgress()
+        {
+            var (embarcador, transportador) = EmTrajeto();
+
+            var doTransportador = Aparelho.Rodar(Aparelho.Entrar(transportador) + "click imgboardtrajeto\nwait 500\nscreen\nquit\n");
+            var doEmbarcador = Aparelho.Rodar(Aparelho.Entrar(embarcador) + "click imgboardtrajetoembarcador\nwait 500\nscreen\nquit\n");
+
+            foreach (var saida in new[] { doTransportador, doEmbarcador })
+                Assert.Contains("screen: ListarTrajetosAct\n> wait 500\n> screen\nscreen: ListarTrajetosAct", saida);
+            Assert.Contains("list (ListView)\n      [0] Caixas para o Rio | Último registro: ", doTransportador);
+            Assert.Contains("list (ListView)\n      [0] Caixas para o Rio | Último registro: ", doEmbarcador);
+        }
+
+        [Fact]
+        public void J33_TheMapHoldsTheRecordedPositionsAsItsMarkersAndLine()
+        {
+            var (embarcador, _) = EmTrajeto();
+
+            var saida = Aparelho.Rodar(Aparelho.Entrar(embarcador) + "click imgboardtrajetoembarcador\nwait 500\nitem list 0\nwait 500\nscreen\nquit\n");
+
+            Assert.Contains("screen: MapaTrajetoAct", saida);
+            Assert.Contains(" Origem (-23.56,-46.65)\n", saida);
+            Assert.Contains(" Destino (-22.9,-43.2)\n", saida);
+            Assert.Contains("line: (-23.2,-45.9) (-22.9,-44.5)\n", saida);
+        }
+
+        [Fact]
+        public void J34_TheDeliveryReceiptIsShownAndSaved()
+        {
+            var (embarcador, _, pedido) = Fechar();
+            Assert.True(ProcessServices.Trajeto.ValidarVoucher(pedido.VoucherLocalizacao, pedido.SenhaVoucherLocalizacao).Success);
+            Assert.True(ProcessServices.Trajeto.EnviarReciboEntrega(Foto).Success);
+            ServidorTests.Entrar(embarcador);
+            Assert.True(ProcessServices.Perfil.AvaliarTransportador(new Review { Nota = 5, Texto = "Entregue inteiro" }, pedido.IdOferta).Success);
+            var pasta = Aparelho.NovaPasta();
+
+            var saida = Aparelho.Rodar(Aparelho.Entrar(embarcador) + "click imgboardcotacoesembarcador\nwait 500\nclick cotacoes_finalizadasBtn\nwait 500\n" +
+                "click cotacao_comprovanteBtn\nwait 500\nclick cardAbrirTamanhoIntegralBaixo\nwait 300\nquit\n", pasta);
+
+            Assert.Contains("screen: ComprovanteDeEntregaAct", saida);
+            var salvo = Assert.Single(Directory.GetFiles(Path.Combine(pasta, "sdcard", "Pictures", "iFrete")));
+            Assert.Contains("intent: Intent{action=android.intent.action.VIEW data=file://" + salvo + " type=image/*}", saida);
+            Assert.Equal(Foto, File.ReadAllBytes(salvo));
+        }
+    }
+}
