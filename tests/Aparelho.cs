@@ -12,13 +12,26 @@ namespace FreteFacil.Tests
     {
         public static string NovaPasta() => Path.Combine(Path.GetTempPath(), "fretefacil-aparelho-" + Guid.NewGuid().ToString("N"));
 
-        public static string Rodar(string script, string pasta = null)
+        public static string Rodar(string script, string pasta = null, Action<string> aCadaLinha = null)
         {
             Assert.NotNull(ServidorDeTeste.Instancia);
             Android.Runtime.Host.DataDir = pasta ?? NovaPasta();
             var saida = new StringWriter();
-            new Dispositivo.Dispositivo(typeof(br.com.lanraro.fretefacil.android.Resource).Assembly, saida).Executar(new StringReader(script));
+            new Dispositivo.Dispositivo(typeof(br.com.lanraro.fretefacil.android.Resource).Assembly, saida).Executar(new Roteiro(script, aCadaLinha ?? (l => { })));
             return saida.ToString();
+        }
+
+        /// <summary>A device script that runs the test's action on each line it hands over (lines starting with # are the test's own).</summary>
+        class Roteiro : StringReader
+        {
+            readonly Action<string> _acao;
+            public Roteiro(string script, Action<string> acao) : base(script) { _acao = acao; }
+            public override string ReadLine()
+            {
+                var linha = base.ReadLine();
+                if (linha != null) _acao(linha);
+                return linha;
+            }
         }
 
         /// <summary>The script lines that wait out the splash and log in on the form.</summary>

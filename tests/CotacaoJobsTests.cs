@@ -280,42 +280,22 @@ namespace FreteFacil.Tests
             Assert.Contains("btnDarLance (View)\n", Telas(saida)[0]);
         }
 
-        /// <summary>A device script that runs the test's action on each line it hands over (lines starting with # are the test's own).</summary>
-        class Roteiro : StringReader
-        {
-            readonly Action<string> _acao;
-            public Roteiro(string script, Action<string> acao) : base(script) { _acao = acao; }
-            public override string ReadLine()
-            {
-                var linha = base.ReadLine();
-                if (linha != null) _acao(linha);
-                return linha;
-            }
-        }
-
         [Fact]
         public void J23_MessagesGoBothWaysAndANewOneArrivesWhileTheChatIsOpen()
         {
             var (embarcador, transportador, pedido, idInteresse) = Lance(Titulo("Conversa"));
             var tokenTransportador = ProcessServices.Token;
-            var saida = new StringWriter();
-            Android.Runtime.Host.DataDir = Aparelho.NovaPasta();
-
-            new Dispositivo.Dispositivo(typeof(br.com.lanraro.fretefacil.android.Resource).Assembly, saida).Executar(new Roteiro(
+            var saida = Aparelho.Rodar(
                 Aparelho.Entrar(embarcador) + ListaEmbarcador + PrimeiraLinha + "item detalheOferta_interesses_list 0\nwait 1500\n" +
                 "type mensagem O preço inclui o seguro?\nclick btnEnviaMensagem\nwait 1500\n# resposta\npush message=Nova mensagem de Ana\nwait 4000\nscreen\nquit\n",
-                linha =>
+                aCadaLinha: linha =>
                 {
-                    if (linha != "# resposta") return;
-                    var req = new EnviarMensagemRequest(tokenTransportador) { IdInteresse = idInteresse, NovaMensagem = new Mensagem { Texto = "Sim, seguro incluso." } };
-                    using (var http = new HttpClient())
-                        Assert.True(http.PostAsync(Environment.GetEnvironmentVariable("SERVIDOR_URL") + "EnviarMensagem",
-                            new FormUrlEncodedContent(new Dictionary<string, string> { { "data", JsonConvert.SerializeObject(req) } })).Result.IsSuccessStatusCode);
-                }));
+                    if (linha == "# resposta") NotificacaoJobsTests.Escrever(tokenTransportador, idInteresse, "Sim, seguro incluso.");
+                });
             var doTransportador = Aparelho.Rodar(Aparelho.Entrar(transportador) + ListaTransportador + "click cotacoes_minhasVigenteBtn\nwait 1000\n" +
                                                  PrimeiraLinha + "click btnBubbleMensagens\nwait 1500\ntype mensagem Coleta na quinta.\nclick btnEnviaMensagem\nwait 1500\nscreen\nquit\n");
 
-            var chat = Telas(saida.ToString())[0];
+            var chat = Telas(saida)[0];
             Assert.Contains("nomeUsuario (TextView) \"Ana Souza\"", chat);
             Assert.Contains("[0] O preço inclui o seguro? | Hoje, às ", chat);
             Assert.Contains("[1] Sim, seguro incluso. | Hoje, às ", chat);

@@ -23,29 +23,11 @@ namespace FreteFacil.Tests
             Assert.NotNull(ServidorDeTeste.Instancia);
         }
 
-        /// <summary>A script whose line "# agora" runs an action when the device reaches it.</summary>
-        sealed class Roteiro : StringReader
-        {
-            readonly Action _agora;
-            public Roteiro(string script, Action agora) : base(script) { _agora = agora; }
-            public override string ReadLine()
-            {
-                var linha = base.ReadLine();
-                if (linha == "# agora") _agora();
-                return linha;
-            }
-        }
-
-        static string Rodar(string script, Action agora)
-        {
-            Android.Runtime.Host.DataDir = Aparelho.NovaPasta();
-            var saida = new StringWriter();
-            new Dispositivo.Dispositivo(typeof(br.com.lanraro.fretefacil.android.Resource).Assembly, saida).Executar(new Roteiro(script, agora));
-            return saida.ToString();
-        }
+        /// <summary>Runs the device; the script's line "# agora" runs the action when the device reaches it.</summary>
+        static string Rodar(string script, Action agora) => Aparelho.Rodar(script, aCadaLinha: l => { if (l == "# agora") agora(); });
 
         /// <summary>The other side of a chat writes, from its own phone (its own token, not the device's).</summary>
-        static void Escrever(string token, long idInteresse, string texto)
+        internal static void Escrever(string token, long idInteresse, string texto)
         {
             var req = new EnviarMensagemRequest(token) { IdInteresse = idInteresse, NovaMensagem = new Mensagem { Texto = texto } };
             using (var http = new HttpClient())

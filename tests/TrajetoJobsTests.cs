@@ -88,31 +88,17 @@ namespace FreteFacil.Tests
             Assert.DoesNotContain("Enviando", saida);
         }
 
-        /// <summary>A device script that runs the test's action on each line it hands over (lines starting with # are the test's own).</summary>
-        class Roteiro : StringReader
-        {
-            readonly Action<string> _acao;
-            public Roteiro(string script, Action<string> acao) : base(script) { _acao = acao; }
-            public override string ReadLine()
-            {
-                var linha = base.ReadLine();
-                if (linha != null) _acao(linha);
-                return linha;
-            }
-        }
-
         [Fact]
         public void J46_GpsFixesAreSentAndAFailedSendIsKeptForTheNextTry()
         {
             var (_, transportador, pedido) = Fechar();
             var servidor = Environment.GetEnvironmentVariable("SERVIDOR_URL");
             int pendentes = -1;
-            var saida = new StringWriter();
-            Android.Runtime.Host.DataDir = Aparelho.NovaPasta();
+            string saida;
             try
             {
-                new Dispositivo.Dispositivo(typeof(br.com.lanraro.fretefacil.android.Resource).Assembly, saida).Executar(new Roteiro(
-                    Motorista + Validar(pedido) + "gps -23.56 -46.65\nwait 500\n# fora\ngps -23.2 -45.9\nwait 500\n# volta\ngps -22.9 -43.2\nwait 500\nback\nquit\n",
+                saida = Aparelho.Rodar(
+                    Motorista + Validar(pedido) + "gps -23.56 -46.65\nwait 500\n# fora\ngps -23.2 -45.9\nwait 500\n# volta\ngps -22.9 -43.2\nwait 500\nback\nquit\n", aCadaLinha:
                     linha =>
                     {
                         if (linha == "# fora") Redirecionador.Apontar(servidor + "fora/");
@@ -121,11 +107,11 @@ namespace FreteFacil.Tests
                             Redirecionador.Apontar(servidor);
                             pendentes = DaoServices.Trajeto.Carregar(pedido.VoucherLocalizacao, pedido.SenhaVoucherLocalizacao.ToSHA1()).Count;
                         }
-                    }));
+                    });
             }
             finally { Redirecionador.Apontar(servidor); }
 
-            Assert.Contains("screen: RegistrarTrajetoAct\n> wait 500\n> gps -23.56 -46.65", saida.ToString());
+            Assert.Contains("screen: RegistrarTrajetoAct\n> wait 500\n> gps -23.56 -46.65", saida);
             Assert.Equal(1, pendentes);
             Assert.Empty(DaoServices.Trajeto.Carregar(pedido.VoucherLocalizacao, pedido.SenhaVoucherLocalizacao.ToSHA1()));
             var posicoes = Visto(transportador, pedido.IdOferta).Trajeto.Posicoes;
