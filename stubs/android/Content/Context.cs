@@ -12,8 +12,6 @@ namespace Android.Content
         public const string NotificationService = "notification";
         public const string LocationService = "location";
         public const string PowerService = "power";
-        public const string InputMethodService = "input_method";
-        public const string ConnectivityService = "connectivity";
 
         public virtual Context ApplicationContext => Android.App.Application.Context;
         public virtual Resources Resources => Resources.Instance;

@@ -9,12 +9,10 @@ namespace Android.Content
     [Flags]
     public enum ActivityFlags
     {
-        ClearTop = 0x4000000,
         SingleTop = 0x20000000,
         NewTask = 0x10000000,
         ClearTask = 0x8000,
         NoHistory = 0x40000000,
-        ReorderToFront = 0x20000,
     }
 
     public class Intent : Java.Lang.Object
@@ -22,19 +20,15 @@ namespace Android.Content
         public const string ActionMain = "android.intent.action.MAIN";
         public const string ActionView = "android.intent.action.VIEW";
         public const string ActionSend = "android.intent.action.SEND";
-        public const string ActionSendto = "android.intent.action.SENDTO";
         public const string ActionChooser = "android.intent.action.CHOOSER";
         public const string ActionGetContent = "android.intent.action.GET_CONTENT";
-        public const string ActionPick = "android.intent.action.PICK";
         public const string CategoryHome = "android.intent.category.HOME";
-        public const string CategoryLauncher = "android.intent.category.LAUNCHER";
         public const string ExtraEmail = "android.intent.extra.EMAIL";
         public const string ExtraSubject = "android.intent.extra.SUBJECT";
         public const string ExtraText = "android.intent.extra.TEXT";
         public const string ExtraStream = "android.intent.extra.STREAM";
         public const string ExtraTitle = "android.intent.extra.TITLE";
         public const string ExtraIntent = "android.intent.extra.INTENT";
-        public const string ExtraAllowMultiple = "android.intent.extra.ALLOW_MULTIPLE";
 
         readonly Bundle _extras = new Bundle();
         public readonly List<string> Categories = new List<string>();

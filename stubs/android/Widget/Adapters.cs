@@ -260,13 +260,6 @@ namespace Android.Widget
         }
     }
 
-    public class GridView : ListView
-    {
-        public GridView(Context context) : base(context) { }
-        public GridView(Context context, IAttributeSet attrs) : base(context, attrs) { }
-        public int NumColumns { get; set; }
-    }
-
     public class Spinner : AdapterView
     {
         ISpinnerAdapter _adapter;

@@ -100,23 +100,6 @@ namespace Android.Widget
         }
     }
 
-    public class ScrollView : FrameLayout
-    {
-        public ScrollView(Context context) : base(context) { }
-        public ScrollView(Context context, IAttributeSet attrs) : base(context, attrs) { }
-        public void ScrollTo(int x, int y) { }
-        public void SmoothScrollTo(int x, int y) { }
-        public bool FullScroll(FocusSearchDirection direction) => true;
-    }
-
-    public class HorizontalScrollView : FrameLayout
-    {
-        public HorizontalScrollView(Context context) : base(context) { }
-        public HorizontalScrollView(Context context, IAttributeSet attrs) : base(context, attrs) { }
-    }
-
-    public enum FocusSearchDirection { Up = 33, Down = 130 }
-
     public class ImageView : View
     {
         public ImageView(Context context) : base(context) { }
@@ -134,29 +117,6 @@ namespace Android.Widget
         public void SetColorFilter(Color color) { }
 
         public enum ScaleType { Center, CenterCrop, CenterInside, FitCenter, FitXy, Matrix }
-    }
-
-    public class ImageButton : ImageView
-    {
-        public ImageButton(Context context) : base(context) { }
-        public ImageButton(Context context, IAttributeSet attrs) : base(context, attrs) { }
-    }
-
-    public class ProgressBar : View
-    {
-        public ProgressBar(Context context) : base(context) { }
-        public ProgressBar(Context context, IAttributeSet attrs) : base(context, attrs) { }
-        public int Progress { get; set; }
-        public int Max { get; set; } = 100;
-        public bool Indeterminate { get; set; }
-    }
-
-    public class RatingBar : ProgressBar
-    {
-        public RatingBar(Context context) : base(context) { }
-        public RatingBar(Context context, IAttributeSet attrs) : base(context, attrs) { }
-        public float Rating { get; set; }
-        public int NumStars { get; set; } = 5;
     }
 
     public enum ToastLength { Short = 0, Long = 1 }

@@ -190,18 +190,6 @@ namespace Android.Widget
         public override void Toggle() { if (!Checked) Checked = true; }
     }
 
-    public class ToggleButton : CompoundButton
-    {
-        public ToggleButton(Context context) : base(context) { }
-        public ToggleButton(Context context, IAttributeSet attrs) : base(context, attrs) { }
-    }
-
-    public class Switch : CompoundButton
-    {
-        public Switch(Context context) : base(context) { }
-        public Switch(Context context, IAttributeSet attrs) : base(context, attrs) { }
-    }
-
     public class AutoCompleteTextView : EditText
     {
         IListAdapter _adapter;
