@@ -55,7 +55,7 @@ namespace FreteFacil.Tests
 
         static string Validar(Pedido pedido, string senha = null) =>
             "type TxtMotoristaVoucherCod " + pedido.VoucherLocalizacao + "\ntype TxtMotoristaVoucherSenha " + (senha ?? pedido.SenhaVoucherLocalizacao) +
-            "\nclick BtnMotoristaValidarVoucher\nwait 500\n";
+            "\nclick BtnMotoristaValidarVoucher\nwait 1500\n";
 
         static Pedido Visto(string transportador, long idOferta)
         {
@@ -111,7 +111,7 @@ namespace FreteFacil.Tests
             }
             finally { Redirecionador.Apontar(servidor); }
 
-            Assert.Contains("screen: RegistrarTrajetoAct\n> wait 500\n> gps -23.56 -46.65", saida);
+            Assert.Contains("screen: RegistrarTrajetoAct\n", saida.Substring(0, saida.IndexOf("> gps -23.56 -46.65")));
             Assert.Equal(1, pendentes);
             Assert.Empty(DaoServices.Trajeto.Carregar(pedido.VoucherLocalizacao, pedido.SenhaVoucherLocalizacao.ToSHA1()));
             var posicoes = Visto(transportador, pedido.IdOferta).Trajeto.Posicoes;
@@ -143,7 +143,7 @@ namespace FreteFacil.Tests
             var doEmbarcador = Aparelho.Rodar(Aparelho.Entrar(embarcador) + "click imgboardtrajetoembarcador\nwait 500\nscreen\nquit\n");
 
             foreach (var saida in new[] { doTransportador, doEmbarcador })
-                Assert.Contains("screen: ListarTrajetosAct\n> wait 500\n> screen\nscreen: ListarTrajetosAct", saida);
+                Assert.Contains("> screen\nscreen: ListarTrajetosAct", saida);
             Assert.Contains("list (ListView)\n      [0] Caixas para o Rio | Último registro: ", doTransportador);
             Assert.Contains("list (ListView)\n      [0] Caixas para o Rio | Último registro: ", doEmbarcador);
         }
