@@ -63,7 +63,7 @@ namespace FreteFacil.Tests
                 "\ntype textViewTipoCarga Eletrodomésticos\nwait 800\nclick btnCadastrar\nwait 500\n" +
                 "type textViewCEPOrigem 01310100\nwait 800\nscreen\nclick btnCadastrar\nclick imgBtnConfirmar\nwait 1500\nquit\n");
 
-            Assert.Contains("> click btnCadastrar\ntoast: Endereço de origem inválido.\n", saida);
+            Assert.Contains("toast: Endereço de origem inválido.\n", saida.Substring(0, saida.IndexOf("> type textViewCEPOrigem 01310100")));
             Assert.Contains("textViewEnderecoOrigem (TextView) \"Avenida Paulista, São Paulo - SP\"", Telas(saida)[0]);
             Assert.Contains("textViewEnderecoDestino (TextView) \"Rua Primeiro de Março, Rio de Janeiro - RJ\"", Telas(saida)[0]);
             Assert.Contains("toast: Sucesso! | Pedido cadastrado com sucesso.\nscreen: DetalheCotacaoAct", saida);

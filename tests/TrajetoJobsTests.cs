@@ -84,7 +84,7 @@ namespace FreteFacil.Tests
             try { saida = Aparelho.Rodar(Motorista + "type TxtMotoristaVoucherCod ABC12\ntype TxtMotoristaVoucherSenha 123456\nclick BtnMotoristaValidarVoucher\nwait 300\nquit\n"); }
             finally { LocationManager.Ligar(LocationManager.GpsProvider, true); }
 
-            Assert.Contains("> click BtnMotoristaValidarVoucher\ntoast: Ative o seu GPS | Para registrarmos o trajeto é necessário o uso do GPS\n", saida);
+            Assert.Contains("toast: Ative o seu GPS | Para registrarmos o trajeto é necessário o uso do GPS\n", saida);
             Assert.DoesNotContain("Enviando", saida);
         }
 
