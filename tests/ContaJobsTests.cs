@@ -239,8 +239,7 @@ namespace FreteFacil.Tests
             var transportador = ServidorTests.CadastrarTransportador();
             ServidorTests.Entrar(transportador);
             var idInteresse = ServidorTests.DarLance(pedido);
-            ServidorTests.Entrar(embarcador);
-            Assert.True(ProcessServices.Cotacao.FecharCotacao(new Pedido { IdOferta = pedido.IdOferta, InteresseEscolhido = new InteresseEmPedido { IdInteresse = idInteresse } }).Success);
+            ServidorTests.Fechar(embarcador, pedido, idInteresse);
             ServidorTests.Entrar(transportador);
             var fechado = ProcessServices.Cotacao.ObterDetalhesPedidoTransportador(pedido.IdOferta).Data;
             Assert.True(ProcessServices.Trajeto.ValidarVoucher(fechado.VoucherLocalizacao, fechado.SenhaVoucherLocalizacao).Success);

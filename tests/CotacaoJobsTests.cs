@@ -33,13 +33,6 @@ namespace FreteFacil.Tests
             return (embarcador, transportador, pedido, ServidorTests.DarLance(pedido));
         }
 
-        static void Fechar(string embarcador, Pedido pedido, long idInteresse)
-        {
-            ServidorTests.Entrar(embarcador);
-            var resp = ProcessServices.Cotacao.FecharCotacao(new Pedido { IdOferta = pedido.IdOferta, InteresseEscolhido = new InteresseEmPedido { IdInteresse = idInteresse } });
-            Assert.True(resp.Success, resp.Message);
-        }
-
         /// <summary>The text printed by each `screen` command, in order.</summary>
         static string[] Telas(string saida) => saida.Split("> screen\n").Skip(1).ToArray();
 
@@ -81,7 +74,7 @@ namespace FreteFacil.Tests
         {
             var fechada = Titulo("Fechada");
             var (embarcador, _, pedido, idInteresse) = Lance(fechada);
-            Fechar(embarcador, pedido, idInteresse);
+            ServidorTests.Fechar(embarcador, pedido, idInteresse);
             var aberta = Titulo("Aberta");
             ServidorTests.CriarCotacao(aberta);
 
@@ -247,7 +240,7 @@ namespace FreteFacil.Tests
         public void J22_TheChosenCarrierReleasesTheTripToTheShipper()
         {
             var (embarcador, transportador, pedido, idInteresse) = Lance(Titulo("Trajeto"));
-            Fechar(embarcador, pedido, idInteresse);
+            ServidorTests.Fechar(embarcador, pedido, idInteresse);
             ServidorTests.Entrar(transportador);
             var senha = ProcessServices.Cotacao.ObterDetalhesPedidoTransportador(pedido.IdOferta).Data.SenhaVoucherLocalizacao;
             Assert.True(ProcessServices.Trajeto.ValidarVoucher(pedido.VoucherLocalizacao, senha).Success);

@@ -16,8 +16,6 @@ namespace FreteFacil.Tests
     [Collection("android-host")]
     public class NotificacaoJobsTests : IClassFixture<AppData>
     {
-        static readonly byte[] Foto = { 0xFF, 0xD8, 0xFF, 0xC0, 0x00, 0x11, 0x08, 0x01, 0x00, 0x02, 0x00, 0x03, 1, 0x22, 0, 2, 0x11, 1, 3, 0x11, 1, 0xFF, 0xD9 };
-
         public NotificacaoJobsTests(AppData app)
         {
             Assert.NotNull(ServidorDeTeste.Instancia);
@@ -49,13 +47,6 @@ namespace FreteFacil.Tests
             var idInteresse = ServidorTests.DarLance(pedido);
             Assert.True(ProcessServices.Mensagem.EnviarMensagem(idInteresse, new Mensagem { Texto = "Posso buscar amanhã?" }).Success);
             return (embarcador, transportador, ProcessServices.Token, pedido, idInteresse);
-        }
-
-        static void Fechar(string embarcador, Pedido pedido, long idInteresse)
-        {
-            ServidorTests.Entrar(embarcador);
-            var fechar = ProcessServices.Cotacao.FecharCotacao(new Pedido { IdOferta = pedido.IdOferta, InteresseEscolhido = new InteresseEmPedido { IdInteresse = idInteresse } });
-            Assert.True(fechar.Success, fechar.Message);
         }
 
         [Fact]
@@ -100,12 +91,12 @@ namespace FreteFacil.Tests
         public void J10TheInboxListsEachNotificationWithItsTextAndOpensItsTarget()
         {
             var (embarcador, transportador, _, pedido, idInteresse) = Lance();
-            Fechar(embarcador, pedido, idInteresse);
+            ServidorTests.Fechar(embarcador, pedido, idInteresse);
             ServidorTests.Entrar(transportador);
             var fechado = ProcessServices.Cotacao.ObterDetalhesPedidoTransportador(pedido.IdOferta).Data;
             Assert.True(ProcessServices.Trajeto.ValidarVoucher(fechado.VoucherLocalizacao, fechado.SenhaVoucherLocalizacao).Success);
             Assert.True(ProcessServices.Trajeto.RegistrarTrajeto(new PosicaoMapa(-23.0, -45.0)).Success);
-            Assert.True(ProcessServices.Trajeto.EnviarReciboEntrega(Foto).Success);
+            Assert.True(ProcessServices.Trajeto.EnviarReciboEntrega(TrajetoJobsTests.Foto).Success);
 
             var saida = Aparelho.Rodar(Aparelho.Entrar(embarcador) + "click notificacoes\nwait 800\nscreen\nitem lista 1\nwait 1000\nscreen\nquit\n");
 
@@ -150,7 +141,7 @@ namespace FreteFacil.Tests
         public void J51TheComingSoonScreenAndTheDriverLogToast()
         {
             var (embarcador, transportador, _, pedido, idInteresse) = Lance();
-            Fechar(embarcador, pedido, idInteresse);
+            ServidorTests.Fechar(embarcador, pedido, idInteresse);
 
             var saida = Aparelho.Rodar(Aparelho.Entrar(transportador) + "click imgboardmotoristas\nscreen\nback\n"
                 + "click notificacoes\nwait 800\nitem lista 1\nwait 1000\nclick layoutDiarioMotorista\nquit\n");

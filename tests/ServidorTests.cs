@@ -184,6 +184,14 @@ namespace FreteFacil.Tests
             Assert.Equal(pedido.IdOferta, JsonConvert.DeserializeObject<Pedido>(aviso.DataJson).IdOferta);
         }
 
+        /// <summary>The shipper closes the deal with the chosen bid, as MensagensAct does.</summary>
+        internal static void Fechar(string embarcador, Pedido pedido, long idInteresse)
+        {
+            Entrar(embarcador);
+            var fechar = ProcessServices.Cotacao.FecharCotacao(new Pedido { IdOferta = pedido.IdOferta, InteresseEscolhido = new InteresseEmPedido { IdInteresse = idInteresse } });
+            Assert.True(fechar.Success, fechar.Message);
+        }
+
         internal static long DarLance(Pedido pedido)
         {
             var lance = new InteresseEmPedido { Preco = 1500, MoedaPreco = TipoMoeda.Real, PrazoHoras = 48, FormaDePagamento = "Boleto", Detalhe = "Caminhão baú" };
@@ -226,8 +234,7 @@ namespace FreteFacil.Tests
 
             Entrar(embarcador);
             Assert.Equal(Status.EmAberto, ProcessServices.Mensagem.ObterResumoOfertaComInteresse(idInteresse).Data.Status);
-            var fechar = ProcessServices.Cotacao.FecharCotacao(new Pedido { IdOferta = pedido.IdOferta, InteresseEscolhido = new InteresseEmPedido { IdInteresse = idInteresse } });
-            Assert.True(fechar.Success, fechar.Message);
+            Fechar(embarcador, pedido, idInteresse);
 
             Entrar(transportador);
             var fechado = ProcessServices.Cotacao.ObterDetalhesPedidoTransportador(pedido.IdOferta).Data;

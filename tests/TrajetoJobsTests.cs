@@ -14,7 +14,7 @@ namespace FreteFacil.Tests
     [Collection("android-host")]
     public class TrajetoJobsTests : IClassFixture<AppData>
     {
-        static readonly byte[] Foto = { 0xFF, 0xD8, 0xFF, 0xC0, 0x00, 0x11, 0x08, 0x01, 0x00, 0x02, 0x00, 0x03, 1, 0x22, 0, 2, 0x11, 1, 3, 0x11, 1, 0xFF, 0xD9 };
+        internal static readonly byte[] Foto = { 0xFF, 0xD8, 0xFF, 0xC0, 0x00, 0x11, 0x08, 0x01, 0x00, 0x02, 0x00, 0x03, 1, 0x22, 0, 2, 0x11, 1, 3, 0x11, 1, 0xFF, 0xD9 };
 
         public TrajetoJobsTests(AppData app)
         {
@@ -33,9 +33,7 @@ namespace FreteFacil.Tests
             var transportador = ServidorTests.CadastrarTransportador();
             ServidorTests.Entrar(transportador);
             var idInteresse = ServidorTests.DarLance(pedido);
-            ServidorTests.Entrar(embarcador);
-            var fechar = ProcessServices.Cotacao.FecharCotacao(new Pedido { IdOferta = pedido.IdOferta, InteresseEscolhido = new InteresseEmPedido { IdInteresse = idInteresse } });
-            Assert.True(fechar.Success, fechar.Message);
+            ServidorTests.Fechar(embarcador, pedido, idInteresse);
             ServidorTests.Entrar(transportador);
             return (embarcador, transportador, ProcessServices.Cotacao.ObterDetalhesPedidoTransportador(pedido.IdOferta).Data);
         }
