@@ -171,6 +171,8 @@ namespace br.com.lanraro.commons.android
 				// because views may only be touched there.
 				ThreadPool.QueueUserWorkItem((o) => {
 					IDictionary<DateTime, IList<View>> markers;
+					// The pager creates several pages at once; their work items share the cache.
+					lock(markersOfMonthCache) {
 					if(markersOfMonthCache.ContainsKey(key)) {
 						markers = markersOfMonthCache[key];
 					} else {
@@ -178,6 +180,7 @@ namespace br.com.lanraro.commons.android
 						// day. These cover the adjacent-month days the grid can show.
 						markers = MLCalendarPageView.config.calendarDelegate.markersOfMonth(from.AddDays(-6),till.AddDays(5));
 						markersOfMonthCache.Add(key, markers);
+					}
 					}
 
 					_fragmentActivity.RunOnUiThread(() => {
