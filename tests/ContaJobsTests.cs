@@ -233,12 +233,7 @@ namespace FreteFacil.Tests
         [Fact]
         public void J37_TheShipperRatesTheCarrierFromTheRateNotificationAndTheCarriersProfileShowsTheReview()
         {
-            var embarcador = ServidorTests.CadastrarEmbarcador();
-            ServidorTests.Entrar(embarcador);
-            var pedido = ServidorTests.CriarCotacao();
-            var transportador = ServidorTests.CadastrarTransportador();
-            ServidorTests.Entrar(transportador);
-            var idInteresse = ServidorTests.DarLance(pedido);
+            var (embarcador, transportador, pedido, idInteresse) = ServidorTests.Lance();
             ServidorTests.Fechar(embarcador, pedido, idInteresse);
             ServidorTests.Entrar(transportador);
             var fechado = ProcessServices.Cotacao.ObterDetalhesPedidoTransportador(pedido.IdOferta).Data;

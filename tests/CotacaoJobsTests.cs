@@ -21,18 +21,6 @@ namespace FreteFacil.Tests
 
         static string Titulo(string nome) => nome + " " + Guid.NewGuid().ToString("N").Substring(0, 6);
 
-        /// <summary>A shipper's quote and a carrier's bid on it; the process layer is left logged in as the carrier.</summary>
-        static (string embarcador, string transportador, Pedido pedido, long idInteresse) Lance(string titulo)
-        {
-            var embarcador = ServidorTests.CadastrarEmbarcador();
-            ServidorTests.Entrar(embarcador);
-            var pedido = ServidorTests.CriarCotacao(titulo);
-            pedido.VoucherLocalizacao = ProcessServices.Cotacao.ObterDetalhesPedidoEmbarcador(pedido.IdOferta).Data.VoucherLocalizacao;
-            var transportador = ServidorTests.CadastrarTransportador();
-            ServidorTests.Entrar(transportador);
-            return (embarcador, transportador, pedido, ServidorTests.DarLance(pedido));
-        }
-
         /// <summary>The text printed by each `screen` command, in order.</summary>
         static string[] Telas(string saida) => saida.Split("> screen\n").Skip(1).ToArray();
 
@@ -73,7 +61,7 @@ namespace FreteFacil.Tests
         public void J14_TheShipperSeesAnOpenQuoteAndAClosedOneUnderTheirTabs()
         {
             var fechada = Titulo("Fechada");
-            var (embarcador, _, pedido, idInteresse) = Lance(fechada);
+            var (embarcador, _, pedido, idInteresse) = ServidorTests.Lance(fechada);
             ServidorTests.Fechar(embarcador, pedido, idInteresse);
             var aberta = Titulo("Aberta");
             ServidorTests.CriarCotacao(aberta);
@@ -94,7 +82,7 @@ namespace FreteFacil.Tests
         public void J15_TheCarrierSeesNewFavouriteAndOwnQuotesAndThePendingBadge()
         {
             var comLance = Titulo("Com lance");
-            var (embarcador, transportador, _, _) = Lance(comLance);
+            var (embarcador, transportador, _, _) = ServidorTests.Lance(comLance);
             ServidorTests.Entrar(embarcador);
             var nova = Titulo("Nova");
             ServidorTests.CriarCotacao(nova);
@@ -119,7 +107,7 @@ namespace FreteFacil.Tests
         public void J16_TheCarrierFindsAQuoteByVoucherAndByName()
         {
             var titulo = Titulo("Pianos");
-            var (_, transportador, pedido, _) = Lance(titulo);
+            var (_, transportador, pedido, _) = ServidorTests.Lance(titulo);
 
             var saida = Aparelho.Rodar(Aparelho.Entrar(transportador) + ListaTransportador + "type cotacoes_pesquisar " + pedido.VoucherLocalizacao +
                                        "\nwait 1000\nscreen\nclick cotacoes_busca_cancelarBtn\nwait 1000\ntype cotacoes_pesquisar " + titulo.ToLower() +
@@ -137,7 +125,7 @@ namespace FreteFacil.Tests
         public void J17_EachSideSeesItsOwnViewOfTheQuote()
         {
             var titulo = Titulo("Motores");
-            var (embarcador, transportador, pedido, _) = Lance(titulo);
+            var (embarcador, transportador, pedido, _) = ServidorTests.Lance(titulo);
 
             var doEmbarcador = Aparelho.Rodar(Aparelho.Entrar(embarcador) + ListaEmbarcador + PrimeiraLinha + "screen\nquit\n");
             var doTransportador = Aparelho.Rodar(Aparelho.Entrar(transportador) + ListaTransportador + "click cotacoes_minhasVigenteBtn\nwait 1000\n" +
@@ -164,7 +152,7 @@ namespace FreteFacil.Tests
         public void J18_TheQuoteIsExportedAsCsvAndSharedOut()
         {
             var titulo = Titulo("Pneus");
-            var (embarcador, _, _, _) = Lance(titulo);
+            var (embarcador, _, _, _) = ServidorTests.Lance(titulo);
             var pasta = Aparelho.NovaPasta();
 
             var saida = Aparelho.Rodar(Aparelho.Entrar(embarcador) + ListaEmbarcador + PrimeiraLinha + "click imgBtnExportar\nwait 500\nquit\n", pasta);
@@ -223,7 +211,7 @@ namespace FreteFacil.Tests
         [Fact]
         public void J21_TheCarrierWithdrawsItsBidWithAReason()
         {
-            var (_, transportador, pedido, _) = Lance(Titulo("Retirada"));
+            var (_, transportador, pedido, _) = ServidorTests.Lance(Titulo("Retirada"));
 
             var saida = Aparelho.Rodar(Aparelho.Entrar(transportador) + ListaTransportador + "click cotacoes_minhasVigenteBtn\nwait 1000\n" + PrimeiraLinha +
                                        "click imgViewBtnRemover\ntype editOfertaMeuInteresseMotivoCancelamento Sem caminhão livre\nclick hintRemover\nwait 1500\nscreen\nquit\n");
@@ -239,7 +227,7 @@ namespace FreteFacil.Tests
         [Fact]
         public void J22_TheChosenCarrierReleasesTheTripToTheShipper()
         {
-            var (embarcador, transportador, pedido, idInteresse) = Lance(Titulo("Trajeto"));
+            var (embarcador, transportador, pedido, idInteresse) = ServidorTests.Lance(Titulo("Trajeto"));
             ServidorTests.Fechar(embarcador, pedido, idInteresse);
             ServidorTests.Entrar(transportador);
             var senha = ProcessServices.Cotacao.ObterDetalhesPedidoTransportador(pedido.IdOferta).Data.SenhaVoucherLocalizacao;
@@ -276,7 +264,7 @@ namespace FreteFacil.Tests
         [Fact]
         public void J23_MessagesGoBothWaysAndANewOneArrivesWhileTheChatIsOpen()
         {
-            var (embarcador, transportador, pedido, idInteresse) = Lance(Titulo("Conversa"));
+            var (embarcador, transportador, pedido, idInteresse) = ServidorTests.Lance(Titulo("Conversa"));
             var tokenTransportador = ProcessServices.Token;
             var saida = Aparelho.Rodar(
                 Aparelho.Entrar(embarcador) + ListaEmbarcador + PrimeiraLinha + "item detalheOferta_interesses_list 0\nwait 1500\n" +
@@ -300,7 +288,7 @@ namespace FreteFacil.Tests
         [Fact]
         public void J24_TheShipperClosesTheDealAndBothSidesSeeIt()
         {
-            var (embarcador, transportador, pedido, _) = Lance(Titulo("Negócio"));
+            var (embarcador, transportador, pedido, _) = ServidorTests.Lance(Titulo("Negócio"));
 
             var doEmbarcador = Aparelho.Rodar(Aparelho.Entrar(embarcador) + ListaEmbarcador + PrimeiraLinha + "item detalheOferta_interesses_list 0\nwait 1500\n" +
                                               "click btnFecharNegocio\ndialog yes\nwait 1500\nscreen\nback\nwait 1200\nscreen\nquit\n");

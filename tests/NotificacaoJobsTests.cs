@@ -39,12 +39,7 @@ namespace FreteFacil.Tests
         /// <summary>A shipper's quote with a carrier's bid (and a first message); the device is then free to log in.</summary>
         static (string embarcador, string transportador, string tokenTransportador, Pedido pedido, long idInteresse) Lance()
         {
-            var embarcador = ServidorTests.CadastrarEmbarcador();
-            ServidorTests.Entrar(embarcador);
-            var pedido = ServidorTests.CriarCotacao();
-            var transportador = ServidorTests.CadastrarTransportador();
-            ServidorTests.Entrar(transportador);
-            var idInteresse = ServidorTests.DarLance(pedido);
+            var (embarcador, transportador, pedido, idInteresse) = ServidorTests.Lance();
             Assert.True(ProcessServices.Mensagem.EnviarMensagem(idInteresse, new Mensagem { Texto = "Posso buscar amanhã?" }).Success);
             return (embarcador, transportador, ProcessServices.Token, pedido, idInteresse);
         }

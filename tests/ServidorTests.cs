@@ -89,7 +89,7 @@ namespace FreteFacil.Tests
         /// <summary>
         /// As AbrirCotacaoAct does: the addresses come from ViaCEP, then CadastrarPedido geocodes them and asks the distance.
         /// </summary>
-        internal static Pedido CriarCotacao(string titulo = "Caixas para o Rio")
+        internal static Pedido CriarCotacao(string titulo = TituloPadrao)
         {
             var origem = ProcessServices.Google.CarregarCep("01310-100");
             var destino = ProcessServices.Google.CarregarCep("20010-000");
@@ -200,14 +200,24 @@ namespace FreteFacil.Tests
             return ProcessServices.Cotacao.ObterDetalhesPedidoTransportador(pedido.IdOferta).Data.Interesses[0].IdInteresse;
         }
 
-        [Fact]
-        public void AMessageReachesTheOtherSideWithItsDirectionAndANotification()
+        internal const string TituloPadrao = "Caixas para o Rio";
+
+        /// <summary>A shipper's quote (with its voucher) and a carrier's bid on it; the process layer is left logged in as the carrier.</summary>
+        internal static (string embarcador, string transportador, Pedido pedido, long idInteresse) Lance(string titulo = TituloPadrao)
         {
             var embarcador = CadastrarEmbarcador();
             Entrar(embarcador);
-            var pedido = CriarCotacao();
-            Entrar(CadastrarTransportador());
-            var idInteresse = DarLance(pedido);
+            var pedido = CriarCotacao(titulo);
+            pedido.VoucherLocalizacao = ProcessServices.Cotacao.ObterDetalhesPedidoEmbarcador(pedido.IdOferta).Data.VoucherLocalizacao;
+            var transportador = CadastrarTransportador();
+            Entrar(transportador);
+            return (embarcador, transportador, pedido, DarLance(pedido));
+        }
+
+        [Fact]
+        public void AMessageReachesTheOtherSideWithItsDirectionAndANotification()
+        {
+            var (embarcador, _, _, idInteresse) = Lance();
 
             Assert.True(ProcessServices.Mensagem.EnviarMensagem(idInteresse, new Mensagem { Texto = "Posso buscar amanhã?" }).Success);
 
@@ -224,13 +234,8 @@ namespace FreteFacil.Tests
         [Fact]
         public void AClosedDealIsDrivenDeliveredAndRated()
         {
-            var embarcador = CadastrarEmbarcador();
-            Entrar(embarcador);
-            var pedido = CriarCotacao();
-            var transportador = CadastrarTransportador();
-            Entrar(transportador);
+            var (embarcador, transportador, pedido, idInteresse) = Lance();
             var idTransportador = ProcessServices.Perfil.UsuarioLogado.IdUsuario;
-            var idInteresse = DarLance(pedido);
 
             Entrar(embarcador);
             Assert.Equal(Status.EmAberto, ProcessServices.Mensagem.ObterResumoOfertaComInteresse(idInteresse).Data.Status);

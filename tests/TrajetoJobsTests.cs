@@ -27,12 +27,7 @@ namespace FreteFacil.Tests
         /// </summary>
         static (string embarcador, string transportador, Pedido pedido) Fechar()
         {
-            var embarcador = ServidorTests.CadastrarEmbarcador();
-            ServidorTests.Entrar(embarcador);
-            var pedido = ServidorTests.CriarCotacao();
-            var transportador = ServidorTests.CadastrarTransportador();
-            ServidorTests.Entrar(transportador);
-            var idInteresse = ServidorTests.DarLance(pedido);
+            var (embarcador, transportador, pedido, idInteresse) = ServidorTests.Lance();
             ServidorTests.Fechar(embarcador, pedido, idInteresse);
             ServidorTests.Entrar(transportador);
             return (embarcador, transportador, ProcessServices.Cotacao.ObterDetalhesPedidoTransportador(pedido.IdOferta).Data);
