@@ -55,14 +55,15 @@ namespace FreteFacil.Tests
             int Posicao(string uf) => estados.FindIndex(e => e.SiglaEstado == uf) + 1;
             const string favoritas = "click imgboardcotacoes\nwait 800\nclick cotacoes_rotasFavoritasBtn\nwait 800\nscreen\nback\n";
 
-            // The SP→RJ route is replaced by RJ→SP; the Truck is picked down its tree.
+            // The SP→RJ route is replaced by RJ→SP; the picker is left once with Back, then the Truck is picked down its tree.
             var saida = Aparelho.Rodar(Aparelho.Entrar(email) + favoritas +
                 "click imgboardconfiguracoes\nwait 800\nclick BtnAdicionarRota\n" +
                 "select SpinRotaOrigem " + Posicao("RJ") + "\nselect SpinRotaDestino " + Posicao("SP") + "\n" +
-                "click btnAdicionarVeiculo\nitem listViewFretes 1\nitem listViewFretes 0\nitem listViewFretes 0\nitem listViewFretes 0\nitem listViewFretes 1\n" +
+                "click btnAdicionarVeiculo\nback\nclick btnAdicionarVeiculo\nitem listViewFretes 1\nitem listViewFretes 0\nitem listViewFretes 0\nitem listViewFretes 0\nitem listViewFretes 1\n" +
                 "click imgBtnConfirmar\nwait 300\nclick b_salvar_configuracao\nwait 1000\nback\n" +
                 "click imgboardconfiguracoes\nwait 800\nscreen\nback\n" + favoritas + "quit\n");
 
+            Assert.DoesNotContain("error:", saida);
             Assert.Contains("toast: Sucesso | Configuracoes Salvas", saida);
             var telas = saida.Split("> screen\n");
             Assert.Contains("Caixas para o Rio", telas[1]);

@@ -31,7 +31,7 @@ namespace FreteFacil.Tests
         static string Data(int dias) => DateTime.Today.AddDays(dias).ToString("ddMMyyyy");
 
         [Fact]
-        public void J13_TheShipperCreatesAQuoteWhoseCepFillsTheAddressAndAnUnknownCepIsRefused()
+        public void J13_TheShipperCreatesAnAirQuoteWhoseCepFillsTheAddressAndAnUnknownCepIsRefused()
         {
             var embarcador = ServidorTests.CadastrarEmbarcador();
             var titulo = Titulo("Geladeiras");
@@ -39,18 +39,21 @@ namespace FreteFacil.Tests
             var saida = Aparelho.Rodar(Aparelho.Entrar(embarcador) +
                 "click imgboardcotacao\ntype TxtTituloOferta " + titulo + "\ntype TxtDataSaida " + Data(5) + "\ntype TxtDataChegada " + Data(7) +
                 "\ntype TxtDataExpiracao " + Data(3) + "\ntype TxtHoraExpiracao 18\ntype TxtMinutoExpiracao 30\ntype TxtAltura 2\ntype TxtLargura 1,5" +
-                "\ntype TxtComprimento 3\ntype TxtValorCarga 12000\ntype TxtPesoCarga 800\nclick BtnRodoviario\ntype textViewCEPOrigem 99999999" +
+                "\ntype TxtComprimento 3\ntype TxtValorCarga 12000\ntype TxtPesoCarga 800\nclick BtnAereo\ntype textViewCEPOrigem 99999999" +
                 "\ntype textViewNumOrigem 1500\ntype textViewCEPDestino 20010000\ntype textViewNumDestino 20\ncheck radioOfertaResponsavelDesembarqueTransportador" +
                 "\ntype textViewTipoCarga Eletrodomésticos\nwait 800\nclick btnCadastrar\nwait 500\n" +
-                "type textViewCEPOrigem 01310100\nwait 800\nscreen\nclick btnCadastrar\nclick imgBtnConfirmar\nwait 1500\nquit\n");
+                "type textViewCEPOrigem 01310100\nwait 800\nscreen\nclick btnCadastrar\nscreen\n" +
+                "item listViewFretes 2\nitem listViewFretes 0\nitem listViewFretes 4\nclick imgBtnConfirmar\nwait 1500\nscreen\nquit\n");
 
             Assert.Contains("toast: Endereço de origem inválido.\n", saida.Substring(0, saida.IndexOf("> type textViewCEPOrigem 01310100")));
             Assert.Contains("textViewEnderecoOrigem (TextView) \"Avenida Paulista, São Paulo - SP\"", Telas(saida)[0]);
             Assert.Contains("textViewEnderecoDestino (TextView) \"Rua Primeiro de Março, Rio de Janeiro - RJ\"", Telas(saida)[0]);
+            Assert.Contains("[0] Aérea 1\n", Telas(saida)[1]);
             Assert.Contains("toast: Sucesso! | Pedido cadastrado com sucesso.\nscreen: DetalheCotacaoAct", saida);
+            Assert.Contains("detalheOferta_TipoFrete (TextView) \"Todos > Fracionado > Aéreo > Aérea 3 > Nacional > 5\"", Telas(saida)[2]);
             var pedido = Assert.Single(ProcessServices.Cotacao.ListarMeusPedidos(1, new[] { Status.Aberto }).Data.SelectMany(s => s.Pedidos));
             Assert.Equal(titulo, pedido.Titulo);
-            Assert.Equal(TipoFrete.Rodoviario, pedido.TipoDeFrete);
+            Assert.Equal(TipoFrete.Aerea3Nacional5, pedido.TipoDeFrete);
             Assert.Equal(1500, pedido.EnderecoOrigem.Numero);
             Assert.Equal(TipoResponsavel.Transportador, pedido.ResponsavelDesembarque);
             Assert.NotEqual(0, pedido.EnderecoDestino.Latitude);

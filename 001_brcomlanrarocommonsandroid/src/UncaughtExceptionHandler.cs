@@ -62,7 +62,7 @@ namespace br.com.lanraro.commons.android
         }
 
         /// <summary>
-        /// Called once the app has started (the device calls it after launching the app).
+        /// Called once the app has started (the app's start calls it once its services are initialized).
         /// </summary>
         public void MarcarInicializado()
         {

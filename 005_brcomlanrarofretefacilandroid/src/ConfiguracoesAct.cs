@@ -85,10 +85,11 @@ namespace br.com.lanraro.fretefacil.android
             
         protected override void OnActivityResult(int requestCode, Result resultCode, Intent data)
         {
-            // Request code 1 is the vehicle picker; every other code goes to the purchase flow. If
-            // the picker returns without data, data is null and GetIntExtra throws.
+            // Request code 1 is the vehicle picker; every other code goes to the purchase flow. A
+            // cancelled pick, with no data, adds nothing.
             if (requestCode == 1)
             { 
+                if (data == null) return;
                 
                 // The picker returns the vehicle type as an int; 1 is used when the extra is
                 // missing.

@@ -56,6 +56,7 @@ namespace br.com.lanraro.fretefacil.android
             ProcessServices.Initialize(MLAndroidInfo.GetDataPath("fretefacil"), MLPlataforma.Android,
                 Build.Manufacturer + " " + Build.Model, sdk,
                 (action) => System.Threading.ThreadPool.QueueUserWorkItem(o => action()));
+            UncaughtExceptionHandler.Current.MarcarInicializado();
         }
 
         void NavLoginTimer()

@@ -1,5 +1,6 @@
 using System;
 using System.Collections.Generic;
+using System.Text.RegularExpressions;
 using br.com.lanraro.fretefacil.model;
 
 namespace br.com.lanraro.fretefacil.process
@@ -304,6 +305,19 @@ namespace br.com.lanraro.fretefacil.process
             Adicionar(TipoFrete.Carreta, "Carreta");
             Adicionar(TipoFrete.Vuc, "VUC");
             Adicionar(TipoFrete.Caminhão3_4, "3/4");
+
+            // The air branch of the same tree (Aerea1 to Aerea9, their Nacional and Internacional
+            // kinds and numbered sub-kinds), labelled from the member names with the parent's part
+            // left out: Aerea1 "Aérea 1", Aerea1Nacional "Nacional", Aerea1Nacional3 "3".
+            foreach (TipoFrete tipo in Enum.GetValues(typeof(TipoFrete)))
+            {
+                var nome = Regex.Match(tipo.ToString(), @"^Aerea(\d)(\D*)(\d*)$");
+                if (nome.Success)
+                {
+                    Adicionar(tipo, nome.Groups[3].Length > 0 ? nome.Groups[3].Value
+                        : nome.Groups[2].Length > 0 ? nome.Groups[2].Value : "Aérea " + nome.Groups[1].Value);
+                }
+            }
         }
 
         /// <summary>

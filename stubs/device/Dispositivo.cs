@@ -87,7 +87,6 @@ namespace Dispositivo
             ResourceIdManager.UpdateIdValues();
             _aplicacao = (Application)Application.Context;
             _aplicacao.OnCreate();
-            br.com.lanraro.commons.android.UncaughtExceptionHandler.Current.MarcarInicializado();
             var principal = _app.GetTypes().First(t => t.GetCustomAttribute<ActivityAttribute>()?.MainLauncher == true);
             Iniciar(null, new Intent(_aplicacao, principal), -1);
         }
