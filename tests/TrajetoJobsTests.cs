@@ -23,7 +23,7 @@ namespace FreteFacil.Tests
 
         /// <summary>
         /// A shipper's quote, a carrier's bid and the deal closed; the carrier stays logged in. Returns the carrier's view of
-        /// the quote: the voucher and the driver's password (the app shows only the voucher; the password is in the reply).
+        /// the quote, with its voucher (the driver's password reaches the carrier by the server's e-mail).
         /// </summary>
         static (string embarcador, string transportador, Pedido pedido) Fechar()
         {
@@ -46,8 +46,12 @@ namespace FreteFacil.Tests
 
         const string Motorista = "wait 4500\nclick logincomomotorista\n";
 
+        /// <summary>The mail the server sent when the deal was closed, with the driver's password in it.</summary>
+        static string Email(Pedido pedido) =>
+            Servidor.EmailsEnviados(ServidorDeTeste.Instancia).Last(e => e.Contains("| Voucher: " + pedido.VoucherLocalizacao + " |"));
+
         static string Validar(Pedido pedido, string senha = null) =>
-            "type TxtMotoristaVoucherCod " + pedido.VoucherLocalizacao + "\ntype TxtMotoristaVoucherSenha " + (senha ?? pedido.SenhaVoucherLocalizacao) +
+            "type TxtMotoristaVoucherCod " + pedido.VoucherLocalizacao + "\ntype TxtMotoristaVoucherSenha " + (senha ?? Email(pedido).Split("Senha do motorista: ")[1]) +
             "\nclick BtnMotoristaValidarVoucher\nwait 1500\n";
 
         static Pedido Visto(string transportador, long idOferta)
@@ -57,10 +61,11 @@ namespace FreteFacil.Tests
         }
 
         [Fact]
-        public void J45_TheDriverLogsInWithTheVoucherAndAWrongOneIsRefused()
+        public void J45_TheDriverLogsInWithTheVoucherAndThePasswordMailedToTheCarrierAndAWrongOneIsRefused()
         {
-            var (_, _, pedido) = Fechar();
+            var (_, transportador, pedido) = Fechar();
 
+            Assert.StartsWith("Para: " + transportador + " | Negócio fechado no iFrete: " + ServidorTests.TituloPadrao + " |", Email(pedido));
             var saida = Aparelho.Rodar(Motorista + "click BtnMotoristaValidarVoucher\nwait 300\n" + Validar(pedido, "000000") + Validar(pedido) + "screen\nback\nquit\n");
 
             Assert.Contains("toast: Voucher inválido.\n", saida);

@@ -56,8 +56,23 @@ namespace br.com.lanraro.fretefacil.servidor
         }
 
         /// <summary>
-        /// Não há e-mail aqui: a mensagem com uma senha temporária vai para a caixa de saída do
-        /// servidor (e para o console). A senha antiga continua valendo até uma das duas ser usada.
+        /// Não há e-mail aqui: a mensagem vai para a caixa de saída do servidor e para o console.
+        /// </summary>
+        void EnviarEmail(Conta para, string assunto, string texto)
+        {
+            var email = "Para: " + para.U.Email + " | " + assunto + " | " + texto;
+            _emailsEnviados.Add(email);
+            Console.WriteLine(email);
+        }
+
+        public string[] EmailsEnviados()
+        {
+            lock (_lock)
+                return _emailsEnviados.ToArray();
+        }
+
+        /// <summary>
+        /// A senha temporária vai por e-mail. A senha antiga continua valendo até uma das duas ser usada.
         /// </summary>
         OpResponse<object> EsqueciSenha(string json)
         {
@@ -67,9 +82,7 @@ namespace br.com.lanraro.fretefacil.servidor
                 throw new Recusa("E-mail não cadastrado.");
             var temporaria = Guid.NewGuid().ToString("N").Substring(0, 8);
             c.SenhaTemporaria = Sha1(temporaria);
-            var email = "Para: " + c.U.Email + " | Recuperação de senha do iFrete | Senha temporária: " + temporaria;
-            _emailsEnviados.Add(email);
-            Console.WriteLine(email);
+            EnviarEmail(c, "Recuperação de senha do iFrete", "Senha temporária: " + temporaria);
             return Ok(null, "Foi encaminhado para o e-mail o processo de recuperar a senha.");
         }
 

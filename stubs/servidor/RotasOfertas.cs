@@ -82,6 +82,9 @@ namespace br.com.lanraro.fretefacil.servidor
             else
                 r.Pr.InteresseEscolhido = escolhido;
             r.SenhaMotorista = RandomNumberGenerator.GetInt32(100000, 1000000).ToString();
+            // O app não mostra a senha do motorista: ela vai por e-mail ao transportador do negócio.
+            EnviarEmail(_contas[LadoTransportador(r)], "Negócio fechado no iFrete: " + r.O.Titulo,
+                        "Voucher: " + r.O.VoucherLocalizacao + " | Senha do motorista: " + r.SenhaMotorista);
             MudarStatus(r, Status.NegocioFechado);
             if (r.P != null)
                 Notificar(LadoTransportador(r), TipoAcao.CotacaoFechado, Resumo(r, escolhido));

@@ -84,6 +84,14 @@ namespace br.com.lanraro.fretefacil.servidor
         }
 
         /// <summary>
+        /// Para os testes: os e-mails que o servidor mandou (também impressos no console), em ordem.
+        /// </summary>
+        public static string[] EmailsEnviados(HttpListener servidor)
+        {
+            return Backends[servidor].EmailsEnviados();
+        }
+
+        /// <summary>
         /// Só para testes: o teste de um mês do transportador com este e-mail passa a ter começado em inicio.
         /// </summary>
         internal static void DatarTeste(HttpListener servidor, string email, DateTime inicio)
