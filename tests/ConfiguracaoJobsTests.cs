@@ -55,10 +55,11 @@ namespace FreteFacil.Tests
             int Posicao(string uf) => estados.FindIndex(e => e.SiglaEstado == uf) + 1;
             const string favoritas = "click imgboardcotacoes\nwait 800\nclick cotacoes_rotasFavoritasBtn\nwait 800\nscreen\nback\n";
 
-            // The SP→RJ route is replaced by RJ→SP; the picker is left once with Back, then the Truck is picked down its tree.
+            // The SP→RJ route is replaced by RJ→SP and MG→BA is added in the next row; the picker is left once with Back, then the Truck is picked down its tree.
             var saida = Aparelho.Rodar(Aparelho.Entrar(email) + favoritas +
                 "click imgboardconfiguracoes\nwait 800\nclick BtnAdicionarRota\n" +
                 "select SpinRotaOrigem " + Posicao("RJ") + "\nselect SpinRotaDestino " + Posicao("SP") + "\n" +
+                "select SpinRotaOrigem:2 " + Posicao("MG") + "\nselect SpinRotaDestino:2 " + Posicao("BA") + "\n" +
                 "click btnAdicionarVeiculo\nback\nclick btnAdicionarVeiculo\nitem listViewFretes 1\nitem listViewFretes 0\nitem listViewFretes 0\nitem listViewFretes 0\nitem listViewFretes 1\n" +
                 "click imgBtnConfirmar\nwait 300\nclick b_salvar_configuracao\nwait 1000\nback\n" +
                 "click imgboardconfiguracoes\nwait 800\nscreen\nback\n" + favoritas + "quit\n");
@@ -68,6 +69,7 @@ namespace FreteFacil.Tests
             var telas = saida.Split("> screen\n");
             Assert.Contains("Caixas para o Rio", telas[1]);
             Assert.Contains("SpinRotaOrigem (Spinner) \"RJ\"\n        SpinRotaDestino (Spinner) \"SP\"", telas[2]);
+            Assert.Contains("SpinRotaOrigem:2 (Spinner) \"MG\"\n        SpinRotaDestino:2 (Spinner) \"BA\"", telas[2]);
             Assert.Contains("labelVeiculo (TextView) \"Todos > Lotação > Seca > Dedicado > Pesado > Truck\"", telas[2]);
             Assert.DoesNotContain("Caixas para o Rio", telas[3]);
         }

@@ -40,7 +40,7 @@ namespace FreteFacil.Tests
 
         /// <summary>The sign-up form's fields, as a person fills them in.</summary>
         static string Formulario(string email, string logo) =>
-            "click cadastroLogo\nclick opt_galeria\nphoto " + logo + "\nwait 300\n" +
+            "click cadastroLogo\nscreen\nclick opt_galeria\nphoto " + logo + "\nwait 300\n" +
             "type cadastroPrimeiroNome Marta\ntype cadastroUltimoNome Prado\ntype cadastroEmail " + email + "\n" +
             "type cadastroUsuarioDDD 51\ntype cadastroUsuarioTelefone 99123-4567\ntype cadastroSenha pampa2024\ntype cadastroRepetirSenha pampa2024\n" +
             "type cadastroEmpresaNomeFantasia Prado Fretes\ntype cadastroEmpresaRazaoSocial Prado Fretes Ltda\ntype cadastroEmpresaCNPJ 11.444.777/0001-61\n" +
@@ -119,12 +119,13 @@ namespace FreteFacil.Tests
 
             var saida = Rodar(Aparelho.Entrar(email) + "click listaavatar\nwait 800\nclick b_trocar_senha\nclick enviar\nwait 300\n" +
                               "type senhaAnterior " + ServidorTests.Senha + "\ntype senhaNova cerrado77\ntype confirmarSenha cerrado78\nclick enviar\nwait 300\n" +
-                              "type confirmarSenha cerrado77\nclick enviar\nwait 1000\nquit\n");
+                              "type confirmarSenha cerrado77\nclick enviar\nwait 1000\nback\nquit\n");
 
             Assert.Contains("screen: TrocarSenhaAct", saida);
             Assert.Contains("toast: Senha inválida.", saida);
             Assert.Contains("toast: Senha de confirmação incorreta.", saida);
             Assert.Contains("toast: Senha alterada com sucesso.\nscreen: PerfilAct", saida);
+            Assert.EndsWith("> back\nscreen: PerfilAct\nscreen: SpringboardAct\n> quit\n", saida);
             Assert.False(ProcessServices.Perfil.Login(email, ServidorTests.Senha).Success);
             Assert.True(ProcessServices.Perfil.Login(email, "cerrado77").Success);
         }
@@ -139,6 +140,7 @@ namespace FreteFacil.Tests
                               "click cadastroBotao\nwait 1500\nquit\n");
 
             Assert.Contains("toast: Sucesso! | Cadastro realizado com sucesso!\nscreen: SpringboardAct", saida);
+            Assert.Contains("  dialog: Câmera | Galeria\n    opt_camera (Button) \"Câmera\"\n    opt_galeria (Button) \"Galeria\"\n", saida);
             var usuario = Perfil(email, "pampa2024");
             Assert.Equal(TipoConta.Embarcador, usuario.TipoConta);
             Assert.Equal("Prado Fretes", usuario.Empresa.NomeFantasia);

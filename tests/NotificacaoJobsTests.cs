@@ -62,13 +62,13 @@ namespace FreteFacil.Tests
         }
 
         [Fact]
-        public void J9APushShowsTheAlertLightsTheBellAndAnOpenChatFetchesTheNewMessage()
+        public void J9APushShowsTheAlertLightsTheBellItsTapOpensTheInboxAndAnOpenChatFetchesTheNewMessage()
         {
             var (embarcador, _, tokenTransportador, _, idInteresse) = Lance();
 
             var saida = Rodar(Aparelho.Entrar(embarcador) + "click notificacoes\nwait 800\nback\nscreen\n"
                 + "push message=Novo interesse em Caixas para o Rio\nwait 300\nscreen\n"
-                + "click notificacoes\nwait 800\nitem lista 1\nwait 1000\n# agora\npush message=Nova mensagem de Ana\nwait 4500\nscreen\nquit\n",
+                + "notification\nwait 800\nitem lista 1\nwait 1000\n# agora\npush message=Nova mensagem de Ana\nwait 4500\nscreen\nback\nback\nquit\n",
                 () => Escrever(tokenTransportador, idInteresse, "Chego às 8h"));
 
             var antes = saida.Substring(0, saida.IndexOf("> push"));
@@ -76,6 +76,8 @@ namespace FreteFacil.Tests
             Assert.Contains("notificacoes (ImageView) [notificacao]\n", antes.Substring(antes.LastIndexOf("> screen")));
             Assert.Contains("notification: iFrete | Novo interesse em Caixas para o Rio\n", depois);
             Assert.Contains("notificacoes (ImageView) [notifcacao_nova]\n", depois);
+            Assert.Contains("> notification\nscreen: NotificacoesAct\n", depois);
+            Assert.EndsWith("screen: NotificacoesAct\n> back\nscreen: SpringboardAct\n> quit\n", saida);
             var chat = saida.Substring(saida.LastIndexOf("> push"));
             Assert.Contains("notification: iFrete | Nova mensagem de Ana\n", chat);
             Assert.Contains("screen: MensagensAct", chat);

@@ -23,7 +23,7 @@ namespace FreteFacil.Tests
         static string Dia(int dias) => DateTime.Now.AddDays(dias).ToString("dd/MM/yyyy", CultureInfo.InvariantCulture);
 
         /// <summary>As AbrirPromocaoAct does, for the carrier logged in on the process layer.</summary>
-        static Promocao CriarPromocao(string titulo)
+        internal static Promocao CriarPromocao(string titulo)
         {
             var hoje = DateTime.Now;
             var p = new Promocao
@@ -100,15 +100,15 @@ namespace FreteFacil.Tests
 
             var tMinhas = t.Substring(0, t.IndexOf("> click btnTransportadorInteresse"));
             var tInteresse = t.Substring(t.IndexOf("> click btnTransportadorInteresse"));
-            Assert.Contains("] Livre " + marca + " | R$ 1,800.00 | Expira", tMinhas);
+            Assert.Contains("] Livre " + marca + " | R$ 1.800,00 | Expira", tMinhas);
             Assert.DoesNotContain("Procurada " + marca, tMinhas);
-            Assert.Contains("] Procurada " + marca + " | R$ 1,800.00", tInteresse);
+            Assert.Contains("] Procurada " + marca + " | R$ 1.800,00", tInteresse);
             Assert.DoesNotContain("Livre " + marca, tInteresse);
             var eNovas = e.Substring(0, e.IndexOf("> click btnEmbarcadorRascunhos"));
             var eRascunhos = e.Substring(e.IndexOf("> click btnEmbarcadorRascunhos"));
-            Assert.Contains("] Livre " + marca + " | Ana Cargas | R$ 1,800.00", eNovas);
+            Assert.Contains("] Livre " + marca + " | Ana Cargas | R$ 1.800,00", eNovas);
             Assert.DoesNotContain("Procurada " + marca, eNovas);
-            Assert.Contains("] Procurada " + marca + " | Ana Cargas | R$ 1,800.00", eRascunhos);
+            Assert.Contains("] Procurada " + marca + " | Ana Cargas | R$ 1.800,00", eRascunhos);
             Assert.DoesNotContain("Livre " + marca, eRascunhos);
         }
 
@@ -127,9 +127,9 @@ namespace FreteFacil.Tests
 
             var porNome = saida.Substring(saida.IndexOf("> type txtBuscar " + marca), saida.IndexOf("> click btnCancelarBusca") - saida.IndexOf("> type txtBuscar " + marca));
             var porVoucher = saida.Substring(saida.IndexOf("> type txtBuscar " + voucher.ToLower()));
-            Assert.Contains("] Bau " + marca + " | R$ 1,800.00", porNome);
+            Assert.Contains("] Bau " + marca + " | R$ 1.800,00", porNome);
             Assert.DoesNotContain("Sider para Salvador", porNome);
-            Assert.Contains("] Sider para Salvador | R$ 1,800.00", porVoucher);
+            Assert.Contains("] Sider para Salvador | R$ 1.800,00", porVoucher);
             Assert.DoesNotContain("Bau " + marca, porVoucher);
         }
 
@@ -149,7 +149,7 @@ namespace FreteFacil.Tests
             Assert.Contains("screen: DetalhePromocaoAct", detalhe);
             Assert.Contains("detalheOferta_titulo (TextView) \"Bau " + marca + "\"", detalhe);
             Assert.Contains("detalheOferta_empresa_nome (TextView) \"Ana Cargas\"", detalhe);
-            Assert.Contains("detalhe_promocao_tv_valor (TextView) \"R$ 1,800.00\"", detalhe);
+            Assert.Contains("detalhe_promocao_tv_valor (TextView) \"R$ 1.800,00\"", detalhe);
             Assert.Contains("detalheOferta_paginaPromocao_CidadeOrigem (TextView) \"São Paulo\"", detalhe);
             Assert.Contains("detalheOferta_paginaPromocao_CidadeDestino (TextView) \"Salvador\"", detalhe);
             Assert.Contains("detalhe_promocao_ofertar (Button) \"Tenho interesse\"\n", detalhe);
@@ -242,14 +242,15 @@ namespace FreteFacil.Tests
 
             var saida = Aparelho.Rodar(Aparelho.Entrar(transportador) + "click imgboardvoucher\ntype textoRazaoSocialEmpresa Vidros " + marca + "\n" +
                                        "type textoEstadoOrigem ba\ntype textoCidadeOrigem Salvador\ntype textoEstadoDestino PE\ntype textoCidadeDestino Recife\n" +
-                                       "type textoPrecoVoucher 950\nclick btnGerarVoucher\nwait 1500\n" +
+                                       "type textoPrecoVoucher 950\nclick btnGerarVoucher\nwait 1500\nscreen\n" +
                                        "item textoRazaoSocialEmpresa 0\nclick btnGerarVoucher\nwait 1200\nscreen\nquit\n");
 
             Assert.Contains("toast: Empresa selecionada inválida", saida);
+            Assert.Contains("textoRazaoSocialEmpresa (AutoCompleteTextView) \"Vidros " + marca + "\"\n      [0] Vidros " + marca + " Ltda\n", saida);
             var detalhe = saida.Substring(saida.LastIndexOf("> screen"));
             Assert.Contains("detalheOferta_status (TextView) \"fechado\"", detalhe);
             Assert.Contains("detalheOferta_TipoFrete (TextView) \"OS\"", detalhe);
-            Assert.Contains("detalhe_promocao_tv_valor (TextView) \"R$ 950.00\"", detalhe);
+            Assert.Contains("detalhe_promocao_tv_valor (TextView) \"R$ 950,00\"", detalhe);
             Assert.Contains("listaInteressePerfilview_nome (TextView) \"Rui\"", detalhe);
             ServidorTests.Entrar(email);
             var minhas = ProcessServices.Promocao.ListarPromocoesEmbarcadorPorStatus(1, new List<Status> { Status.Suspenso });

@@ -1,7 +1,6 @@
 using System;
 using System.IO;
 using System.Linq;
-using Android.Locations;
 using br.com.lanraro.fretefacil.dao;
 using br.com.lanraro.fretefacil.model;
 using br.com.lanraro.fretefacil.process;
@@ -77,10 +76,7 @@ namespace FreteFacil.Tests
         [Fact]
         public void J45_WithGpsOffTheDriverIsAskedToTurnItOnAndNothingIsSent()
         {
-            LocationManager.Ligar(LocationManager.GpsProvider, false);
-            string saida;
-            try { saida = Aparelho.Rodar(Motorista + "type TxtMotoristaVoucherCod ABC12\ntype TxtMotoristaVoucherSenha 123456\nclick BtnMotoristaValidarVoucher\nwait 300\nquit\n"); }
-            finally { LocationManager.Ligar(LocationManager.GpsProvider, true); }
+            var saida = Aparelho.Rodar(Motorista + "gps off\ntype TxtMotoristaVoucherCod ABC12\ntype TxtMotoristaVoucherSenha 123456\nclick BtnMotoristaValidarVoucher\nwait 300\ngps on\nquit\n");
 
             Assert.Contains("toast: Ative o seu GPS | Para registrarmos o trajeto é necessário o uso do GPS\n", saida);
             Assert.DoesNotContain("Enviando", saida);
@@ -147,16 +143,19 @@ namespace FreteFacil.Tests
         }
 
         [Fact]
-        public void J33_TheMapHoldsTheRecordedPositionsAsItsMarkersAndLine()
+        public void J33_TheMapHoldsTheRecordedPositionsAsItsMarkersAndLineAndAnOfferMarkerOpensItsDetail()
         {
-            var (embarcador, _) = EmTrajeto();
+            var (embarcador, transportador) = EmTrajeto();
+            ServidorTests.Entrar(transportador);
+            PromocaoJobsTests.CriarPromocao("Retorno de São Paulo");
 
-            var saida = Aparelho.Rodar(Aparelho.Entrar(embarcador) + "click imgboardtrajetoembarcador\nwait 500\nitem list 0\nwait 500\nscreen\nquit\n");
+            var saida = Aparelho.Rodar(Aparelho.Entrar(embarcador) + "click imgboardtrajetoembarcador\nwait 500\nitem list 0\nwait 500\nscreen\nmarker Oferta\nwait 800\nquit\n");
 
             Assert.Contains("screen: MapaTrajetoAct", saida);
             Assert.Contains(" Origem (-23.56,-46.65)\n", saida);
             Assert.Contains(" Destino (-22.9,-43.2)\n", saida);
             Assert.Contains("line: (-23.2,-45.9) (-22.9,-44.5)\n", saida);
+            Assert.Contains("> marker Oferta\nscreen: DetalhePromocaoAct\n", saida);
         }
 
         [Fact]
@@ -170,8 +169,9 @@ namespace FreteFacil.Tests
             var pasta = Aparelho.NovaPasta();
 
             var saida = Aparelho.Rodar(Aparelho.Entrar(embarcador) + "click imgboardcotacoesembarcador\nwait 500\nclick cotacoes_finalizadasBtn\nwait 500\n" +
-                "click cotacao_comprovanteBtn\nwait 500\nclick cardAbrirTamanhoIntegralBaixo\nwait 300\nquit\n", pasta);
+                "click cotacao_comprovanteBtn\nclick cotacao_showHideBtn\nclick cotacao_comprovanteBtn\nwait 500\nclick cardAbrirTamanhoIntegralBaixo\nwait 300\nquit\n", pasta);
 
+            Assert.Contains("error: cotacao_comprovanteBtn is not shown", saida);
             Assert.Contains("screen: ComprovanteDeEntregaAct", saida);
             var salvo = Assert.Single(Directory.GetFiles(Path.Combine(pasta, "sdcard", "Pictures", "iFrete")));
             Assert.Contains("intent: Intent{action=android.intent.action.VIEW data=file://" + salvo + " type=image/*}", saida);

@@ -3,6 +3,7 @@
 // and the Intents between them, delivers broadcasts, and reads one command a line.
 using System;
 using System.Collections.Generic;
+using System.Globalization;
 using System.IO;
 using System.Linq;
 using System.Reflection;
@@ -43,6 +44,8 @@ namespace Dispositivo
         public void Executar(TextReader entrada)
         {
             Host.Print = Escrever;
+            // The phone's locale: the app's users are in Brazil.
+            CultureInfo.CurrentCulture = CultureInfo.CurrentUICulture = CultureInfo.DefaultThreadCurrentCulture = CultureInfo.DefaultThreadCurrentUICulture = new CultureInfo("pt-BR");
             // The app blocks pool threads on its web calls (each CEP keystroke queues a lookup); on a
             // machine with few cores the pool would add threads only slowly and the app would stall.
             ThreadPool.SetMinThreads(Math.Max(32, Environment.ProcessorCount), Math.Max(32, Environment.ProcessorCount));
@@ -116,7 +119,11 @@ namespace Dispositivo
             if (nova.IsFinishing) { Encerrar(nova); return; }
             nova.PerformStart();
             nova.PerformResume();
-            anterior?.PerformStop();
+            if (anterior == null) return;
+            if (anterior.GetType().GetCustomAttribute<ActivityAttribute>()?.NoHistory == true || (anterior.Intent.Flags & ActivityFlags.NoHistory) != 0)
+                Encerrar(anterior);
+            else
+                anterior.PerformStop();
         }
 
         /// <summary>An Intent that leaves the app (browser, e-mail, share, camera, gallery) is printed.</summary>
@@ -171,8 +178,11 @@ namespace Dispositivo
                 case "dialog": Dialogo(Arg(1) == "yes"); break;
                 case "back": Atual?.OnBackPressed(); break;
                 case "photo": Foto(string.Join(" ", partes.Skip(1))); break;
-                case "gps": Android.Locations.LocationManager.Fornecer(double.Parse(Arg(1), System.Globalization.CultureInfo.InvariantCulture), double.Parse(Arg(2), System.Globalization.CultureInfo.InvariantCulture)); break;
+                case "gps" when Arg(1) == "on" || Arg(1) == "off": Android.Locations.LocationManager.Ligar(Android.Locations.LocationManager.GpsProvider, Arg(1) == "on"); break;
+                case "gps": Android.Locations.LocationManager.Fornecer(double.Parse(Arg(1), CultureInfo.InvariantCulture), double.Parse(Arg(2), CultureInfo.InvariantCulture)); break;
                 case "push": Android.Gcm.GcmHost.Push(string.Join(" ", partes.Skip(1))); break;
+                case "notification": Notificacao(); break;
+                case "marker": Marcador(string.Join(" ", partes.Skip(1))); break;
                 default: throw new ArgumentException("unknown command " + partes[0]);
             }
         }
@@ -189,13 +199,32 @@ namespace Dispositivo
                 foreach (var v in Atual.Conteudo.Todos()) yield return v;
         }
 
+        /// <summary>The view named ID, or ID:N for the Nth view with that id in screen order; only a shown one can be used.</summary>
         T Achar<T>(string nome) where T : View
         {
-            int id = ResourceTable.Id("Id", nome);
-            if (id == 0) throw new ArgumentException("no id " + nome);
-            var v = Visiveis().FirstOrDefault(x => x.Id == id && x is T && x.IsShown)
-                ?? Visiveis().FirstOrDefault(x => x.Id == id && x is T);
-            return (T)v ?? throw new ArgumentException(nome + " is not on the screen");
+            var partes = nome.Split(':');
+            int id = ResourceTable.Id("Id", partes[0]);
+            if (id == 0) throw new ArgumentException("no id " + partes[0]);
+            var v = Visiveis().Where(x => x.Id == id).ElementAtOrDefault(partes.Length > 1 ? int.Parse(partes[1]) - 1 : 0) as T;
+            if (v == null) throw new ArgumentException(nome + " is not on the screen");
+            return v.IsShown ? v : throw new ArgumentException(nome + " is not shown");
+        }
+
+        /// <summary>A tap on the last notification posted and still shown.</summary>
+        void Notificacao()
+        {
+            var ativas = Android.App.NotificationManager.Ativas();
+            var ultima = Android.App.NotificationManager.Mostradas().LastOrDefault(ativas.ContainsValue) ?? throw new InvalidOperationException("no notification");
+            Android.App.NotificationManager.Abrir(ativas.First(a => a.Value == ultima).Key);
+        }
+
+        /// <summary>A tap on a marker of the map on the screen, by its title or its position in the map's list.</summary>
+        void Marcador(string qual)
+        {
+            var mapa = Visiveis().OfType<Android.Gms.Maps.MapView>().FirstOrDefault(m => m.IsShown)?.Map ?? throw new ArgumentException("no map on the screen");
+            Android.Gms.Maps.Model.Marker m;
+            lock (mapa) m = int.TryParse(qual, out var n) ? mapa.Markers.ElementAtOrDefault(n) : mapa.Markers.FirstOrDefault(x => x.Title == qual);
+            mapa.PerformMarkerClick(m ?? throw new ArgumentException("no marker " + qual));
         }
 
         void Item(View v, int pos)
@@ -240,17 +269,25 @@ namespace Dispositivo
         {
             if (Atual == null) { Escrever("no screen"); return; }
             Escrever("screen: " + Atual.GetType().Name);
+            var ordem = Visiveis().ToList();
             List<IHostDialog> dialogos;
-            lock (Host.Dialogs) dialogos = Host.Dialogs.OfType<IHostDialog>().ToList();
-            foreach (var d in dialogos) Escrever("  dialog: " + d.Descricao);
-            Descrever(Atual.Conteudo, "  ");
+            lock (Host.Dialogs) dialogos = Host.Dialogs.OfType<IHostDialog>().Reverse().ToList();
+            foreach (var d in dialogos)
+            {
+                Escrever("  dialog: " + d.Descricao);
+                if (d.Conteudo != null) Descrever(d.Conteudo, "    ", ordem);
+            }
+            Descrever(Atual.Conteudo, "  ", ordem);
         }
 
-        void Descrever(View v, string recuo)
+        /// <summary>A view with an id is printed by its name; the second and later views with the same id as NAME:N.</summary>
+        void Descrever(View v, string recuo, List<View> ordem)
         {
             var nome = v.Id > 0 ? ResourceTable.Name("Id", v.Id) : null;
             if (nome != null)
             {
+                int n = ordem.Where(x => x.Id == v.Id).ToList().IndexOf(v) + 1;
+                if (n > 1) nome += ":" + n;
                 var texto = v is TextView t ? " \"" + t.Text + "\"" : "";
                 var estado = v.Visibility != ViewStates.Visible ? " [" + v.Visibility.ToString().ToLower() + "]" : "";
                 if (v is CompoundButton c && c.Checked) estado += " [checked]";
@@ -267,6 +304,9 @@ namespace Dispositivo
                     foreach (var c in mapa.Map.Circles) Escrever(recuo + "  circle: " + c.Center);
                     Escrever(recuo + "  camera: " + mapa.Map.CameraPosition);
                 }
+            if (v is AutoCompleteTextView ac && ac.Adapter != null)
+                for (int i = 0; i < ac.Adapter.Count; i++)
+                    Escrever(recuo + "  [" + i + "] " + ac.Adapter.GetItem(i));
             if (v is AdapterView lista && !(v is Spinner))
             {
                 for (int i = 0; i < lista.ChildCount; i++)
@@ -275,7 +315,7 @@ namespace Dispositivo
                 return;
             }
             if (v is ViewGroup g && v.Visibility != ViewStates.Gone)
-                foreach (var f in g.Filhos.ToList()) Descrever(f, nome != null ? recuo + "  " : recuo);
+                foreach (var f in g.Filhos.ToList()) Descrever(f, nome != null ? recuo + "  " : recuo, ordem);
         }
     }
 }

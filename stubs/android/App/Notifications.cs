@@ -56,7 +56,9 @@ namespace Android.App
         public PendingIntent GetPendingIntent(int requestCode, PendingIntentFlags flags)
         {
             if (_intents.Count == 0) throw new InvalidOperationException("No intents added to TaskStackBuilder; cannot getPendingIntent");
-            return PendingIntent.Activities(_context, requestCode, _intents, flags);
+            // As on Android, the stack starts a new task in place of the one that was there.
+            var primeira = new Intent(_intents[0]).AddFlags(ActivityFlags.NewTask | ActivityFlags.ClearTask);
+            return PendingIntent.Activities(_context, requestCode, new[] { primeira }.Concat(_intents.Skip(1)), flags);
         }
     }
 
