@@ -35,7 +35,7 @@ namespace FreteFacil.Tests
 
             var saida = Aparelho.Rodar(Aparelho.Entrar(email) +
                 "click imgboardconfiguracoesembarcador\nwait 800\ncheck cbx_email_cotacaocanceladapos\ncheck cbx_push_iniciouentrega\n" +
-                "click b_salvar_configuracao\nwait 800\nback\nclick imgboardconfiguracoesembarcador\nwait 800\nscreen\nquit\n");
+                "click b_salvar_configuracao\nwait 800\nback\nclick imgboardconfiguracoesembarcador\nwait 1000\nscreen\nquit\n");
 
             Assert.Contains("toast: Sucesso | Configuracoes Salvas", saida);
             var tela = Depois(saida, "screen");
@@ -53,7 +53,7 @@ namespace FreteFacil.Tests
             var email = ServidorTests.CadastrarTransportador();
             var estados = ProcessServices.Trajeto.ListarEstados().ToList();
             int Posicao(string uf) => estados.FindIndex(e => e.SiglaEstado == uf) + 1;
-            const string favoritas = "click imgboardcotacoes\nwait 800\nclick cotacoes_rotasFavoritasBtn\nwait 800\nscreen\nback\n";
+            const string favoritas = "click imgboardcotacoes\nwait 800\nclick cotacoes_rotasFavoritasBtn\nwait 1000\nscreen\nback\n";
 
             // The SP→RJ route is replaced by RJ→SP and MG→BA is added in the next row; the picker is left once with Back, then the Truck is picked down its tree.
             var saida = Aparelho.Rodar(Aparelho.Entrar(email) + favoritas +

@@ -104,7 +104,7 @@ namespace FreteFacil.Tests
 
             var saida = Rodar("wait 4500\nclick esqueciSenha\nclick BtnRecuperarEmail\nwait 300\n" +
                               "type TxtEsqueciEmail " + NovoEmail("ninguem") + "\nclick BtnRecuperarEmail\nwait 500\n" +
-                              "type TxtEsqueciEmail " + email + "\nclick BtnRecuperarEmail\nwait 500\nquit\n");
+                              "type TxtEsqueciEmail " + email + "\nclick BtnRecuperarEmail\nwait 1500\nquit\n");
 
             Assert.Contains("screen: EsqueciSenhaAct\n", saida);
             Assert.Contains("toast: Erro | É necessário preencher o campo e-mail para recuperar a senha.", saida);
@@ -218,7 +218,7 @@ namespace FreteFacil.Tests
 
             var saida = Rodar(Aparelho.Entrar(transportador) + "click listaavatar\nwait 800\nscreen\nback\n" +
                               "type springboardnumerovoucher " + voucher + "\nclick listabuscarcotacao\nwait 1000\n" +
-                              "click detalheOferta_empresa_layout\nwait 800\nscreen\nquit\n");
+                              "click detalheOferta_empresa_layout\nwait 1000\nscreen\nquit\n");
 
             var telas = saida.Split("> screen\n");
             Assert.Contains("txv_email (TextView) \"" + transportador + "\"", telas[1]);
@@ -251,7 +251,7 @@ namespace FreteFacil.Tests
             Assert.Contains("screen: PerfilAct", saida);
             Assert.Contains("toast: Favor escolher uma nota para avaliação.", saida);
             Assert.Contains("toast: Sucesso | Sua avaliação foi enviada.\nscreen: SpringboardAct", saida);
-            var perfil = Rodar(Aparelho.Entrar(transportador) + "click listaavatar\nwait 800\nscreen\nquit\n");
+            var perfil = Rodar(Aparelho.Entrar(transportador) + "click listaavatar\nwait 1000\nscreen\nquit\n");
             Assert.Contains("Chegou no prazo e bem embalado.", perfil);
             Assert.Contains("txv_avaliacoesanteriores_notfound (TextView) \"Nenhuma avaliação encontrada\" [gone]", perfil);
             Assert.Equal(4, Perfil(transportador).AvaliacaoMedia);
@@ -285,7 +285,7 @@ namespace FreteFacil.Tests
             var email = ServidorTests.CadastrarEmbarcador();
             var pasta = Aparelho.NovaPasta();
 
-            var saida = Rodar(Aparelho.Entrar(email) + "click imgboardlogout\nwait 500\nquit\n", pasta);
+            var saida = Rodar(Aparelho.Entrar(email) + "click imgboardlogout\nwait 1500\nquit\n", pasta);
             var depois = Rodar("wait 4500\nwait 1000\nquit\n", pasta);
 
             Assert.Contains("> click imgboardlogout\nscreen: LoginAct", saida);

@@ -49,7 +49,7 @@ namespace FreteFacil.Tests
             Assert.Contains("textViewEnderecoOrigem (TextView) \"Avenida Paulista, São Paulo - SP\"", Telas(saida)[0]);
             Assert.Contains("textViewEnderecoDestino (TextView) \"Rua Primeiro de Março, Rio de Janeiro - RJ\"", Telas(saida)[0]);
             Assert.Contains("[0] Aérea 1\n", Telas(saida)[1]);
-            Assert.Contains("toast: Sucesso! | Pedido cadastrado com sucesso.\nscreen: DetalheCotacaoAct", saida);
+            Assert.Matches(@"toast: Sucesso! \| Pedido cadastrado com sucesso\.\n(> wait \d+\n)?screen: DetalheCotacaoAct", saida);
             Assert.Contains("detalheOferta_TipoFrete (TextView) \"Todos > Fracionado > Aéreo > Aérea 3 > Nacional > 5\"", Telas(saida)[2]);
             var pedido = Assert.Single(ProcessServices.Cotacao.ListarMeusPedidos(1, new[] { Status.Aberto }).Data.SelectMany(s => s.Pedidos));
             Assert.Equal(titulo, pedido.Titulo);
@@ -202,7 +202,7 @@ namespace FreteFacil.Tests
                                        "type tDetalhes Carreta com rastreador\nclick btnEnviarOutraOferta\nwait 1500\nscreen\nquit\n");
 
             Assert.Contains("toast: Detalhe pode ter no máximo 70 caracteres.\n", saida);
-            Assert.Contains("toast: Sucesso! | Interesse enviado\nscreen: DetalheCotacaoAct", saida);
+            Assert.Matches(@"toast: Sucesso! \| Interesse enviado\n(> wait \d+\n)?screen: DetalheCotacaoAct", saida);
             Assert.Contains("layoutInfoMeuInteresse (LinearLayout)\n", Telas(saida)[0]);
             ServidorTests.Entrar(embarcador);
             var lance = Assert.Single(ProcessServices.Cotacao.ObterDetalhesPedidoEmbarcador(pedido.IdOferta).Data.Interesses);

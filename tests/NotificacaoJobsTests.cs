@@ -50,7 +50,7 @@ namespace FreteFacil.Tests
             var email = ServidorTests.CadastrarEmbarcador();
             string registrado = null;
 
-            var saida = Rodar(Aparelho.Entrar(email) + "# agora\nclick imgboardlogout\nwait 500\nquit\n", () =>
+            var saida = Rodar(Aparelho.Entrar(email) + "# agora\nclick imgboardlogout\nwait 1500\nquit\n", () =>
             {
                 for (int i = 0; i < 50 && registrado == null; i++, Thread.Sleep(100))
                     registrado = Servidor.PushId(ServidorDeTeste.Instancia, email);

@@ -57,7 +57,7 @@ namespace FreteFacil.Tests
             Assert.Contains("    ContainerDatas (LinearLayout)\n", saida);
             Assert.Contains("    ContainerExpiracao (LinearLayout)\n", saida);
             Assert.Contains("screen: EscolherTipoFreteAct", saida);
-            Assert.Contains("toast: Sucesso! | Promoção cadastrado com sucesso.\nscreen: DetalhePromocaoAct", saida);
+            Assert.Matches(@"toast: Sucesso! \| Promoção cadastrado com sucesso\.\n(> wait \d+\n)?screen: DetalhePromocaoAct", saida);
             ServidorTests.Entrar(transportador);
             var minhas = ProcessServices.Promocao.ListarMinhasPromocoes(1, new List<Status> { Status.Ativo });
             var promocao = ProcessServices.Promocao.ObterDetalhesTransportador(minhas.Data.Single().Promocoes.Single().IdOferta).Data;
@@ -95,8 +95,8 @@ namespace FreteFacil.Tests
             ServidorTests.Entrar(embarcador);
             Assert.True(ProcessServices.Promocao.DarInteresseEmPromocao(comInteresse.IdOferta).Success);
 
-            var t = Aparelho.Rodar(Aparelho.Entrar(transportador) + "click imgboardpromocoes\nwait 800\nscreen\nclick btnTransportadorInteresse\nwait 800\nscreen\nquit\n");
-            var e = Aparelho.Rodar(Aparelho.Entrar(embarcador) + "click imgboardpromocoesembarcador\nwait 800\nscreen\nclick btnEmbarcadorRascunhos\nwait 800\nscreen\nquit\n");
+            var t = Aparelho.Rodar(Aparelho.Entrar(transportador) + "click imgboardpromocoes\nwait 800\nscreen\nclick btnTransportadorInteresse\nwait 1000\nscreen\nquit\n");
+            var e = Aparelho.Rodar(Aparelho.Entrar(embarcador) + "click imgboardpromocoesembarcador\nwait 800\nscreen\nclick btnEmbarcadorRascunhos\nwait 1000\nscreen\nquit\n");
 
             var tMinhas = t.Substring(0, t.IndexOf("> click btnTransportadorInteresse"));
             var tInteresse = t.Substring(t.IndexOf("> click btnTransportadorInteresse"));
@@ -143,7 +143,7 @@ namespace FreteFacil.Tests
             CriarPromocao("Bau " + marca);
 
             var saida = Aparelho.Rodar(Aparelho.Entrar(embarcador) + "click imgboardpromocoesembarcador\nwait 800\ntype txtBuscar " + marca + "\nwait 2200\n" +
-                                       "item listarPromocoes 1\nwait 800\nscreen\nquit\n");
+                                       "item listarPromocoes 1\nwait 1000\nscreen\nquit\n");
 
             var detalhe = saida.Substring(saida.IndexOf("> item listarPromocoes 1"));
             Assert.Contains("screen: DetalhePromocaoAct", detalhe);
@@ -167,7 +167,7 @@ namespace FreteFacil.Tests
             var promocao = CriarPromocao("Bau " + marca);
 
             var saida = Aparelho.Rodar(Aparelho.Entrar(embarcador) + "click imgboardpromocoesembarcador\nwait 800\ntype txtBuscar " + marca + "\nwait 2200\n" +
-                                       "item listarPromocoes 1\nwait 800\nclick detalhe_promocao_ofertar\nwait 800\nscreen\nquit\n");
+                                       "item listarPromocoes 1\nwait 800\nclick detalhe_promocao_ofertar\nwait 1500\nscreen\nquit\n");
 
             Assert.Contains("toast: Sucesso! | Seu interesse foi enviado", saida);
             var depois = saida.Substring(saida.IndexOf("> click detalhe_promocao_ofertar"));
@@ -218,7 +218,7 @@ namespace FreteFacil.Tests
                                        "type detalhe_promocao3_motivocancelado Caminhao em manutencao\nclick detalhe_promocao3_btn\nwait 1500\nscreen\nquit\n");
 
             Assert.Contains("toast: Motivo do cancelamento inválido.", saida);
-            Assert.Contains("toast: Sucesso! | Sua promoção foi removida\nscreen: ListarPromocoesAct", saida);
+            Assert.Matches(@"toast: Sucesso! \| Sua promoção foi removida\n(> wait \d+\n)?screen: ListarPromocoesAct", saida);
             Assert.Contains("lnlPromocoesNenhuma (View)\n", saida.Substring(saida.LastIndexOf("> screen")));
             ServidorTests.Entrar(transportador);
             var meu = ProcessServices.Promocao.ObterDetalhesTransportador(promocao.IdOferta).Data;

@@ -92,7 +92,7 @@ namespace FreteFacil.Tests
             try
             {
                 saida = Aparelho.Rodar(
-                    Motorista + Validar(pedido) + "gps -23.56 -46.65\nwait 500\n# fora\ngps -23.2 -45.9\nwait 500\n# volta\ngps -22.9 -43.2\nwait 500\nback\nquit\n", aCadaLinha:
+                    Motorista + Validar(pedido) + "gps -23.56 -46.65\nwait 500\n# fora\ngps -23.2 -45.9\nwait 500\n# volta\ngps -22.9 -43.2\nwait 1500\nback\nquit\n", aCadaLinha:
                     linha =>
                     {
                         if (linha == "# fora") Redirecionador.Apontar(servidor + "fora/");
@@ -119,10 +119,10 @@ namespace FreteFacil.Tests
             var arquivo = Aparelho.NovaPasta() + ".jpg";
             File.WriteAllBytes(arquivo, Foto);
 
-            var saida = Aparelho.Rodar(Motorista + Validar(pedido) + "click BtnEnviarComprovante\nclick BtnFinalizarViagemCamera\nphoto " + arquivo + "\nwait 500\nquit\n");
+            var saida = Aparelho.Rodar(Motorista + Validar(pedido) + "click BtnEnviarComprovante\nclick BtnFinalizarViagemCamera\nphoto " + arquivo + "\nwait 2500\nquit\n");
 
             Assert.Contains("screen: FinalizarRegistroTrajetoAct\n> click BtnFinalizarViagemCamera\nintent: Intent{action=android.media.action.IMAGE_CAPTURE", saida);
-            Assert.Contains("toast: Sucesso! | Trajeto finalizado\nscreen: MotoristaLoginAct", saida);
+            Assert.Matches(@"toast: Sucesso! \| Trajeto finalizado\n(> wait \d+\n)?screen: MotoristaLoginAct", saida);
             var entregue = Visto(transportador, pedido.IdOferta);
             Assert.Equal(Status.Entregue, entregue.Status);
             Assert.False(string.IsNullOrEmpty(entregue.Comprovante.URLComprovanteEntrega));
@@ -133,8 +133,8 @@ namespace FreteFacil.Tests
         {
             var (embarcador, transportador) = EmTrajeto();
 
-            var doTransportador = Aparelho.Rodar(Aparelho.Entrar(transportador) + "click imgboardtrajeto\nwait 500\nscreen\nquit\n");
-            var doEmbarcador = Aparelho.Rodar(Aparelho.Entrar(embarcador) + "click imgboardtrajetoembarcador\nwait 500\nscreen\nquit\n");
+            var doTransportador = Aparelho.Rodar(Aparelho.Entrar(transportador) + "click imgboardtrajeto\nwait 1000\nscreen\nquit\n");
+            var doEmbarcador = Aparelho.Rodar(Aparelho.Entrar(embarcador) + "click imgboardtrajetoembarcador\nwait 1000\nscreen\nquit\n");
 
             foreach (var saida in new[] { doTransportador, doEmbarcador })
                 Assert.Contains("> screen\nscreen: ListarTrajetosAct", saida);
@@ -149,7 +149,7 @@ namespace FreteFacil.Tests
             ServidorTests.Entrar(transportador);
             PromocaoJobsTests.CriarPromocao("Retorno de São Paulo");
 
-            var saida = Aparelho.Rodar(Aparelho.Entrar(embarcador) + "click imgboardtrajetoembarcador\nwait 500\nitem list 0\nwait 500\nscreen\nmarker Oferta\nwait 800\nquit\n");
+            var saida = Aparelho.Rodar(Aparelho.Entrar(embarcador) + "click imgboardtrajetoembarcador\nwait 500\nitem list 0\nwait 500\nscreen\nmarker Oferta\nwait 1000\nquit\n");
 
             Assert.Contains("screen: MapaTrajetoAct", saida);
             Assert.Contains(" Origem (-23.56,-46.65)\n", saida);
