@@ -31,7 +31,7 @@ namespace FreteFacil.Tests
             using (var http = new HttpClient())
             {
                 var resp = http.PostAsync(Environment.GetEnvironmentVariable("SERVIDOR_URL") + "EnviarMensagem",
-                    new StringContent("data=" + WebUtility.UrlEncode(JsonConvert.SerializeObject(req)))).Result;
+                    new StringContent("data=" + WebUtility.UrlEncode(JsonConvert.SerializeObject(req)), System.Text.Encoding.UTF8, "application/x-www-form-urlencoded")).Result;
                 Assert.Contains("\"Success\":true", resp.Content.ReadAsStringAsync().Result);
             }
         }

@@ -177,10 +177,8 @@ namespace br.com.lanraro.commons
         /// </summary>
         private static void EnviarLog()
         {
-            if (_bEnviando || !SendLog)
+            if (!SendLog || System.Threading.Interlocked.Exchange(ref _bEnviando, true))
                 return;
-
-            _bEnviando = true;
 
             var invoke = _evtInvokeBackgroundThread;
             

@@ -52,7 +52,7 @@ namespace br.com.lanraro.commons
             string result = await PostJsonString(sUrl, sJsonParam, (value) =>
             {
                 return WebUtility.UrlEncode(value);
-            });
+            }).ConfigureAwait(false);
 
             return result;
         }
@@ -69,15 +69,15 @@ namespace br.com.lanraro.commons
         /// para a aplicação Web</param>
         public async Task<string> PostJsonString(string sUrl, string sJsonParam, DecodeJsonParam decode)
         {
-            HttpWebRequest request = CreateJsonRequest(sUrl, DEFAULT_S_METHOD_POST);
-            using (System.IO.Stream stream = await request.GetRequestStreamAsync())
+            HttpWebRequest request = CreatePostRequest(sUrl);
+            using (System.IO.Stream stream = await request.GetRequestStreamAsync().ConfigureAwait(false))
             {
                 UTF8Encoding encoding = new UTF8Encoding();
                 var sendString = encoding.GetBytes("data=" + decode(sJsonParam));
-                await stream.WriteAsync(sendString, 0, sendString.Length);
+                await stream.WriteAsync(sendString, 0, sendString.Length).ConfigureAwait(false);
             }
 
-            using (WebResponse response = await request.GetResponseAsync())
+            using (WebResponse response = await request.GetResponseAsync().ConfigureAwait(false))
             {
                 var reader = new StreamReader(response.GetResponseStream());
 
@@ -95,14 +95,14 @@ namespace br.com.lanraro.commons
         public async Task<string> PostString(string sUrl, string sParam)
         {
             HttpWebRequest request = CreatePostRequest(sUrl);
-            using (System.IO.Stream stream = await request.GetRequestStreamAsync())
+            using (System.IO.Stream stream = await request.GetRequestStreamAsync().ConfigureAwait(false))
             {
                 UTF8Encoding encoding = new UTF8Encoding();
                 var sendString = encoding.GetBytes(sParam);
-                await stream.WriteAsync(sendString, 0, sendString.Length);
+                await stream.WriteAsync(sendString, 0, sendString.Length).ConfigureAwait(false);
             }
 
-            using (WebResponse response = await request.GetResponseAsync())
+            using (WebResponse response = await request.GetResponseAsync().ConfigureAwait(false))
             {
                 var reader = new StreamReader(response.GetResponseStream());
 
@@ -130,11 +130,11 @@ namespace br.com.lanraro.commons
                 {
                     if (param.Contains("?"))
                     {
-                        param += "&" + pm.Attribute + "=" + pm.Value;
+                        param += "&" + pm.Attribute + "=" + WebUtility.UrlEncode(pm.Value);
                     }
                     else
                     {
-                        param += "?" + pm.Attribute + "=" + pm.Value;
+                        param += "?" + pm.Attribute + "=" + WebUtility.UrlEncode(pm.Value);
                     }
                 }
 
@@ -143,7 +143,7 @@ namespace br.com.lanraro.commons
 
             var request = CreateJsonRequest(sUrl, DEFAULT_S_METHOD_GET);
 
-            using (WebResponse response = await request.GetResponseAsync())
+            using (WebResponse response = await request.GetResponseAsync().ConfigureAwait(false))
             {
                 var reader = new StreamReader(response.GetResponseStream());
 
@@ -258,7 +258,7 @@ namespace br.com.lanraro.commons
                 jsons[0] = json;
             }
 
-            string newJsonParam = String.Format("{0}={1}", jsonParam, json);
+            string newJsonParam = String.Format("{0}={1}", jsonParam, WebUtility.UrlEncode(json));
 
             Task<string> task = PostString(url, newJsonParam);
             task.Wait();

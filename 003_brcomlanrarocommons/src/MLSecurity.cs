@@ -1,4 +1,5 @@
 using System;
+using System.Linq;
 using System.Text;
 using System.Security.Cryptography;
 
@@ -42,14 +43,16 @@ namespace br.com.lanraro.commons
             rijndael.BlockSize = 128;
             rijndael.Mode = CipherMode.CBC;
             rijndael.Padding = PaddingMode.PKCS7;
-            rijndael.Key = GenerateKey(key);
-            rijndael.IV = new byte[16] { 1, 2, 3, 4, 5, 6, 6, 5, 4, 3, 2, 1, 7, 7, 7, 7 };
+            // A new salt and IV for every message; both go in front of the ciphertext.
+            byte[] salt = RandomNumberGenerator.GetBytes(16);
+            rijndael.Key = GenerateKey(key, salt);
+            rijndael.GenerateIV();
                         
             Byte[] result = Encoding.UTF8.GetBytes(cleartext);
 
             var encryptor = rijndael.CreateEncryptor();
             byte[] encrypted = encryptor.TransformFinalBlock(result, 0, result.Length);
-            return Convert.ToBase64String(encrypted);
+            return Convert.ToBase64String(salt.Concat(rijndael.IV).Concat(encrypted).ToArray());
         }
 
         /// <summary>
@@ -65,12 +68,12 @@ namespace br.com.lanraro.commons
             rijndael.BlockSize = 128;
             rijndael.Mode = CipherMode.CBC;
             rijndael.Padding = PaddingMode.PKCS7;
-            rijndael.Key = GenerateKey(key);
-            rijndael.IV = new byte[16] { 1, 2, 3, 4, 5, 6, 6, 5, 4, 3, 2, 1, 7, 7, 7, 7 };
+            byte[] encrypted = Convert.FromBase64String(cipherText);
+            rijndael.Key = GenerateKey(key, encrypted[..16]);
+            rijndael.IV = encrypted[16..32];
                         
             var decryptor = rijndael.CreateDecryptor();
-            byte[] encrypted = Convert.FromBase64String(cipherText);
-            byte[] decrypted = decryptor.TransformFinalBlock(encrypted, 0, encrypted.Length);
+            byte[] decrypted = decryptor.TransformFinalBlock(encrypted, 32, encrypted.Length - 32);
             return Encoding.UTF8.GetString(decrypted);
         }
 
@@ -78,14 +81,13 @@ namespace br.com.lanraro.commons
         /// Gerar key para encriptografar e decriptografar
         /// </summary>
         /// <param name="key">senha de criptografia</param>
+        /// <param name="salt">salt aleatório da mensagem</param>
         /// <returns>retorna chave de criptografia</returns>
-        static byte[] GenerateKey(string key)
+        static byte[] GenerateKey(string key, byte[] salt)
         {
-            var salt = Encoding.UTF8.GetBytes("SALT_PLACEHOLDER_");
-            int iterations = 1024;
+            int iterations = 100000;
 
-            var derived = new Rfc2898DeriveBytes(key, salt, iterations);
-            return derived.GetBytes(16);
+            return Rfc2898DeriveBytes.Pbkdf2(key, salt, iterations, HashAlgorithmName.SHA256, 16);
         }
         #endregion
     }

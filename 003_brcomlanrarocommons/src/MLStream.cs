@@ -27,7 +27,7 @@ namespace br.com.lanraro.commons
 			request.Method = MLLib.DEFAULT_S_METHOD_GET;
 			request.ContentType = "application/json";
 
-			using (WebResponse response = await request.GetResponseAsync())
+			using (WebResponse response = await request.GetResponseAsync().ConfigureAwait(false))
 			{
 				var reader = new StreamReader(response.GetResponseStream());
 				evt(reader);

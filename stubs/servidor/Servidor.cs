@@ -146,14 +146,15 @@ namespace br.com.lanraro.fretefacil.servidor
         }
 
         /// <summary>
-        /// O app manda "data=" + JSON codificado para URL, com Content-Type application/json.
+        /// O app manda "data=" + JSON codificado para URL, como formulário (application/x-www-form-urlencoded);
+        /// o campo só é lido de um corpo que se declara formulário.
         /// </summary>
         static string LerDados(HttpListenerRequest req)
         {
             string corpo;
             using (var r = new StreamReader(req.InputStream, Encoding.UTF8))
                 corpo = r.ReadToEnd();
-            if (corpo.StartsWith("data="))
+            if (corpo.StartsWith("data=") && (req.ContentType ?? "").StartsWith("application/x-www-form-urlencoded"))
                 return WebUtility.UrlDecode(corpo.Substring(5));
             return corpo;
         }
