@@ -29,8 +29,8 @@ namespace br.com.lanraro.fretefacil.process {
         /// stored response without going to the server.
         /// </summary>
         public void ZerarCacheBusca() {
-            _mapBuscaEmbarcador.Clear();
-            _mapBuscaTransportador.Clear();
+            lock (_mapBuscaEmbarcador) _mapBuscaEmbarcador.Clear();
+            lock (_mapBuscaTransportador) _mapBuscaTransportador.Clear();
         }
 
         public CsvFileInfo ExportarCSV(Pedido pedido, string filePath) {

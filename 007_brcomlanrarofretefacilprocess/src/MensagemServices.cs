@@ -377,7 +377,7 @@ namespace br.com.lanraro.fretefacil.process
             {
                 case Status.Aberta: return "Aberta";
                 case Status.Cancelada: return "Cancelada";
-                case Status.Fechada: return "Cancelada";
+                case Status.Fechada: return "Fechada";
                 // Only these three cases depend on the flag; the others return the same text for
                 // everyone.
                 case Status.EmTrajeto: return souDonoOuDoInteresseEscolhido ? "Em Trajeto" : "Fechado com outro";

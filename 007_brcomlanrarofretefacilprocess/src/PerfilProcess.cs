@@ -19,7 +19,8 @@ namespace br.com.lanraro.fretefacil.process
 
 		public void ZerarCache()
 		{
-			_mapCacheRazaoSocial.Clear();
+			lock(_mapCacheRazaoSocial)
+				_mapCacheRazaoSocial.Clear();
 
 			ProcessServices.Cotacao.ZerarCacheBusca();
 			ProcessServices.Promocao.ZerarCacheBusca();
@@ -308,6 +309,7 @@ namespace br.com.lanraro.fretefacil.process
 				DaoServices.Login.SalvarLogin(resposta.Data.Token);
 
 				ProcessServices.Token = resposta.Data.Token;
+				UsuarioLogado = resposta.Data.Usuario;
 			}
 			
 			return resposta;
@@ -649,7 +651,7 @@ namespace br.com.lanraro.fretefacil.process
 			{
 				throw new ArgumentException(MensagemServices.Mensagens[ProcessMessage.EmailInvalido]);
 			}
-			if(lstEmailsInvalidos.Where(x => usuario.Email.Contains(x)).FirstOrDefault() != null)
+			if(lstEmailsInvalidos.Where(x => usuario.Email.ToLower().Contains(x)).FirstOrDefault() != null)
 			{
 				throw new ArgumentException(MensagemServices.Mensagens[ProcessMessage.DominioEmailInvalido]);
 			}

@@ -36,8 +36,8 @@ namespace br.com.lanraro.fretefacil.process
         /// </summary>
         public void ZerarCacheBusca()
         {
-            _mapBuscaEmbarcador.Clear();
-            _mapBuscaTransportador.Clear();
+            lock (_mapBuscaEmbarcador) _mapBuscaEmbarcador.Clear();
+            lock (_mapBuscaTransportador) _mapBuscaTransportador.Clear();
         }
 
         public OpResponse<IList<SecaoPromocao>> ListarMinhasPromocoes(int pagina, IList<Status> statusAceitos)

@@ -227,7 +227,7 @@ namespace br.com.lanraro.fretefacil.process
             lstEstados.Add(new Estado() { IdEstado = 20, NomeEstado = "Rio Grande do Norte", SiglaEstado = "RN" });
             lstEstados.Add(new Estado() { IdEstado = 21, NomeEstado = "Rio Grande do Sul", SiglaEstado = "RS" });
             lstEstados.Add(new Estado() { IdEstado = 22, NomeEstado = "Rondônia", SiglaEstado = "RO" });
-            lstEstados.Add(new Estado() { IdEstado = 23, NomeEstado = "Raraima", SiglaEstado = "RR" });
+            lstEstados.Add(new Estado() { IdEstado = 23, NomeEstado = "Roraima", SiglaEstado = "RR" });
             lstEstados.Add(new Estado() { IdEstado = 24, NomeEstado = "Santa Catarina", SiglaEstado = "SC" });
             lstEstados.Add(new Estado() { IdEstado = 25, NomeEstado = "São Paulo", SiglaEstado = "SP" });
             lstEstados.Add(new Estado() { IdEstado = 26, NomeEstado = "Sergipe", SiglaEstado = "SE" });

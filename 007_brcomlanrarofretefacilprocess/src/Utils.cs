@@ -1,4 +1,5 @@
 using System;
+using System.Linq;
 using System.Security.Cryptography;
 using System.Text;
 using br.com.lanraro.commons.model;
@@ -48,50 +49,46 @@ namespace br.com.lanraro.fretefacil.process
         }
         public static string Encrypt(this string cleartext, string key)
         {
-            AesManaged aes;
             byte[] clearTextBytes;
-            ICryptoTransform encryptor;
+            byte[] salt;
 
-            aes = new AesManaged();
+            using var aes = new AesManaged();
             
             aes.KeySize = 128;
             aes.BlockSize = 128; 
             aes.Mode = CipherMode.CBC;
             aes.Padding = PaddingMode.PKCS7;
-            aes.Key = GenerateKey(key); 
-            aes.IV = new byte[] { 1, 2, 3, 4, 5, 6, 6, 5, 4, 3, 2, 1, 7, 7, 7, 7 };
+            // A new salt and IV for every text; both go in front of the ciphertext.
+            salt = RandomNumberGenerator.GetBytes(16);
+            aes.Key = GenerateKey(key, salt); 
+            aes.GenerateIV();
             
             clearTextBytes = Encoding.UTF8.GetBytes(cleartext);
-            encryptor = aes.CreateEncryptor();
-            return Convert.ToBase64String(encryptor.TransformFinalBlock(clearTextBytes, 0, clearTextBytes.Length));
+            using var encryptor = aes.CreateEncryptor();
+            return Convert.ToBase64String(salt.Concat(aes.IV).Concat(encryptor.TransformFinalBlock(clearTextBytes, 0, clearTextBytes.Length)).ToArray());
         }
         public static string Decrypt(this string cipherText, string key)
         {
-            AesManaged aes;
-            ICryptoTransform decryptor;
             byte[] encryptedBytes;
 
-            aes = new AesManaged();
+            using var aes = new AesManaged();
 
             aes.KeySize = 128; 
             aes.BlockSize = 128; 
             aes.Mode = CipherMode.CBC;
             aes.Padding = PaddingMode.PKCS7;
-            aes.Key = GenerateKey(key); 
-            aes.IV = new byte[] { 1, 2, 3, 4, 5, 6, 6, 5, 4, 3, 2, 1, 7, 7, 7, 7 };
-
-            decryptor = aes.CreateDecryptor();
             encryptedBytes = Convert.FromBase64String(cipherText);
-            return Encoding.UTF8.GetString(decryptor.TransformFinalBlock(encryptedBytes, 0, encryptedBytes.Length));
-        }
-        static byte[] GenerateKey(string key)
-        {
-            byte[] salt = Encoding.ASCII.GetBytes("SALT_PLACEHOLDER");
-            var interactions = 1024;
-            Rfc2898DeriveBytes keyGenrator;
+            aes.Key = GenerateKey(key, encryptedBytes[..16]); 
+            aes.IV = encryptedBytes[16..32];
 
-            keyGenrator = new Rfc2898DeriveBytes(key, salt, interactions);
-            return keyGenrator.GetBytes(16);
+            using var decryptor = aes.CreateDecryptor();
+            return Encoding.UTF8.GetString(decryptor.TransformFinalBlock(encryptedBytes, 32, encryptedBytes.Length - 32));
+        }
+        static byte[] GenerateKey(string key, byte[] salt)
+        {
+            var interactions = 100000;
+
+            return Rfc2898DeriveBytes.Pbkdf2(key, salt, interactions, HashAlgorithmName.SHA256, 16);
         }
     }
 }
