@@ -20,6 +20,7 @@ namespace br.com.lanraro.commons.dao
 				// For example dataPath "/data/app" and name "main" give "/data/app/main.db3".
 				string path = Path.Combine (dataPath, name + ".db3");
 				SQLiteHelper.Initialize (path);
+				createTables ();
 			}
 		}
 	}
