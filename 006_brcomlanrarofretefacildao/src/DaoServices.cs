@@ -48,13 +48,13 @@ namespace br.com.lanraro.fretefacil.dao
 				string versao = SQLiteHelper.Logger.VersaoApp();
 				// if current version is different from last version then let's do a clean install.
 				if (!versao.Equals(versaoApp)) {
-					// The new version is stored first, so the rebuild runs only once per version
-					// change.
-					SQLiteHelper.Logger.InserirVersao(versaoApp);
+					// The new version is stored only after the tables exist, so a failed rebuild
+					// runs again on the next start.
 					SQLiteHelper.RecriarBase();
 					Login.CriarTabela();
 					Trajeto.CriarTabela();
 					Config.CriarTabela();
+					SQLiteHelper.Logger.InserirVersao(versaoApp);
 					// After a rebuild the notification flag starts as already seen.
 					Config.SalvarVisto(true);
 				}
