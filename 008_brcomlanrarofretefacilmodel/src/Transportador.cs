@@ -22,8 +22,9 @@ namespace br.com.lanraro.fretefacil.model
                 ANTT = usuario.ANTT;
                 ExpiracaoPremium = usuario.ExpiracaoPremium;
                 HistoriaEmpresa = usuario.HistoriaEmpresa;
-                // The list is shared with the source, not copied.
+                // The lists are shared with the source, not copied.
                 RotasFavoritas = usuario.RotasFavoritas;
+                FreteFavoritas = usuario.FreteFavoritas;
             }
         }
 
