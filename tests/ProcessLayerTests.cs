@@ -58,6 +58,27 @@ namespace FreteFacil.Tests
         {
             Assert.Equal("Em Trajeto", MensagemServices.StatusToString(Status.EmTrajeto, true));
             Assert.Equal("Fechado com outro", MensagemServices.StatusToString(Status.EmTrajeto, false));
+            Assert.Equal("Fechada", MensagemServices.StatusToString(Status.Fechada, true));
+        }
+
+        [Fact]
+        public void TheSameTextEncryptsDifferentlyEachTimeAndDecryptsBack()
+        {
+            foreach (var (cifrar, decifrar) in new (Func<string, string, string>, Func<string, string, string>)[] {
+                (MLSecurity.Encrypt, MLSecurity.Decrypt), (br.com.lanraro.fretefacil.process.Utils.Encrypt, br.com.lanraro.fretefacil.process.Utils.Decrypt) })
+            {
+                var a = cifrar("carga 42", "chave");
+                Assert.NotEqual(a, cifrar("carga 42", "chave"));
+                Assert.Equal("carga 42", decifrar(a, "chave"));
+            }
+        }
+
+        [Fact]
+        public void TheCommonsWrapperCreatesTheTablesOnItsFirstInitialize()
+        {
+            var criadas = false;
+            br.com.lanraro.commons.dao.DaoServiceWrapper.Initialize(_app.DataPath, "dbfretefacil", () => { }, () => criadas = true);
+            Assert.True(criadas);
         }
     }
 }

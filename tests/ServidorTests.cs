@@ -162,6 +162,10 @@ namespace FreteFacil.Tests
             Assert.True(salvo.Success, salvo.Message);
             Assert.Equal(pedido.DistanciaAproximadaEmKm, salvo.Data.DistanciaAproximadaEmKm);
             Assert.Equal(Status.Aberto, salvo.Data.Status);
+
+            pedido.EnderecoOrigem.Rua = "Avenida Paulista & Alameda Santos";
+            var comEComercial = ProcessServices.Cotacao.CadastrarPedido(pedido);
+            Assert.True(comEComercial.Success, comEComercial.Message);
         }
 
         [Fact]
@@ -265,7 +269,9 @@ namespace FreteFacil.Tests
         [Fact]
         public void ACarriersTrialStartsAtSignUpAndOnlyARealPurchaseExtendsIt()
         {
-            Entrar(CadastrarTransportador());
+            var email = CadastrarTransportador();
+            Assert.Equal(email, ProcessServices.Perfil.UsuarioLogado.Email);
+            Entrar(email);
             var usuario = ProcessServices.Perfil.UsuarioLogado;
             Assert.Equal(DateTime.MinValue, usuario.ExpiracaoPremium);
             Assert.InRange(usuario.DataAssinaturaTeste, DateTime.Now.AddMinutes(-1), DateTime.Now);
@@ -293,7 +299,7 @@ namespace FreteFacil.Tests
             {
                 var req = WebRequest.Create(endereco);
                 req.Method = "POST";
-                req.ContentType = "application/json";
+                req.ContentType = "application/x-www-form-urlencoded";
                 using (var corpo = req.GetRequestStream())
                     corpo.Write(Encoding.UTF8.GetBytes("data=" + WebUtility.UrlEncode("{\"Token\":\"\"}")));
                 using (var resp = req.GetResponse())
