@@ -83,6 +83,18 @@ namespace FreteFacil.Tests
         }
 
         [Fact]
+        public void DestroyEmptiesTheLayoutAndNeedsNone()
+        {
+            new MLActivity2().PerformDestroy();
+            var act = new MLActivity();
+            var raiz = new LinearLayout(act);
+            raiz.AddView(new TextView(act));
+            act.SetContentView(raiz);
+            act.PerformDestroy();
+            Assert.Equal(0, raiz.ChildCount);
+        }
+
+        [Fact]
         public void DelegateAdapterShowsLengthRowsBuiltByCreate()
         {
             var act = new Activity();

@@ -34,7 +34,9 @@ namespace br.com.lanraro.commons.android
 			}
 
 			View view = ((ViewGroup)this.FindViewById (Android.Resource.Id.Content)).GetChildAt (0);
-			UnbindDrawables (view);
+			if (view != null) {
+				UnbindDrawables (view);
+			}
 
 			GC.Collect ();
 		}
@@ -43,7 +45,7 @@ namespace br.com.lanraro.commons.android
 			if (view.Background != null) {
 				view.Background.Callback = null;
 			}
-			if (view.GetType () == typeof(ViewGroup)) {
+			if (view is ViewGroup && !(view is AdapterView)) {
 				for (int i = 0; i < ((ViewGroup)view).ChildCount; i++)
 				{
 					UnbindDrawables (((ViewGroup)view).GetChildAt (i));

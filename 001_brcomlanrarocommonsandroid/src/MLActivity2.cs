@@ -49,11 +49,11 @@ namespace br.com.lanraro.commons.android
 
         protected override void OnDestroy()
         {
-            // Drawables are unbound starting from the first child of that container, after base
-            // teardown, and a collection is then forced.
+            // Drawables are unbound starting from the first child of that container, if any, after
+            // base teardown, and a collection is then forced.
             base.OnDestroy();
             Android.Views.View view = ((ViewGroup) FindViewById(16908290)).GetChildAt(0);
-            UnbindDrawables(view);
+            if (view != null) UnbindDrawables(view);
             System.GC.Collect();
         }
 
@@ -67,7 +67,7 @@ namespace br.com.lanraro.commons.android
             {
                 view.Background.SetCallback(null);
             }
-            if (view.GetType() == typeof (ViewGroup))
+            if (view is ViewGroup && !(view is AdapterView))
             {
                 for (int i = 0; i < ((ViewGroup) view).ChildCount; i++)
                 {
