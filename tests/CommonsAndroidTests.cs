@@ -1,5 +1,6 @@
 using System;
 using System.Collections.Generic;
+using System.Globalization;
 using System.IO;
 using System.Linq;
 using System.Xml.Linq;
@@ -61,6 +62,15 @@ namespace FreteFacil.Tests
         public void FloatValueTakesACommaOrAPointAsTheDecimalSeparator(string texto, float valor)
         {
             Assert.Equal(valor, MLActivity2.ExtractFloatValue(TelaCom(texto), 7));
+        }
+
+        [Fact]
+        public void FloatValueOfTheFirstBaseTakesACommaWhateverTheCulture()
+        {
+            var antes = CultureInfo.CurrentCulture;
+            CultureInfo.CurrentCulture = new CultureInfo("en-US");
+            try { Assert.Equal(3.5f, MLActivity.ExtractFloatValue(TelaCom("3,5"), 7)); }
+            finally { CultureInfo.CurrentCulture = antes; }
         }
 
         [Theory]

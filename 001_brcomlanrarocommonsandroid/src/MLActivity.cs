@@ -318,7 +318,7 @@ namespace br.com.lanraro.commons.android
 			var text = act.FindViewById<EditText> (id).Text;
 			text = text.Replace (".", ",");
 
-			float.TryParse (text, out fValue);
+			float.TryParse (text, System.Globalization.NumberStyles.Float | System.Globalization.NumberStyles.AllowThousands, new System.Globalization.CultureInfo ("pt-BR"), out fValue);
 
 			return fValue;
 		}
