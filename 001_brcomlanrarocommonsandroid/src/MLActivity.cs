@@ -96,13 +96,15 @@ namespace br.com.lanraro.commons.android
 				loading = ProgressDialog.Show (ctx, string.Empty, sMessage, true);
 			});
 
-			del ();
-
-			Ui (ctx, () => {
-				if (loading != null) {
-					loading.Cancel ();
-				}
-			});
+			try {
+				del ();
+			} finally {
+				Ui (ctx, () => {
+					if (loading != null) {
+						loading.Cancel ();
+					}
+				});
+			}
 		}
 
 		protected void LoadingArea(String sMessage, Action del) {

@@ -120,14 +120,20 @@ namespace br.com.lanraro.commons.android
         public static void LoadingArea(Activity ctx, string sMessage, Action del)
         {
             // Show and cancel both pass through the same UI queue, so the cancel always runs after
-            // the show, even when called from a worker. If del throws, the cancel is never queued.
+            // the show, even when called from a worker. If del throws, the cancel is still queued.
             ProgressDialog loading = null;
             Ui(ctx, () => loading = ProgressDialog.Show(ctx, string.Empty, sMessage, true));
-            del();
-            Ui(ctx, () =>
-                    {
-                        if (loading != null) loading.Cancel();
-                    });
+            try
+            {
+                del();
+            }
+            finally
+            {
+                Ui(ctx, () =>
+                        {
+                            if (loading != null) loading.Cancel();
+                        });
+            }
         }
 
         protected void LoadingArea(string sMessage, Action del)
