@@ -105,6 +105,16 @@ namespace FreteFacil.Tests
         }
 
         [Fact]
+        public void AdapterWrapperInsertsAValueWhereItShowsIt()
+        {
+            var adapter = new AutoCompleteAdapter<string>(new Activity(), Resource.Layout.cell, t => null, (v, s, p, c, g) => { }, 1, 0);
+            adapter.AddValue("SP");
+            adapter.AddValue("MG");
+            adapter.AddValue(1, "RJ");
+            Assert.Equal(new[] { "SP", "RJ", "MG" }, Enumerable.Range(0, 3).Select(i => adapter[i]));
+        }
+
+        [Fact]
         public void DelegateAdapterShowsLengthRowsBuiltByCreate()
         {
             var act = new Activity();

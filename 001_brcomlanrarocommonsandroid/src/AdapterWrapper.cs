@@ -17,6 +17,7 @@ namespace br.com.lanraro.commons.android
 		}
 
 		public void SetValues(IList<T> values) {
+			values = new List<T> (values);
 			this.values.Clear ();
 			this.Clear ();
 
@@ -44,7 +45,7 @@ namespace br.com.lanraro.commons.android
 
 		public void AddValue(int position, T val) {
 			this.values.Insert (position, val);
-			this.Add (val);
+			this.Insert (val, position);
 			this.NotifyDataSetChanged ();
 		}
 
