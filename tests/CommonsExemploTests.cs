@@ -20,7 +20,12 @@ namespace FreteFacil.Tests
         class Ouvinte : MLCalendarDelegate, MLMonthListener
         {
             public readonly List<DateTime> Tocados = new List<DateTime>();
-            public IDictionary<DateTime, IList<View>> markersOfMonth(DateTime from, DateTime till) => new Dictionary<DateTime, IList<View>>();
+            public int PedidosDeMarco;
+            public IDictionary<DateTime, IList<View>> markersOfMonth(DateTime from, DateTime till)
+            {
+                if (from == new DateTime(2025, 2, 23)) PedidosDeMarco++;
+                return new Dictionary<DateTime, IList<View>>();
+            }
             public void onChange(DateTime date) { }
             public void handleClick(MLMonthCellDescriptor cell) => Tocados.Add(cell.getDate());
         }
@@ -70,6 +75,8 @@ namespace FreteFacil.Tests
 
             Assert.Null(erro);
             Assert.Equal(new[] { new DateTime(2025, 3, 15) }, ouvinte.Tocados);
+            // The pager made March's page twice (shown, then rebuilt by init): its markers are asked once.
+            Assert.Equal(1, ouvinte.PedidosDeMarco);
         }
 
         static Canvas Desenhar(View grafico)

@@ -27,7 +27,7 @@ namespace br.com.lanraro.commons.android
 		/// Marker views for each month, keyed by the month's first day and the first day of the
 		/// following month.
 		/// </summary>
-		private static IDictionary<DateTime[], IDictionary<DateTime, IList<View>>> markersOfMonthCache;
+		private static IDictionary<Tuple<DateTime, DateTime>, IDictionary<DateTime, IList<View>>> markersOfMonthCache;
 
 		MLCalendarPageFragment[] months = new MLCalendarPageFragment[24];
 
@@ -89,7 +89,7 @@ namespace br.com.lanraro.commons.android
 		public MLCalendarPageView(Context context, IAttributeSet attrs) : base(context, attrs) {}
 
 		public void init(FragmentActivity fragmentActivity, MLCalendarConfig config) {
-			markersOfMonthCache = new Dictionary<DateTime[], IDictionary<DateTime, IList<View>>> ();
+			markersOfMonthCache = new Dictionary<Tuple<DateTime, DateTime>, IDictionary<DateTime, IList<View>>> ();
 			MLCalendarPageView.config = config;
 			this.initialmonth = config.initialmonth;
 			this.initialyear = config.initialyear;
@@ -165,7 +165,7 @@ namespace br.com.lanraro.commons.android
 				}
 				var from = new DateTime(jumpYear, jumpMonth,1);
 				var till = from.AddMonths(1);
-				var key = new[] { from, till };
+				var key = Tuple.Create(from, till);
 
 				// Markers are fetched off the UI thread. The month view is filled on the UI thread
 				// because views may only be touched there.
