@@ -104,7 +104,8 @@ namespace FreteFacil.Tests
         {
             var valores = new float[] { 10, 40, 25, 50 };
             var linhas = new MLChartLinesView(new Activity(), null);
-            linhas.SetLines(new List<MLChartLine> { new MLChartLine(valores) });
+            var linha = new MLChartLine(valores);
+            linhas.SetLines(new List<MLChartLine> { linha });
 
             var caminhos = Desenhar(linhas).Chamadas.Where(c => c.Chamada == "DrawPath").Select(c => c.Pontos).ToArray();
             float eixo = caminhos[0].Last(), passo = (caminhos[1][6] - caminhos[1][0]) / 3;
@@ -115,6 +116,8 @@ namespace FreteFacil.Tests
                 Assert.Equal(caminhos[1][0] + i * passo, caminhos[1][2 * i], 1.0);
                 Assert.Equal(valores[i] / 50 * eixo, eixo - caminhos[1][2 * i + 1], 1.0);
             }
+            Assert.Equal((linhas.GetGradientsTopColor(), linhas.GetGradientsBottomColor()),
+                (linha.GetGradientTopColorAreaFill(), linha.GetGradientBottomColorAreaFill()));
         }
     }
 }

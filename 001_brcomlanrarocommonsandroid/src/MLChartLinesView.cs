@@ -122,7 +122,11 @@ namespace br.com.lanraro.commons.android
             }
             // Pixels per unit of value; a 300 px axis with a maximum of 60 gives 5 px per unit.
             verticalSpaceBetweenPoints = (axisYEnd - axisY)/maxValue;
-            if (GetValueLabelsAmount() < 1) return;
+            if (GetValueLabelsAmount() < 1)
+            {
+                Invalidate();
+                return;
+            }
             spaceBetweenValues = maxValue/GetValueLabelsAmount();
             // One pixel is taken off each step, so the top tick lands slightly below axisY.
             spaceBetweenPoints = (axisYEnd - axisY)/GetValueLabelsAmount() - 1;
@@ -224,10 +228,10 @@ namespace br.com.lanraro.commons.android
                 return line.GetAreaFill();
             }
 
-            // Only the color whose int value is int.MinValue counts as unset here; it is replaced
+            // White, the line's default, counts as unset here, as for the line color; it is replaced
             // with the view-wide gradient colors.
-            if ((int) line.GetGradientTopColorAreaFill() == int.MinValue
-                || (int) line.GetGradientBottomColorAreaFill() == int.MinValue)
+            if (line.GetGradientTopColorAreaFill() == Color.White
+                || line.GetGradientBottomColorAreaFill() == Color.White)
             {
                 line.SetGradientColorsAreaFill(GetGradientsTopColor(), GetGradientsBottomColor());
             }
