@@ -1,7 +1,7 @@
 namespace br.com.lanraro.commons.android
 {
     /// <summary>
-    /// One bar with its value and an optional label; a bar without a label has a null label.
+    /// One bar with its value and an optional label; a bar without a label has an empty label.
     /// </summary>
     public class MLChartBar
     {
@@ -31,7 +31,7 @@ namespace br.com.lanraro.commons.android
 
         public string GetLabel()
         {
-            return label;
+            return label ?? string.Empty;
         }
 
         public void SetLabel(string label)
