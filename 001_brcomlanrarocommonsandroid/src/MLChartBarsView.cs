@@ -99,9 +99,9 @@ namespace br.com.lanraro.commons.android
                     // When every value is zero or less, all bars are drawn at full length.
                     if (maxValue > 0)
                         barCurrentPercentage = chartBar.GetValue()/maxValue;
-                    // A value at half the maximum reaches halfway from the label edge to the right
-                    // end.
-                    int barMaxWidth = (int) (maxLabelW + (maxHeight - maxLabelW)*barCurrentPercentage);
+                    // A value at half the maximum reaches halfway from the axis to the right end, as
+                    // the value ticks do.
+                    int barMaxWidth = (int) (axisX + (maxHeight - axisX)*barCurrentPercentage);
                     // Bars whose centre would fall below the axis are not drawn, and neither are
                     // any after them.
                     if (barCenter > axisYStart)
