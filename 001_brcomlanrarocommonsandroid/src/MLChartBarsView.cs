@@ -29,6 +29,7 @@ namespace br.com.lanraro.commons.android
             // back to the default in dp.
             SetBarsMarginInPixels(a.GetDimensionPixelSize(Resource.Styleable.MLChartBarsView_barsMargin,
                 -1));
+            a.Recycle();
         }
 
         protected override void OnDraw(Canvas canvas)

@@ -48,6 +48,7 @@ namespace br.com.lanraro.commons.android
                 (int) DEFAULT_GRADIENTS_TOP_COLOR));
             SetGradientsBottomColor(a.GetColor(Resource.Styleable.MLChartLinesView_gradientsBottomColor,
                 (int) DEFAULT_GRADIENTS_BOTTOM_COLOR));
+            a.Recycle();
 
             fillPaint.Color = Color.Transparent;
             fillPaint.SetStyle(Paint.Style.Fill);

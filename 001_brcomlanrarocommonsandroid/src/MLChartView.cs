@@ -54,6 +54,7 @@ namespace br.com.lanraro.commons.android
             SetValueLabelsAmount(a.GetInteger(Resource.Styleable.MLChartView_valueLabelsAmount,
                 DEFAULT_VALUE_LABELS_AMOUNT));
             SetSideWayText(a.GetString(Resource.Styleable.MLChartView_sidewayText));
+            a.Recycle();
 
             textPaint.AntiAlias = true;
         }
