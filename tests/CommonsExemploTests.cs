@@ -119,5 +119,17 @@ namespace FreteFacil.Tests
             Assert.Equal((linhas.GetGradientsTopColor(), linhas.GetGradientsBottomColor()),
                 (linha.GetGradientTopColorAreaFill(), linha.GetGradientBottomColorAreaFill()));
         }
+
+        [Fact]
+        public void PagerContainerShiftsEveryEventOfADragToItsCentre()
+        {
+            var moldura = new MLPagerContainer(new Activity()) { ViewPager = new Android.Support.V4.View.ViewPager(new Activity()) };
+            moldura.Layout(0, 0, 600, 400);
+            var toque = new MotionEvent(MotionEventActions.Down, 100, 50);
+            var arrasto = new MotionEvent(MotionEventActions.Move, 150, 50);
+            moldura.OnTouchEvent(toque);
+            moldura.OnTouchEvent(arrasto);
+            Assert.Equal((300f, 200f, 350f, 200f), (toque.GetX(), toque.GetY(), arrasto.GetX(), arrasto.GetY()));
+        }
     }
 }

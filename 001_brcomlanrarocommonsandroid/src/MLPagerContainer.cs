@@ -80,11 +80,11 @@ namespace br.com.lanraro.commons.android
                 case MotionEventActions.Down:
                     mInitialTouch.X = (int) ev.GetX();
                     mInitialTouch.Y = (int) ev.GetY();
-                    break;
+                    goto default;
                 default:
-                    // Each event after Down is shifted so the gesture looks as if it began at the
-                    // container's centre. With width 600 (centre 300) and a Down at x=100, a move
-                    // to x=150 reaches the pager at x=350.
+                    // Each event, Down included, is shifted so the gesture looks as if it began at
+                    // the container's centre. With width 600 (centre 300) and a Down at x=100, the
+                    // Down reaches the pager at x=300 and a move to x=150 at x=350.
                     ev.OffsetLocation(mCenter.X - mInitialTouch.X, mCenter.Y - mInitialTouch.Y);
                     break;
             }
