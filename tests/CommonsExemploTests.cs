@@ -131,5 +131,13 @@ namespace FreteFacil.Tests
             moldura.OnTouchEvent(arrasto);
             Assert.Equal((300f, 200f, 350f, 200f), (toque.GetX(), toque.GetY(), arrasto.GetX(), arrasto.GetY()));
         }
+
+        [Fact]
+        public void CollapsedTextShowsNullTextAsEmpty()
+        {
+            var texto = new MLCollapsedTextView(new Activity()) { CollapsedLength = 5 };
+            texto.TextFormatted = null;
+            Assert.Equal("", texto.Text);
+        }
     }
 }

@@ -41,7 +41,8 @@ namespace br.com.lanraro.commons.android
 
 			// Falls back to 200 when the collapsedLength attribute is absent. The TypedArray must
 			// be recycled after reading.
-			_iCollapsedLength = a.GetInt (Resource.Styleable.MLCollapsedText_collapsedLength, DEFAULT_COLLAPSED_LENGTH);
+			// The setter collapses again a text that the base constructor set from the layout.
+			CollapsedLength = a.GetInt (Resource.Styleable.MLCollapsedText_collapsedLength, DEFAULT_COLLAPSED_LENGTH);
 			a.Recycle ();
 			Click += delegate {
 				collapsed = !collapsed;
@@ -83,7 +84,7 @@ namespace br.com.lanraro.commons.android
 		/// Keeps the full text and its buffer type so both forms can be shown again on each toggle.
 		/// </summary>
 		public override void SetText (Java.Lang.ICharSequence text, TextView.BufferType type) {
-			_sOriginalText = text.ToString ();
+			_sOriginalText = text?.ToString ();
 			_sCollapsedText = GetCollapsedText (_sOriginalText);
 			_bufferType = type;
 			SetText ();
