@@ -133,13 +133,22 @@ namespace FreteFacil.Tests
         {
             var (embarcador, transportador) = EmTrajeto();
 
-            var doTransportador = Aparelho.Rodar(Aparelho.Entrar(transportador) + "click imgboardtrajeto\nwait 1000\nscreen\nquit\n");
+            var servidor = Environment.GetEnvironmentVariable("SERVIDOR_URL");
+            string doTransportador;
+            // The cancelled trips do not load, so the list shows none rather than the trips in progress.
+            try
+            {
+                doTransportador = Aparelho.Rodar(Aparelho.Entrar(transportador) + "click imgboardtrajeto\nwait 1000\nscreen\n# fora\nclick Screen_ListarTrajetos_TextButtonCancelado\nwait 1000\nscreen\nquit\n",
+                    aCadaLinha: linha => { if (linha == "# fora") Redirecionador.Apontar(servidor + "fora/"); });
+            }
+            finally { Redirecionador.Apontar(servidor); }
             var doEmbarcador = Aparelho.Rodar(Aparelho.Entrar(embarcador) + "click imgboardtrajetoembarcador\nwait 1000\nscreen\nquit\n");
 
             foreach (var saida in new[] { doTransportador, doEmbarcador })
                 Assert.Contains("> screen\nscreen: ListarTrajetosAct", saida);
             Assert.Contains("list (ListView)\n      [0] Caixas para o Rio | Último registro: ", doTransportador);
             Assert.Contains("list (ListView)\n      [0] Caixas para o Rio | Último registro: ", doEmbarcador);
+            Assert.DoesNotContain("[0]", doTransportador.Substring(doTransportador.LastIndexOf("> screen")));
         }
 
         [Fact]

@@ -26,6 +26,7 @@ namespace br.com.lanraro.fretefacil.android
     {
         private int _pagina = 1;
         private IList<OfertaTrajeto> _pedidos = new List<OfertaTrajeto>();
+        private Dictionary<View, int> _posicoes = new Dictionary<View, int>();
 
         private StatusTrajeto _status = StatusTrajeto.EmAndamento;
 
@@ -76,6 +77,7 @@ namespace br.com.lanraro.fretefacil.android
         private void PopularTrajetos()
         {
             OpResponse<IList<OfertaTrajeto>> resp = null;
+            var status = _status;
 
             if (_isEmbarcador) {
                 resp = ProcessServices.Trajeto.ListarTrajetosEmbarcador(_pagina, _status);
@@ -85,13 +87,18 @@ namespace br.com.lanraro.fretefacil.android
             }
 
             if (!RespTokenChecker.Check(this, resp)) {
+                _lockPaginar = false;
                 return;
             }
 
             if (resp.Success) {
-                // Pages are appended, so entries accumulate until a status change clears them.
-                _pedidos = _pedidos.Concat(resp.Data).ToList();
-                Ui(RenderTrajetos);
+                // Pages are appended on the UI thread, so entries accumulate until a status change
+                // clears them; a page of a status no longer selected is dropped.
+                Ui(() => {
+                    if (status != _status) return;
+                    _pedidos = _pedidos.Concat(resp.Data).ToList();
+                    RenderTrajetos();
+                });
             }
             else
             {
@@ -128,6 +135,7 @@ namespace br.com.lanraro.fretefacil.android
             // different statuses never mix.
             _pagina = 1;
             _pedidos.Clear();
+            RenderTrajetos();
 
             Queue(PopularTrajetos);
 
@@ -183,11 +191,12 @@ namespace br.com.lanraro.fretefacil.android
 
                 rowView._<TextView> (Resource.Id.Screen_ListarTrajetos_ResultItem_TextData).Text =  "Último registro: " + dateOfPosition.ToString("ddd, dd/MMMM",new CultureInfo("pt-BR"));
 
-            // A new handler is added each time a row view is bound, so a recycled row could
-            // collect several handlers.
-            rowView.Click += (sender, evt) => { 
+            // The handler is added once, when the row view is inflated; a recycled row opens the
+            // position it was last bound to.
+            _posicoes[rowView] = position;
+            if (convertView == null) rowView.Click += (sender, evt) => { 
                 // EhPedido is passed as the map screen's isCotacao flag.
-                NavTrajeto(_pedidos[position].Trajeto.IdTrajeto, _pedidos[position].EhPedido);
+                NavTrajeto(_pedidos[_posicoes[rowView]].Trajeto.IdTrajeto, _pedidos[_posicoes[rowView]].EhPedido);
             };
         }
 
