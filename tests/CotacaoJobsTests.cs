@@ -38,7 +38,7 @@ namespace FreteFacil.Tests
 
             var saida = Aparelho.Rodar(Aparelho.Entrar(embarcador) +
                 "click imgboardcotacao\ntype TxtTituloOferta " + titulo + "\ntype TxtDataSaida " + Data(5) + "\ntype TxtDataChegada " + Data(7) +
-                "\ntype TxtDataExpiracao " + Data(3) + "\ntype TxtHoraExpiracao 18\ntype TxtMinutoExpiracao 30\ntype TxtAltura 2\ntype TxtLargura 1,5" +
+                "\ntype TxtDataExpiracao " + Data(1) + "\ntype TxtHoraExpiracao 00\ntype TxtMinutoExpiracao 00\ntype TxtAltura 2\ntype TxtLargura 1,5" +
                 "\ntype TxtComprimento 3\ntype TxtValorCarga 12000\ntype TxtPesoCarga 800\nclick BtnAereo\ntype textViewCEPOrigem 99999999" +
                 "\ntype textViewNumOrigem 1500\ntype textViewCEPDestino 20010000\ntype textViewNumDestino 20\ncheck radioOfertaResponsavelDesembarqueTransportador" +
                 "\ntype textViewTipoCarga Eletrodomésticos\nwait 800\nclick btnCadastrar\nwait 500\n" +
@@ -51,6 +51,8 @@ namespace FreteFacil.Tests
             Assert.Contains("[0] Aérea 1\n", Telas(saida)[1]);
             Assert.Matches(@"toast: Sucesso! \| Pedido cadastrado com sucesso\.\n(> wait \d+\n)?screen: DetalheCotacaoAct", saida);
             Assert.Contains("detalheOferta_TipoFrete (TextView) \"Todos > Fracionado > Aéreo > Aérea 3 > Nacional > 5\"", Telas(saida)[2]);
+            // It expires at midnight, less than a day ahead but tomorrow.
+            Assert.Contains("detalheOferta_tempoRestante (TextView) \"Amanhã\"", Telas(saida)[2]);
             var pedido = Assert.Single(ProcessServices.Cotacao.ListarMeusPedidos(1, new[] { Status.Aberto }).Data.SelectMany(s => s.Pedidos));
             Assert.Equal(titulo, pedido.Titulo);
             Assert.Equal(TipoFrete.Aerea3Nacional5, pedido.TipoDeFrete);

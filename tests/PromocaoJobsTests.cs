@@ -92,11 +92,21 @@ namespace FreteFacil.Tests
             ServidorTests.Entrar(transportador);
             CriarPromocao("Livre " + marca);
             var comInteresse = CriarPromocao("Procurada " + marca);
+            var entregue = CriarPromocao("Entregue " + marca);
             ServidorTests.Entrar(embarcador);
             Assert.True(ProcessServices.Promocao.DarInteresseEmPromocao(comInteresse.IdOferta).Success);
+            // A promotion closed with the shipper and delivered.
+            Assert.True(ProcessServices.Promocao.DarInteresseEmPromocao(entregue.IdOferta).Success);
+            entregue.InteresseEscolhido = ProcessServices.Promocao.ObterDetalhesEmbarcador(entregue.IdOferta).Data.Interesses[0];
+            ServidorTests.Entrar(transportador);
+            Assert.True(ProcessServices.Promocao.FecharPromocao(entregue).Success);
+            var fechada = ProcessServices.Promocao.ObterDetalhesTransportador(entregue.IdOferta).Data;
+            Assert.True(ProcessServices.Trajeto.ValidarVoucher(fechada.VoucherLocalizacao, fechada.SenhaVoucherLocalizacao).Success);
+            Assert.True(ProcessServices.Trajeto.EnviarReciboEntrega(TrajetoJobsTests.Foto).Success);
 
             var t = Aparelho.Rodar(Aparelho.Entrar(transportador) + "click imgboardpromocoes\nwait 800\nscreen\nclick btnTransportadorInteresse\nwait 1000\nscreen\nquit\n");
-            var e = Aparelho.Rodar(Aparelho.Entrar(embarcador) + "click imgboardpromocoesembarcador\nwait 800\nscreen\nclick btnEmbarcadorRascunhos\nwait 1000\nscreen\nquit\n");
+            var e = Aparelho.Rodar(Aparelho.Entrar(embarcador) + "click imgboardpromocoesembarcador\nwait 800\nscreen\nclick btnEmbarcadorEncerradas\nwait 1000\nscreen\n" +
+                                   "click btnEmbarcadorRascunhos\nwait 1000\nscreen\nquit\n");
 
             var tMinhas = t.Substring(0, t.IndexOf("> click btnTransportadorInteresse"));
             var tInteresse = t.Substring(t.IndexOf("> click btnTransportadorInteresse"));
@@ -104,12 +114,15 @@ namespace FreteFacil.Tests
             Assert.DoesNotContain("Procurada " + marca, tMinhas);
             Assert.Contains("] Procurada " + marca + " | R$ 1.800,00", tInteresse);
             Assert.DoesNotContain("Livre " + marca, tInteresse);
-            var eNovas = e.Substring(0, e.IndexOf("> click btnEmbarcadorRascunhos"));
+            var eNovas = e.Substring(0, e.IndexOf("> click btnEmbarcadorEncerradas"));
+            var eEncerradas = e.Substring(e.IndexOf("> click btnEmbarcadorEncerradas"), e.IndexOf("> click btnEmbarcadorRascunhos") - e.IndexOf("> click btnEmbarcadorEncerradas"));
             var eRascunhos = e.Substring(e.IndexOf("> click btnEmbarcadorRascunhos"));
             Assert.Contains("] Livre " + marca + " | Ana Cargas | R$ 1.800,00", eNovas);
             Assert.DoesNotContain("Procurada " + marca, eNovas);
             Assert.Contains("] Procurada " + marca + " | Ana Cargas | R$ 1.800,00", eRascunhos);
             Assert.DoesNotContain("Livre " + marca, eRascunhos);
+            Assert.Contains("] Entregue " + marca + " | Ana Cargas", eEncerradas);
+            Assert.DoesNotContain("Entregue " + marca, eRascunhos);
         }
 
         [Fact]

@@ -99,7 +99,7 @@ namespace br.com.lanraro.fretefacil.android
                 _(_act,Resource.Id.detalheOferta_tempoRestante).Visibility = Android.Views.ViewStates.Invisible;
                 _(_act,Resource.Id.detalheOferta_onde).Visibility 		   = Android.Views.ViewStates.Invisible;
             }
-            else if((int)(_oferta.DataExpiracao - DateTime.Now).TotalDays == 0)
+            else if(_oferta.DataExpiracao.Date == DateTime.Today)
             {
                 _<TextView>(_act,Resource.Id.detalheOferta_tempoRestante).Text = _act.GetString(Resource.String.oferta_pendente_time_hoje) + " " + _oferta.DataExpiracao.ToString("HH:mm",CultureInfo.InvariantCulture);
             }
@@ -308,10 +308,8 @@ namespace br.com.lanraro.fretefacil.android
             // Counting from local midnight instead of from now makes the day count follow calendar
             // days: at 23:00, a date at 09:00 tomorrow gives 33 hours, so 1 day, "amanhã".
             var starts = new DateTime(moment.Year, moment.Month, moment.Day, 0, 0, 0, 0);
-            // Truncation toward zero means a date earlier today gives 0, and one from yesterday
-            // afternoon gives between -1 and 0 hours' worth, also 0; only a full 24 hours before
-            // midnight reaches -1.
-            var dias = (int)(d - starts).TotalDays;
+            // The date's own midnight is counted, so any time yesterday gives -1 and two days ago -2.
+            var dias = (int)(d.Date - starts).TotalDays;
 
             if(dias == 0)
                 return act.GetString(Resource.String.oferta_pendente_time_hoje);

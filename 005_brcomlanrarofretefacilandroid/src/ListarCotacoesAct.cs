@@ -230,8 +230,8 @@ namespace br.com.lanraro.fretefacil.android
 			_isBuscaAberta = true;
 
 			// Results are cleared before the search, so its sections start fresh instead of
-			// merging into the tab's pages.
-			LimparResultado();
+			// merging into the tab's pages; the UI thread, which draws the rows, clears them.
+			Ui (LimparResultado);
 
 			Ui (ExibirLoadingBusca);
 
@@ -283,8 +283,8 @@ namespace br.com.lanraro.fretefacil.android
 				// had data.
 				if (resp.Data == null || resp.Data.Count == 0) {
 					Ui (RenderVazio);
-				} else {
-
+				} else Ui (() => {
+					// The sections change on the UI thread, which draws the rows from them.
                     SecaoPedido ultimaSecao = null;
 
 					if (_secoes.Count > 0) {
@@ -306,8 +306,8 @@ namespace br.com.lanraro.fretefacil.android
 						_secoes.Add(resp.Data[i]);
 					}
 
-					Ui (RenderCotacoes);
-				}
+					RenderCotacoes ();
+				});
 			} else {
 				UiShowToast(resp);
 			}
@@ -511,7 +511,7 @@ namespace br.com.lanraro.fretefacil.android
 				rowView._<TextView>(Resource.Id.cotacao_validade).Visibility = ViewStates.Gone;
 				dataExp.Visibility = ViewStates.Gone;
 
-			} else if ((int)(p.DataExpiracao - System.DateTime.Now).TotalDays == 0) {
+			} else if (p.DataExpiracao.Date == System.DateTime.Today) {
 				dataExp.Text = GetString(Resource.String.vencimento) 
 					+ "\n" + p.DataExpiracao.ToString("HH:mm", CultureInfo.InvariantCulture);
 			} else {

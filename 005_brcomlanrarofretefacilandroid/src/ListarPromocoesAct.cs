@@ -93,7 +93,7 @@ namespace br.com.lanraro.fretefacil.android
                     resp = ProcessServices.Promocao.ListarPromocoesNovasEmbarcador(_pagina);
                 });
             } else if (_idBtnAbaSelecionada == Resource.Id.btnEmbarcadorEncerradas) {
-                statusPromocoes.Add(Status.Ativo);
+                statusPromocoes.Add(Status.Encerrado);
                 statusPromocoes.Add(Status.Expirado);
                 statusPromocoes.Add(Status.Suspenso);
                 LoadingArea("Carregando...", () => {
@@ -102,7 +102,6 @@ namespace br.com.lanraro.fretefacil.android
             } else if (_idBtnAbaSelecionada == Resource.Id.btnEmbarcadorRascunhos) {
                 statusPromocoes.Add(Status.Pendente);
                 statusPromocoes.Add(Status.Aguardando);
-                statusPromocoes.Add(Status.Encerrado);
                 statusPromocoes.Add(Status.Reprovado);
                 LoadingArea("Carregando...", () => {
                     resp = ProcessServices.Promocao.ListarPromocoesEmbarcadorPorStatus(_pagina, statusPromocoes);
@@ -177,7 +176,7 @@ namespace br.com.lanraro.fretefacil.android
             }
             // Page and sections are reset so the search result replaces the current list instead
             // of being merged into it.
-            LimparResultado (); //Limpando resultado anterior para inserir o próximo
+            Ui (LimparResultado); //Limpando resultado anterior para inserir o próximo
 
 
             // Buscar runs from the queue, so view changes go through Ui while the service call
@@ -227,7 +226,8 @@ namespace br.com.lanraro.fretefacil.android
                 if (resp.Data == null || resp.Data.Count == 0) {
                 	// Lista vazia, view de Vazio
                     Ui (RenderVazio);
-                } else {
+                } else Ui (() => {
+                    // The sections change on the UI thread, which draws the rows from them.
                     //Comparar o final da lista anterior com o início da lista nova
                     SecaoPromocao anterior = null;
                     if (_secoes.Count > 0) {
@@ -253,8 +253,8 @@ namespace br.com.lanraro.fretefacil.android
                             _secoes.Add(resp.Data[i]);
                         }
                     }
-                    Ui (RenderPromocoes);
-                }
+                    RenderPromocoes ();
+                });
             } else {
                 // A failed response shows a toast and leaves the sections already loaded
                 // unchanged.
@@ -373,9 +373,8 @@ namespace br.com.lanraro.fretefacil.android
                 txtDias.Visibility = ViewStates.Gone;
                 rowView._<TextView> (Resource.Id.txtStatusDiasCard).Visibility = ViewStates.Gone;
             } else {
-                // The cast to int truncates toward zero, so any expiry less than 24 hours away
-                // shows "expires today" with its time. For example, 23.5 hours gives 0.
-                if ((int)(p.DataExpiracao - DateTime.Now).TotalDays == 0) {
+                // An expiry on today's date shows "expires today" with its time.
+                if (p.DataExpiracao.Date == DateTime.Today) {
                     txtDias.Text = GetString(Resource.String.expira_hoje) + " " + p.DataExpiracao.ToString("HH:mm", CultureInfo.InvariantCulture);
                 }else {
                     txtDias.Text = DetalheOfertaManager.FormatarDias (this, p.DiasParaExpirar ());    
