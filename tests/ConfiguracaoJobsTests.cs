@@ -43,6 +43,17 @@ namespace FreteFacil.Tests
             Assert.Contains("cbx_push_iniciouentrega (CheckBox) \"Iniciou a entrega (push)\"\n", tela);
             Assert.Contains("cbx_push_cotacaocanceladapos (CheckBox) \"Cancelada após negócio fechado (push)\" [checked]", tela);
             Assert.Contains("lay_rotas_favoritas (LinearLayout) [gone]", tela);
+
+            // Settings that failed to load are not saved, and the app goes on.
+            var servidor = Environment.GetEnvironmentVariable("SERVIDOR_URL");
+            try
+            {
+                saida = Aparelho.Rodar(Aparelho.Entrar(email) + "# fora\nclick imgboardconfiguracoesembarcador\nwait 800\n# volta\nclick b_salvar_configuracao\nwait 800\nback\nscreen\nquit\n",
+                    aCadaLinha: linha => { if (linha.StartsWith("# ")) Redirecionador.Apontar(linha == "# fora" ? servidor + "fora/" : servidor); });
+            }
+            finally { Redirecionador.Apontar(servidor); }
+            Assert.DoesNotContain("Configuracoes Salvas", saida);
+            Assert.Contains("> screen\nscreen: SpringboardAct", saida);
         }
 
         [Fact]

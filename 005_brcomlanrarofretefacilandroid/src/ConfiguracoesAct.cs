@@ -158,10 +158,12 @@ namespace br.com.lanraro.fretefacil.android
 
         /// <summary>
         /// Runs on the Queue thread when Save is tapped. The checkbox values are copied into
-        /// _config first, so the server gets what is on screen.
+        /// _config first, so the server gets what is on screen; until the settings have loaded
+        /// there is nothing to save.
         /// </summary>
         private void SalvarConfig ()
         {
+            if (_config == null) return;
             PopularNotificacoesApartirDosCheckbox();
 
             // Shippers save one request. Carriers save three in order: config, routes, vehicles. A
