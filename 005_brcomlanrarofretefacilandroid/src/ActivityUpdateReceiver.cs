@@ -67,10 +67,10 @@ namespace br.com.lanraro.fretefacil.android {
 
       private void AtualizarTelaMensagens () {
          MensagensAct msgAct = _act as MensagensAct;
-         // Waits 3 seconds before the reload and then runs it on a pool thread.
-         Thread.Sleep(3 * 1000);
+         // Waits 3 seconds on a pool thread, not the main one, and then runs the reload there.
          Console.WriteLine("Chamando controller para atualizar tela.");
          ThreadPool.QueueUserWorkItem(o => {
+            Thread.Sleep(3 * 1000);
             msgAct.PopularMensagensNovas();
          });
       }

@@ -124,9 +124,8 @@ namespace br.com.lanraro.fretefacil.android
             CsvFileInfo fileInfo = ProcessServices.Cotacao.ExportarCSV(_pedido, Android.OS.Environment.ExternalStorageDirectory.AbsolutePath);
             String filepath = fileInfo.FullFileName;
             File file = new File(filepath);
-            // The two false arguments clear the read permission for every user, not just the
-            // owner, before the file is shared.
-            file.SetReadable(false, false);
+            // Readable by every user, not just the owner, so the app it is shared with can open it.
+            file.SetReadable(true, false);
             Intent intent = new Intent(Intent.ActionSend);
             Android.Net.Uri fileUri = Android.Net.Uri.FromFile(file);
             intent.PutExtra(Intent.ExtraEmail, new String[] { });
@@ -153,8 +152,9 @@ namespace br.com.lanraro.fretefacil.android
                 resp = ProcessServices.Trajeto.LiberarTrajeto(_pedido.IdOferta);
             });
 
-            // Unlike the other actions, this response skips the token check, and a null response
-            // here would throw.
+            if (!RespTokenChecker.Check(this, resp))
+                return;
+
             if (resp.Success)
             {
                 Ui(() =>

@@ -143,7 +143,10 @@ namespace br.com.lanraro.fretefacil.android
 			OpResponse<IList<Mensagem>> resp = ProcessServices.Mensagem.ObterMensagensAntigas(_idInteresse, dataMaisAntiga);
 
             if (!RespTokenChecker.Check(this, resp))
+            {
+                _lockCarregando = false;
                 return;
+            }
 
             if (!resp.Success)
 			{
@@ -183,7 +186,10 @@ namespace br.com.lanraro.fretefacil.android
 			OpResponse<IList<Mensagem>> resp = ProcessServices.Mensagem.ObterMensagensNovas(_idInteresse, dataMaisRecente);
 
             if (!RespTokenChecker.Check(this, resp))
+            {
+                _lockCarregando = false;
                 return;
+            }
 
             if (!resp.Success)
 			{

@@ -292,7 +292,7 @@ namespace br.com.lanraro.fretefacil.android
 					e.Handled = true;
 
 				}
-				e.Handled = false;
+				else e.Handled = false;
 			};
 
 			 // The search button runs the same lookup as the keyboard action.
@@ -352,7 +352,7 @@ namespace br.com.lanraro.fretefacil.android
 						e.Handled = true;
 
 					}
-					e.Handled = false;
+					else e.Handled = false;
 				};
 
 			_(Resource.Id.listabuscarcotacao).Click += (d, e) => QueueLoadingArea("Carregando...", BuscarPorVoucher);
