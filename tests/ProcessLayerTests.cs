@@ -74,6 +74,16 @@ namespace FreteFacil.Tests
         }
 
         [Fact]
+        public void ARequestToAServerThatIsNotThereGivesNoReplyInsteadOfThrowing()
+        {
+            var tcp = new System.Net.Sockets.TcpListener(System.Net.IPAddress.Loopback, 0);
+            tcp.Start();
+            var url = "http://127.0.0.1:" + ((System.Net.IPEndPoint)tcp.LocalEndpoint).Port + "/Login";
+            tcp.Stop();
+            Assert.Null(new MLReq().PostJsonObject<br.com.lanraro.commons.model.OpResponse<object>>(url, new { }));
+        }
+
+        [Fact]
         public void TheCommonsWrapperCreatesTheTablesOnItsFirstInitialize()
         {
             var criadas = false;

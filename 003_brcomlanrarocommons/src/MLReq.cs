@@ -205,8 +205,7 @@ namespace br.com.lanraro.commons
             }
 
             Task<string> task = PostJsonString(url, json, decode);
-            task.Wait();
-            string result = task.Result;
+            string result = Aguardar(task);
 
             if (jsons != null && jsons.Length > 1)
             {
@@ -261,8 +260,7 @@ namespace br.com.lanraro.commons
             string newJsonParam = String.Format("{0}={1}", jsonParam, WebUtility.UrlEncode(json));
 
             Task<string> task = PostString(url, newJsonParam);
-            task.Wait();
-            string result = task.Result;
+            string result = Aguardar(task);
 
             if (jsons != null && jsons.Length > 1)
             {
@@ -292,8 +290,7 @@ namespace br.com.lanraro.commons
         public virtual T GetJsonObject<T>(string url, params GetParam[] parameters) where T : class
         {
             Task<string> task = this.GetJsonString(url, parameters);
-            task.Wait();
-            string result = task.Result;
+            string result = Aguardar(task);
 
             try
             {
@@ -308,6 +305,22 @@ namespace br.com.lanraro.commons
         }
         #endregion
         #region private
+        /// <summary>
+        /// Espera a resposta. Sem conexão com o servidor a resposta é vazia, e o chamador recebe
+        /// null como para uma resposta que não é Json.
+        /// </summary>
+        static string Aguardar(Task<string> task)
+        {
+            try
+            {
+                return task.Result;
+            }
+            catch (AggregateException erro) when (erro.InnerException is WebException)
+            {
+                MLProcess.Log(erro);
+                return string.Empty;
+            }
+        }
         static HttpWebRequest CreateJsonRequest(string sUrl, string sMethod)
         {
             HttpWebRequest request = (HttpWebRequest)WebRequest.Create(sUrl);
