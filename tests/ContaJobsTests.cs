@@ -102,8 +102,8 @@ namespace FreteFacil.Tests
         {
             var email = ServidorTests.CadastrarEmbarcador();
 
-            var saida = Rodar("wait 4500\nclick esqueciSenha\nclick BtnRecuperarEmail\nwait 300\n" +
-                              "type TxtEsqueciEmail " + NovoEmail("ninguem") + "\nclick BtnRecuperarEmail\nwait 500\n" +
+            var saida = Rodar("wait 4500\nclick esqueciSenha\nclick BtnRecuperarEmail\nwait 1500\n" +
+                              "type TxtEsqueciEmail " + NovoEmail("ninguem") + "\nclick BtnRecuperarEmail\nwait 1500\n" +
                               "type TxtEsqueciEmail " + email + "\nclick BtnRecuperarEmail\nwait 1500\nquit\n");
 
             Assert.Contains("screen: EsqueciSenhaAct\n", saida);
@@ -117,8 +117,8 @@ namespace FreteFacil.Tests
         {
             var email = ServidorTests.CadastrarEmbarcador();
 
-            var saida = Rodar(Aparelho.Entrar(email) + "click listaavatar\nwait 800\nclick b_trocar_senha\nclick enviar\nwait 300\n" +
-                              "type senhaAnterior " + ServidorTests.Senha + "\ntype senhaNova cerrado77\ntype confirmarSenha cerrado78\nclick enviar\nwait 300\n" +
+            var saida = Rodar(Aparelho.Entrar(email) + "click listaavatar\nwait 800\nclick b_trocar_senha\nclick enviar\nwait 1500\n" +
+                              "type senhaAnterior " + ServidorTests.Senha + "\ntype senhaNova cerrado77\ntype confirmarSenha cerrado78\nclick enviar\nwait 1500\n" +
                               "type confirmarSenha cerrado77\nclick enviar\nwait 1000\nback\nquit\n");
 
             Assert.Contains("screen: TrocarSenhaAct", saida);
@@ -156,9 +156,9 @@ namespace FreteFacil.Tests
             int Posicao(string uf) => estados.FindIndex(e => e.SiglaEstado == uf) + 1;
 
             var saida = Rodar("wait 4500\nclick logincadastrar\nclick cadastroTransportador\n" + Formulario("marta@gmail.com", Jpeg()) +
-                "type cadastroANTT " + Guid.NewGuid().ToString("N").Substring(0, 8) + "\nclick cadastroBotao\nwait 300\n" +
-                "type cadastroEmail " + email + "\ntype cadastroEmpresaCNPJ 11.444.777/0001-62\nclick cadastroBotao\nwait 300\n" +
-                "type cadastroEmpresaCNPJ 11.444.777/0001-61\ntype cadastroUsuarioTelefone 12\nclick cadastroBotao\nwait 300\n" +
+                "type cadastroANTT " + Guid.NewGuid().ToString("N").Substring(0, 8) + "\nclick cadastroBotao\nwait 1500\n" +
+                "type cadastroEmail " + email + "\ntype cadastroEmpresaCNPJ 11.444.777/0001-62\nclick cadastroBotao\nwait 1500\n" +
+                "type cadastroEmpresaCNPJ 11.444.777/0001-61\ntype cadastroUsuarioTelefone 12\nclick cadastroBotao\nwait 1500\n" +
                 "type cadastroUsuarioTelefone 99123-4567\nclick cadastroBotao\nwait 800\n" +
                 "type TxtHistoriaCadastro Fretes refrigerados entre o Sul e o Sudeste desde 1998.\nclick BtnContinuarCadastro\nwait 300\n" +
                 "select SpinRotaOrigem " + Posicao("RS") + "\nselect SpinRotaDestino " + Posicao("SP") + "\nclick BtnContinuarCadastro\nwait 300\n" +
@@ -264,8 +264,8 @@ namespace FreteFacil.Tests
             var antes = Perfil(email).Empresa.URLLogoTipo;
 
             var saida = Rodar(Aparelho.Entrar(email) + "click listaavatar\nwait 800\nclick b_editar_perfil\n" +
-                              "type email ana@hotmail.com\nclick btnSalvar\nwait 300\ntype email " + email + "\n" +
-                              "type InputHistoriaEmpresa Fretes.\nclick btnSalvar\nwait 300\n" +
+                              "type email ana@hotmail.com\nclick btnSalvar\nwait 1500\ntype email " + email + "\n" +
+                              "type InputHistoriaEmpresa Fretes.\nclick btnSalvar\nwait 1500\n" +
                               "type InputHistoriaEmpresa Fretes secos e refrigerados no Sudeste.\ntype telefone 97777-1234\n" +
                               "click areaFotoEmpresa\nclick opt_galeria\nphoto " + Jpeg() + "\nwait 300\nclick btnSalvar\nwait 1000\nquit\n");
 

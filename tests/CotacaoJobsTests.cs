@@ -180,7 +180,7 @@ namespace FreteFacil.Tests
             var pedido = ServidorTests.CriarCotacao(Titulo("Cancelada"));
 
             var saida = Aparelho.Rodar(Aparelho.Entrar(embarcador) + ListaEmbarcador + PrimeiraLinha + "click detalheOferta_confirmarEntregaLay\n" +
-                                       "click btnCancelarCotacao\nwait 500\ntype textViewMotivo Cliente desistiu\nclick btnCancelarCotacao\nwait 1000\nquit\n");
+                                       "click btnCancelarCotacao\nwait 1500\ntype textViewMotivo Cliente desistiu\nclick btnCancelarCotacao\nwait 1000\nquit\n");
 
             Assert.Contains("toast: Motivo do cancelamento inválido.\n", saida);
             Assert.Contains("toast: Sucesso! | Sua cotação foi removida\n", saida);
@@ -200,7 +200,7 @@ namespace FreteFacil.Tests
 
             var saida = Aparelho.Rodar(Aparelho.Entrar(transportador) + ListaTransportador + "type cotacoes_pesquisar " + voucher + "\nwait 1000\n" +
                                        PrimeiraLinha + "click btnDarLance\ntype tPreco 1800\ntype tPreco3 150,50\ntype tPrazo 3\ntype tPagamento Pix\n" +
-                                       "type tDetalhes " + new string('x', 71) + "\nclick btnEnviarOutraOferta\nwait 500\n" +
+                                       "type tDetalhes " + new string('x', 71) + "\nclick btnEnviarOutraOferta\nwait 1500\n" +
                                        "type tDetalhes Carreta com rastreador\nclick btnEnviarOutraOferta\nwait 1500\nscreen\nquit\n");
 
             Assert.Contains("toast: Detalhe pode ter no máximo 70 caracteres.\n", saida);

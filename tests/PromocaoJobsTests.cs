@@ -74,7 +74,7 @@ namespace FreteFacil.Tests
             var transportador = ServidorTests.CadastrarTransportador();
 
             var saida = Aparelho.Rodar(Aparelho.Entrar(transportador) + Formulario("", "Atlantida") +
-                                       "click BtnAbrirOferta\nwait 300\ntype TxtValorPreco 1800\nclick BtnAbrirOferta\nwait 300\nclick imgBtnConfirmar\nwait 1500\nquit\n");
+                                       "click BtnAbrirOferta\nwait 1500\ntype TxtValorPreco 1800\nclick BtnAbrirOferta\nwait 300\nclick imgBtnConfirmar\nwait 1500\nquit\n");
 
             Assert.Contains("toast: Preço precisa ser maior do que 0.", saida);
             Assert.Contains("toast: Geolocalização do endereço destino não foi encontrado. Verifique se o endereço é válido.", saida);

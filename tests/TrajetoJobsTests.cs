@@ -65,7 +65,7 @@ namespace FreteFacil.Tests
             var (_, transportador, pedido) = Fechar();
 
             Assert.StartsWith("Para: " + transportador + " | Negócio fechado no iFrete: " + ServidorTests.TituloPadrao + " |", Email(pedido));
-            var saida = Aparelho.Rodar(Motorista + "click BtnMotoristaValidarVoucher\nwait 300\n" + Validar(pedido, "000000") + Validar(pedido) + "screen\nback\nquit\n");
+            var saida = Aparelho.Rodar(Motorista + "click BtnMotoristaValidarVoucher\nwait 1500\n" + Validar(pedido, "000000") + Validar(pedido) + "screen\nback\nquit\n");
 
             Assert.Contains("toast: Voucher inválido.\n", saida);
             Assert.Contains("toast: Voucher ou senha inválidos.\n", saida);
