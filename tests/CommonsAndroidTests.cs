@@ -93,7 +93,7 @@ namespace FreteFacil.Tests
         }
 
         [Fact]
-        public void DestroyEmptiesTheLayoutAndNeedsNone()
+        public void DestroyLeavesTheLayoutToALoadStillRunningAndNeedsNone()
         {
             new MLActivity2().PerformDestroy();
             var act = new MLActivity();
@@ -101,7 +101,7 @@ namespace FreteFacil.Tests
             raiz.AddView(new TextView(act));
             act.SetContentView(raiz);
             act.PerformDestroy();
-            Assert.Equal(0, raiz.ChildCount);
+            Assert.Equal(1, raiz.ChildCount);
         }
 
         [Fact]

@@ -208,7 +208,7 @@ namespace FreteFacil.Tests
         }
 
         [Fact]
-        public void J35_J36_ACarrierSeesItsOwnProfileAndTheShippersProfileFromAQuoteWithoutPhones()
+        public void J35_J36_ACarrierSeesItsOwnProfileAndTheShippersProfileFromAQuoteWithoutPhonesAndComesBackHome()
         {
             var embarcador = ServidorTests.CadastrarEmbarcador();
             ServidorTests.Entrar(embarcador);
@@ -218,7 +218,7 @@ namespace FreteFacil.Tests
 
             var saida = Rodar(Aparelho.Entrar(transportador) + "click listaavatar\nwait 800\nscreen\nback\n" +
                               "type springboardnumerovoucher " + voucher + "\nclick listabuscarcotacao\nwait 1000\n" +
-                              "click detalheOferta_empresa_layout\nwait 1000\nscreen\nquit\n");
+                              "click detalheOferta_empresa_layout\nwait 1000\nscreen\nback\nwait 1500\nquit\n");
 
             var telas = saida.Split("> screen\n");
             Assert.Contains("txv_email (TextView) \"" + transportador + "\"", telas[1]);
@@ -230,6 +230,8 @@ namespace FreteFacil.Tests
             Assert.Contains("txv_tel_prof (TextView) \"(11)98765-4321\" [gone]", telas[2]);
             Assert.Contains("lay_botoes_trocarsenha (LinearLayout) [gone]", telas[2]);
             Assert.Contains("card_antt (LinearLayout) [gone]", telas[2]);
+            Assert.Contains("> back\nscreen: DetalheCotacaoAct\nscreen: SpringboardAct\n", telas[2]);
+            Assert.DoesNotContain("crash:", saida);
         }
 
         [Fact]

@@ -45,7 +45,7 @@ namespace br.com.lanraro.commons.android
 			if (view.Background != null) {
 				view.Background.Callback = null;
 			}
-			if (view is ViewGroup && !(view is AdapterView)) {
+			if (view.GetType () == typeof(ViewGroup)) {
 				for (int i = 0; i < ((ViewGroup)view).ChildCount; i++)
 				{
 					UnbindDrawables (((ViewGroup)view).GetChildAt (i));

@@ -67,7 +67,7 @@ namespace br.com.lanraro.commons.android
             {
                 view.Background.SetCallback(null);
             }
-            if (view is ViewGroup && !(view is AdapterView))
+            if (view.GetType() == typeof (ViewGroup))
             {
                 for (int i = 0; i < ((ViewGroup) view).ChildCount; i++)
                 {
