@@ -28,8 +28,6 @@ namespace br.com.lanraro.commons.android
 
         protected override void OnCreate(Bundle bundle)
         {
-            // The object is sent as a JSON string extra. The receiver must read it with
-            // GetObjectExtra, using the same paramName and a compatible type.
             base.OnCreate(bundle);
         }
 
@@ -182,6 +180,8 @@ namespace br.com.lanraro.commons.android
 
         public static void StartActivityWithObject(Activity act, Type destino, string paramName, Object param)
         {
+            // The object is sent as a JSON string extra. The receiver must read it with
+            // GetObjectExtra, using the same paramName and a compatible type.
             string jsonString = JsonConvert.SerializeObject(param);
             var it = new Intent(act, destino);
             it.PutExtra(paramName, jsonString);
