@@ -385,9 +385,9 @@ namespace br.com.lanraro.commons.android
             Ui(ctx,
                () =>
                {
-                   DialogConfirmation ok = DialogConfirmation.Create(sTitulo, sSubTitulo);
+                   DialogConfirmation confirm = DialogConfirmation.Create(sTitulo, sSubTitulo);
                    FragmentManager fm = ctx.FragmentManager;
-                   ok.Show(fm, "dialog");
+                   confirm.Show(fm, "dialog");
                });
         }
 
@@ -476,14 +476,14 @@ namespace br.com.lanraro.commons.android
 
         public static int ExtractRadioGroupSelectedIndex(Activity act, int id)
         {
-            var radioSexGroup = act.FindViewById<RadioGroup>(id);
+            var radioGroup = act.FindViewById<RadioGroup>(id);
 
-            int intSelectedRadio = radioSexGroup.CheckedRadioButtonId;
+            int intSelectedRadio = radioGroup.CheckedRadioButtonId;
             // -1 means no button is checked.
             if (intSelectedRadio == -1) return -1;
 
             // This returns the button's position among all children of the group, not its id.
-            return radioSexGroup.IndexOfChild(act.FindViewById(intSelectedRadio));
+            return radioGroup.IndexOfChild(act.FindViewById(intSelectedRadio));
         }
 
         protected int ExtractRadioGroupSelectedIndex(int id)
