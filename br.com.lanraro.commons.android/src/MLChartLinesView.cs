@@ -169,12 +169,12 @@ namespace br.com.lanraro.commons.android
                     {
                         // A series with a single value is drawn as one point in the middle of the
                         // view.
-                        x = (int) Width/2;
-                        y = (int) Height/2;
+                        x = Width/2;
+                        y = Height/2;
                     }
                     else
                     {
-                        x = (int) Math.Round(axisX + i*horizontalSpaceBetweenPoints);
+                        x = Math.Round(axisX + i*horizontalSpaceBetweenPoints);
                         y = (int) (axisYEnd - value*verticalSpaceBetweenPoints);
                     }
                     if (i == 0)
