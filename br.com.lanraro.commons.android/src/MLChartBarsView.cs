@@ -43,7 +43,7 @@ namespace br.com.lanraro.commons.android
             int axisYStart = GetViewHeight() - GetLabelsSizeInPixels() - GetAxisMarginInPixels() - 1;
 
             // The view width is the right end of the bars and the value axis.
-            int maxHeight = GetViewWidth();
+            int maxWidth = GetViewWidth();
 
             var maxLabelW = 0;
             var maxValue = 0d;
@@ -77,22 +77,22 @@ namespace br.com.lanraro.commons.android
                 // Each bar draws a fresh copy of the shared fill, so changing its bounds never
                 // touches barsFill.
                 var tmpBarsFill = barsFill.GetConstantState().NewDrawable();
-                tmpBarsFill.SetBounds(barsStX, barSpace, maxHeight, barEndSpace);
+                tmpBarsFill.SetBounds(barsStX, barSpace, maxWidth, barEndSpace);
                 tmpBarsFill.Draw(canvas);
             }
             else
             {
                 // Each slot is at least one pixel taller than both margins; with 400 px and 5 bars
                 // a slot is 80 px, and a 10 px margin leaves 60 px of bar.
-                var barCount = Math.Max((axisYStart - axisXStart)/bars.Count, barsMarginPx*2 + 1);
+                var slotHeight = Math.Max((axisYStart - axisXStart)/bars.Count, barsMarginPx*2 + 1);
                 for (int i = 0; i < bars.Count; i++)
                 {
                     MLChartBar chartBar = bars[i];
-                    int barSt = barCount*i + axisXStart;
-                    int barBarsSt = barCount*i + barsMarginPx;
+                    int barSt = slotHeight*i + axisXStart;
+                    int barBarsSt = slotHeight*i + barsMarginPx;
                     int margins = 2*barsMarginPx;
-                    int barBarsEnd = barBarsSt + barCount - margins;
-                    int barCenter = barSt + barCount/2;
+                    int barBarsEnd = barBarsSt + slotHeight - margins;
+                    int barCenter = barSt + slotHeight/2;
                     int barHCenter = barCenter + GetLabelsSizeInPixels()/2;
                     // Labels are right-aligned against the widest label.
                     int barWidthCenter = maxLabelW - (int) textPaint.MeasureText(chartBar.GetLabel());
@@ -102,7 +102,7 @@ namespace br.com.lanraro.commons.android
                         barCurrentPercentage = chartBar.GetValue()/maxValue;
                     // A value at half the maximum reaches halfway from the axis to the right end, as
                     // the value ticks do.
-                    int barMaxWidth = (int) (axisX + (maxHeight - axisX)*barCurrentPercentage);
+                    int barMaxWidth = (int) (axisX + (maxWidth - axisX)*barCurrentPercentage);
                     // Bars whose centre would fall below the axis are not drawn, and neither are
                     // any after them.
                     if (barCenter > axisYStart)
@@ -125,19 +125,19 @@ namespace br.com.lanraro.commons.android
                 for (int i = 0; i < GetValueLabelsAmount() + 1; i++)
                 {
                     var textValue = GetValueLabelFormatter().Format(maxValue/GetValueLabelsAmount()*i);
-                    var stopValue = (int) textPaint.MeasureText(textValue);
-                    int topValue = (maxHeight - axisX)/GetValueLabelsAmount()*i + axisX;
-                    int barWidthCenter = topValue - stopValue/2;
+                    var textWidth = (int) textPaint.MeasureText(textValue);
+                    int tickX = (maxWidth - axisX)/GetValueLabelsAmount()*i + axisX;
+                    int barWidthCenter = tickX - textWidth/2;
                     canvas.DrawText(textValue
                         , barWidthCenter
                         , GetViewHeight()
                         , textPaint);
-                    canvas.DrawLine(topValue, axisYStart, topValue, axisYStart + GetAxisMarginInPixels(), axisPaint);
+                    canvas.DrawLine(tickX, axisYStart, tickX, axisYStart + GetAxisMarginInPixels(), axisPaint);
                 }
             }
 
             canvas.DrawLine(axisX, axisXStart, axisX, axisYStart, axisPaint);
-            canvas.DrawLine(axisX, axisYStart, maxHeight, axisYStart, axisPaint);
+            canvas.DrawLine(axisX, axisYStart, maxWidth, axisYStart, axisPaint);
         }
 
         /// <summary>
