@@ -211,11 +211,11 @@ namespace br.com.lanraro.commons.android
                 {
                     var textValue = GetValueLabelFormatter().Format(spaceBetweenValues*i);
                     var y = axisYEnd - spaceBetweenPoints*i;
-                    var labelHeight = axisX - GetAxisMarginInPixels();
+                    var labelRight = axisX - GetAxisMarginInPixels();
                     var labelY = y + GetLabelsSizeInPixels()/2;
-                    var labelX = labelHeight - (int) textPaint.MeasureText(textValue);
+                    var labelX = labelRight - (int) textPaint.MeasureText(textValue);
                     canvas.DrawText(textValue, labelX, labelY, textPaint);
-                    canvas.DrawLine(labelHeight, y, axisX, y, axisPaint);
+                    canvas.DrawLine(labelRight, y, axisX, y, axisPaint);
                 }
             }
             canvas.DrawLine(axisX, axisY, axisX, axisYEnd, axisPaint);
