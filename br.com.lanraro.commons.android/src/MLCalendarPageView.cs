@@ -269,8 +269,8 @@ namespace br.com.lanraro.commons.android
 				// Keeps today's day of month but clamps it, so day 31 becomes 30 in a 30-day
 				// month.
 				int day = Math.Min(DateTime.Now.Day, DateTime.DaysInMonth(jumpYear, jumpMonth));
-				var now = new DateTime(jumpYear, jumpMonth, day);
-				MLCalendarPageView.config.calendarDelegate.onChange(now);
+				var date = new DateTime(jumpYear, jumpMonth, day);
+				MLCalendarPageView.config.calendarDelegate.onChange(date);
 			}
 
 			public void OnPageScrollStateChanged(int state) {
