@@ -57,7 +57,7 @@ namespace FreteFacil.Tests
                         Host.Invoke(() => dias = calendario.Todos().OfType<MLCalendarCellView>().ToArray());
                     }
                     MLCalendarCellView Dia(int mes, int dia) =>
-                        dias.Single(c => ((MLMonthCellDescriptor)c.GetTag(MLCalendarRowView.TagRandom)).getDate() == new DateTime(2025, mes, dia));
+                        dias.Single(c => ((MLMonthCellDescriptor)c.GetTag(MLCalendarRowView.DescriptorTagKey)).getDate() == new DateTime(2025, mes, dia));
 
                     Host.Invoke(() =>
                     {

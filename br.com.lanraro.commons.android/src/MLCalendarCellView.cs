@@ -55,7 +55,7 @@ namespace br.com.lanraro.commons.android
 			setRangeState(cell.getRangeState());
 			// Keeps the descriptor on the view under this key so handlers can recover the day from
 			// the cell.
-			SetTag (MLCalendarRowView.TagRandom, cell);
+			SetTag (MLCalendarRowView.DescriptorTagKey, cell);
 
 			IList<View> marks = cell.getMarks();
 			if(marks != null && marks.Count > 0) {

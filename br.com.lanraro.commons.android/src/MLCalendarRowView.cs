@@ -17,7 +17,7 @@ namespace br.com.lanraro.commons.android
         /// Key under which each cell view carries its MLMonthCellDescriptor; OnClick reads the tag
         /// from this key.
         /// </summary>
-        public static int TagRandom = Resource.String.calendarrowviewtag;
+        public static int DescriptorTagKey = Resource.String.calendarrowviewtag;
 
         private bool isHeaderRow;
         private MLMonthListener listener;
@@ -96,7 +96,7 @@ namespace br.com.lanraro.commons.android
         {
             if (listener != null)
             {
-                listener.handleClick((MLMonthCellDescriptor) v.GetTag(TagRandom));
+                listener.handleClick((MLMonthCellDescriptor) v.GetTag(DescriptorTagKey));
             }
         }
 

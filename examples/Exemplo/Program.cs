@@ -74,7 +74,7 @@ namespace Exemplo
         }
 
         static MLCalendarCellView Celula(MLCalendarCellView[] dias, DateTime dia) =>
-            dias.First(c => ((MLMonthCellDescriptor)c.GetTag(MLCalendarRowView.TagRandom)).getDate() == dia);
+            dias.First(c => ((MLMonthCellDescriptor)c.GetTag(MLCalendarRowView.DescriptorTagKey)).getDate() == dia);
 
         static void Graficos()
         {
