@@ -220,10 +220,10 @@ namespace br.com.lanraro.commons.android
 			// Get our layout inflater
 			var inflater = ctx.LayoutInflater;
 
-			var inflaterID = bSuccess ? Resource.Layout.Toast_Success : Resource.Layout.Toast_Error;
+			var layoutID = bSuccess ? Resource.Layout.Toast_Success : Resource.Layout.Toast_Error;
 
 			// Inflate our custom layout using our inflater            
-			var layout = inflater.Inflate(inflaterID, (ViewGroup) ctx.FindViewById(Resource.Id.toast_root));
+			var layout = inflater.Inflate(layoutID, (ViewGroup) ctx.FindViewById(Resource.Id.toast_root));
 
 			if (sTitulo != null) {
 				var text = layout.FindViewById<TextView>(Resource.Id.textToastTitulo);
