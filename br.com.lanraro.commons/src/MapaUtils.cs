@@ -11,16 +11,16 @@ namespace br.com.lanraro.commons
         {
             // Mean Earth radius. Results are in km because of this value.
             int raioTerraKm = 6371;
-            double dLat = DegreeToRadius(latitudeB - latitudeA);
-            double dLon = DegreeToRadius(longitudeB - longitudeA);
-            double a = Math.Sin(dLat / 2) * Math.Sin(dLat / 2) + Math.Cos(DegreeToRadius(latitudeA)) * Math.Cos(DegreeToRadius(latitudeB)) * Math.Sin(dLon / 2) * Math.Sin(dLon / 2);
+            double dLat = DegreeToRadian(latitudeB - latitudeA);
+            double dLon = DegreeToRadian(longitudeB - longitudeA);
+            double a = Math.Sin(dLat / 2) * Math.Sin(dLat / 2) + Math.Cos(DegreeToRadian(latitudeA)) * Math.Cos(DegreeToRadian(latitudeB)) * Math.Sin(dLon / 2) * Math.Sin(dLon / 2);
             // c is the central angle in radians, so d = radius × angle.
             double c = 2 * Math.Atan2(Math.Sqrt(a), Math.Sqrt(1 - a));
             double d = raioTerraKm * c;
             return d;
         }
 
-        public static double DegreeToRadius(double degree)
+        public static double DegreeToRadian(double degree)
         {
             //Graus para radianos
             return degree * (Math.PI / 180);
