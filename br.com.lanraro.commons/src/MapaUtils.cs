@@ -33,8 +33,8 @@ namespace br.com.lanraro.commons
         {
             //Retorna o número de graus de latitude correspondente a uma distancia em milhas
             double earthRadius = 3960.0; // in miles
-            double degreesToRadiansRatio = (180 / Math.PI);
-            return miles / earthRadius * degreesToRadiansRatio;
+            double radiansToDegreesRatio = (180 / Math.PI);
+            return miles / earthRadius * radiansToDegreesRatio;
         }
 
         /// <summary>
@@ -48,8 +48,8 @@ namespace br.com.lanraro.commons
             double degreesToRadiansRatio = Math.PI / 180;
             double radiansToDegreesRatio = 180 / Math.PI;
 
-            var kmsPerDegree = earthRadius * Math.Cos(atLatitude * degreesToRadiansRatio);
-            return miles / kmsPerDegree * radiansToDegreesRatio; //retorna o numero de graus
+            var radiusAtLatitude = earthRadius * Math.Cos(atLatitude * degreesToRadiansRatio);
+            return miles / radiusAtLatitude * radiansToDegreesRatio; //retorna o numero de graus
         }
     }
 }
