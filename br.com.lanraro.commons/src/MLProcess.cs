@@ -82,17 +82,17 @@ namespace br.com.lanraro.commons
                 return response;
             }
 
-            var group1 = new GetParam("input", endereco);
-            var group2 = new GetParam("sensor", "false");
-            var group3 = new GetParam("key", AutoCompleteKey);
+            var inputParam = new GetParam("input", endereco);
+            var sensorParam = new GetParam("sensor", "false");
+            var keyParam = new GetParam("key", AutoCompleteKey);
 
-            var _result = _lanraroRequest.GetJsonObject<AutoCompleteObject>(MLUrl.EnderecoAutocomplete, group1, group2, group3);
+            var result = _lanraroRequest.GetJsonObject<AutoCompleteObject>(MLUrl.EnderecoAutocomplete, inputParam, sensorParam, keyParam);
 
             // On success Data holds the prediction descriptions in the order the service returned
             // them.
-            if (_result != null && _result.predictions != null)
+            if (result != null && result.predictions != null)
             {
-                foreach (Prediction prediction in _result.predictions)
+                foreach (Prediction prediction in result.predictions)
                     enderecoList.Add(prediction.description);
 
                 response.Success = true;
@@ -114,16 +114,16 @@ namespace br.com.lanraro.commons
         {
             var response = new OpResponse<double>();
 
-            var group1 = new GetParam("origins", origem);
-            var group2 = new GetParam("destinations", destino);
-            var group3 = new GetParam("sensor", "false");
+            var originsParam = new GetParam("origins", origem);
+            var destinationsParam = new GetParam("destinations", destino);
+            var sensorParam = new GetParam("sensor", "false");
 
-            var _result = _lanraroRequest.GetJsonObject<DistanceObject>(MLUrl.DistanciaEnderecos, group1, group2, group3);
+            var result = _lanraroRequest.GetJsonObject<DistanceObject>(MLUrl.DistanciaEnderecos, originsParam, destinationsParam, sensorParam);
 
-            if (_result != null && _result.rows != null && _result.rows.Count > 0 && _result.rows[0].elements != null && _result.rows[0].elements.Count > 0 && _result.rows[0].elements[0].distance != null)
+            if (result != null && result.rows != null && result.rows.Count > 0 && result.rows[0].elements != null && result.rows[0].elements.Count > 0 && result.rows[0].elements[0].distance != null)
             {
                 response.Success = true;
-                response.Data = _result.rows[0].elements[0].distance.value;
+                response.Data = result.rows[0].elements[0].distance.value;
             }
             else
             {
@@ -136,37 +136,37 @@ namespace br.com.lanraro.commons
 
         public static OpResponse<MLGeolocalizacao> ObterGeoLocalizacao(string endereco)
         {
-            OpResponse<MLGeolocalizacao> repos = null;
+            OpResponse<MLGeolocalizacao> response = null;
 
-            var group1 = new GetParam("address", endereco);
-            var group2 = new GetParam("sensor", "false");
+            var addressParam = new GetParam("address", endereco);
+            var sensorParam = new GetParam("sensor", "false");
 
-            var _result = _lanraroRequest.GetJsonObject<GoogleGeoObject>(MLUrl.Geolocalizacao, group1, group2);
+            var result = _lanraroRequest.GetJsonObject<GoogleGeoObject>(MLUrl.Geolocalizacao, addressParam, sensorParam);
 
-            if (_result != null)
+            if (result != null)
             {
                 // APPROXIMATE results count as not found, so only precise enough matches return
                 // coordinates.
-                if (_result.results.Count > 0 && !_result.results[0].geometry.location_type.Equals("APPROXIMATE"))
+                if (result.results.Count > 0 && !result.results[0].geometry.location_type.Equals("APPROXIMATE"))
                 {
-                    repos = new OpResponse<MLGeolocalizacao>(true, string.Empty);
+                    response = new OpResponse<MLGeolocalizacao>(true, string.Empty);
 
-                    repos.Data = new MLGeolocalizacao();
-                    repos.Data.Latitude = _result.results[0].geometry.location.lat;
-                    repos.Data.Longitude = _result.results[0].geometry.location.lng;
+                    response.Data = new MLGeolocalizacao();
+                    response.Data.Latitude = result.results[0].geometry.location.lat;
+                    response.Data.Longitude = result.results[0].geometry.location.lng;
                 }
                 else
                 {
-                    repos = new OpResponse<MLGeolocalizacao>(false, "Não foi possível localizar o endereço.");
+                    response = new OpResponse<MLGeolocalizacao>(false, "Não foi possível localizar o endereço.");
                 }
             }
             else
             {
-                repos = new OpResponse<MLGeolocalizacao>(false, "Não obteve resposta do servidor.");
-                return repos;
+                response = new OpResponse<MLGeolocalizacao>(false, "Não obteve resposta do servidor.");
+                return response;
             }
 
-            return repos;
+            return response;
         }
 
 
