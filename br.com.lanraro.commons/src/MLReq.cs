@@ -49,12 +49,10 @@ namespace br.com.lanraro.commons
         /// para a aplicação Web</param>
         public async Task<string> PostJsonString(string sUrl, string sJsonParam)
         {
-            string result = await PostJsonString(sUrl, sJsonParam, (value) =>
+            return await PostJsonString(sUrl, sJsonParam, (value) =>
             {
                 return WebUtility.UrlEncode(value);
             }).ConfigureAwait(false);
-
-            return result;
         }
         /// <summary>
         /// Esse método assíncrono envia parâmetros Json para o endereço
@@ -81,9 +79,7 @@ namespace br.com.lanraro.commons
             {
                 var reader = new StreamReader(response.GetResponseStream());
 
-                string result = reader.ReadToEnd();
-
-                return result;
+                return reader.ReadToEnd();
             }
         }
         /// <summary>
@@ -106,9 +102,7 @@ namespace br.com.lanraro.commons
             {
                 var reader = new StreamReader(response.GetResponseStream());
 
-                string result = reader.ReadToEnd();
-
-                return result;
+                return reader.ReadToEnd();
             }
         }
         /// <summary>
@@ -147,9 +141,7 @@ namespace br.com.lanraro.commons
             {
                 var reader = new StreamReader(response.GetResponseStream());
 
-                string result = reader.ReadToEnd();
-
-                return result;
+                return reader.ReadToEnd();
             }
         }
         /// <summary>
@@ -214,8 +206,7 @@ namespace br.com.lanraro.commons
 
             try
             {
-                var retorno = JsonConvert.DeserializeObject<T>(result);
-                return retorno;
+                return JsonConvert.DeserializeObject<T>(result);
             }
             catch (JsonReaderException erro)
             {
@@ -269,8 +260,7 @@ namespace br.com.lanraro.commons
 
             try
             {
-                var retorno = JsonConvert.DeserializeObject<T>(result);
-                return retorno;
+                return JsonConvert.DeserializeObject<T>(result);
             }
             catch (JsonReaderException erro)
             {
@@ -294,8 +284,7 @@ namespace br.com.lanraro.commons
 
             try
             {
-                var retorno = JsonConvert.DeserializeObject<T>(result);
-                return retorno;
+                return JsonConvert.DeserializeObject<T>(result);
             }
             catch (JsonReaderException erro)
             {
