@@ -118,21 +118,21 @@ namespace br.com.lanraro.commons
         {
             if (parameters != null && parameters.Length > 0)
             {
-                string param = sUrl;
+                string urlWithParams = sUrl;
 
                 foreach (GetParam pm in parameters)
                 {
-                    if (param.Contains("?"))
+                    if (urlWithParams.Contains("?"))
                     {
-                        param += "&" + pm.Attribute + "=" + WebUtility.UrlEncode(pm.Value);
+                        urlWithParams += "&" + pm.Attribute + "=" + WebUtility.UrlEncode(pm.Value);
                     }
                     else
                     {
-                        param += "?" + pm.Attribute + "=" + WebUtility.UrlEncode(pm.Value);
+                        urlWithParams += "?" + pm.Attribute + "=" + WebUtility.UrlEncode(pm.Value);
                     }
                 }
 
-                sUrl = param;
+                sUrl = urlWithParams;
             }
 
             var request = CreateJsonRequest(sUrl, DEFAULT_S_METHOD_GET);
