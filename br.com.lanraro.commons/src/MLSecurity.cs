@@ -15,18 +15,18 @@ namespace br.com.lanraro.commons
         /// <returns>retorna texto em SHA1</returns>
         public static string ToSHA1(this string value)
         {
-            StringBuilder Sb = new StringBuilder();            
+            StringBuilder sb = new StringBuilder();            
 
-            Byte[] result = new ASCIIEncoding().GetBytes(value);
+            Byte[] bytes = new ASCIIEncoding().GetBytes(value);
             SHA1 mySHA1 = SHA1.Create();
 
-            Byte[] output = mySHA1.ComputeHash(result);
+            Byte[] output = mySHA1.ComputeHash(bytes);
             foreach (Byte b in output)
             {
-                Sb.Append(b.ToString("x2"));
+                sb.Append(b.ToString("x2"));
             }
 
-            return (Sb).ToString();
+            return sb.ToString();
         }
         #endregion
         #region AES
@@ -48,10 +48,10 @@ namespace br.com.lanraro.commons
             rijndael.Key = GenerateKey(key, salt);
             rijndael.GenerateIV();
                         
-            Byte[] result = Encoding.UTF8.GetBytes(cleartext);
+            Byte[] clearTextBytes = Encoding.UTF8.GetBytes(cleartext);
 
             var encryptor = rijndael.CreateEncryptor();
-            byte[] encrypted = encryptor.TransformFinalBlock(result, 0, result.Length);
+            byte[] encrypted = encryptor.TransformFinalBlock(clearTextBytes, 0, clearTextBytes.Length);
             return Convert.ToBase64String(salt.Concat(rijndael.IV).Concat(encrypted).ToArray());
         }
 
