@@ -100,7 +100,7 @@ namespace br.com.lanraro.commons
 			{
 				dataUltimoDiaMesAux = dataUltimoDiaMesAux.AddDays(1);
 
-				if((int) dataUltimoDiaMesAux.DayOfWeek <= (int) DayOfWeek.Saturday && dataUltimoDiaMesAux.DayOfWeek != DayOfWeek.Sunday)
+				if(dataUltimoDiaMesAux.DayOfWeek <= DayOfWeek.Saturday && dataUltimoDiaMesAux.DayOfWeek != DayOfWeek.Sunday)
 				{
 					lstDia.Add (dataUltimoDiaMesAux);
 				}else
