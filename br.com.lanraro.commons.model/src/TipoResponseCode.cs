@@ -1,7 +1,7 @@
 namespace br.com.lanraro.commons.model
 {
     /// <summary>
-    /// Only value the services define here; the number must match theirs.
+    /// Codes the services define; the numbers must match theirs.
     /// </summary>
     public enum TipoResponseCode
     {
