@@ -107,7 +107,7 @@ namespace br.com.lanraro.commons.dao
 			if (con == null) {
 				lID = Insert (strStatement, objStatement);
 			} else {
-				lID = ConenctionInsert (con, strStatement, objStatement);
+				lID = ConnectionInsert (con, strStatement, objStatement);
 			}
 
 			return lID;
@@ -265,7 +265,7 @@ namespace br.com.lanraro.commons.dao
 			}
 		}
 
-		private long ConenctionInsert (SqliteConnection con, string strStatement, params object[] objStatement)
+		private long ConnectionInsert (SqliteConnection con, string strStatement, params object[] objStatement)
 		{
 			long lID = 0L;
 			if (!string.IsNullOrWhiteSpace (strStatement)) {
