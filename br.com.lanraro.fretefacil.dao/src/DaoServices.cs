@@ -35,10 +35,10 @@ namespace br.com.lanraro.fretefacil.dao
 			}
 			
 			// The file name is fixed, so every install opens the same database under sDataPath.
-			var fullTodoPath = Path.Combine(sDataPath, "dbfretefacil.db3");
+			var fullDbPath = Path.Combine(sDataPath, "dbfretefacil.db3");
 			
 			// This must run before any DAO call below, which all go through SQLiteHelper.
-			SQLiteHelper.Initialize(fullTodoPath);
+			SQLiteHelper.Initialize(fullDbPath);
 
 			// Changing this string makes the next start see a version mismatch and rebuild the
 			// database, dropping all saved data.
