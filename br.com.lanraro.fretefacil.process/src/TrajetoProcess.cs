@@ -153,16 +153,16 @@ namespace br.com.lanraro.fretefacil.process
             try { Validar(voucher, senha); }
             catch (ArgumentException e) { return new OpResponse<object>(false, e.Message); }
 
-            string senhaMd5;
+            string senhaSHA1;
             ValidarVoucherOperationRequest opRequest;
             OpResponse<object> response;
 
-            senhaMd5 = senha.ToSHA1();
+            senhaSHA1 = senha.ToSHA1();
 
             _voucher = voucher;
-            _senhaVoucher = senhaMd5;
+            _senhaVoucher = senhaSHA1;
 
-            opRequest = new ValidarVoucherOperationRequest { Voucher = voucher, SenhaVoucher = senhaMd5 };
+            opRequest = new ValidarVoucherOperationRequest { Voucher = voucher, SenhaVoucher = senhaSHA1 };
 
             response = ProcessServices.RequestManager.PostJsonObject<OpResponse<object>>(URL.VaidarVoucher, opRequest);
             if (response == null) { response = new OpResponse<object>(MensagemServices.Mensagens[ProcessMessage.SemConexao]); }
