@@ -42,7 +42,7 @@ namespace br.com.lanraro.fretefacil.process {
             string empresaVencedora = string.Empty;
             // The dictionary maps each freight type to the next type in its chain. The loop below
             // walks that chain starting from the request's own type.
-            var tipoFreteFilho = ProcessServices.Configuracao.ObterTipoFretePai();
+            var tipoFretePai = ProcessServices.Configuracao.ObterTipoFretePai();
             // Finds the bid in Interesses whose IdInteresse matches the chosen bid and swaps that
             // listed instance into InteresseEscolhido, so the winner's Autor is read from it. This
             // changes the passed request. If nothing was chosen or no id matches, the winning
@@ -67,13 +67,13 @@ namespace br.com.lanraro.fretefacil.process {
             // C→B and B→A, where A is not a key, the loop builds "C", then "B > C", and stops with
             // A. The final step then gives "A > B > C". The chain must end at a type that is not a
             // key, or this loop never finishes.
-            while (tipoFreteFilho.ContainsKey(tipoFreteTmp)) {
+            while (tipoFretePai.ContainsKey(tipoFreteTmp)) {
                 if (string.IsNullOrWhiteSpace(tipoFrete)) {
                     tipoFrete = MensagemServices.TipoFreteTexto[tipoFreteTmp];
                 } else {
                     tipoFrete = MensagemServices.TipoFreteTexto[tipoFreteTmp] + " > " + tipoFrete;
                 }
-                tipoFreteTmp = tipoFreteFilho[tipoFreteTmp];
+                tipoFreteTmp = tipoFretePai[tipoFreteTmp];
             }
             // The last type in the chain is never a key, so the loop skips it and it is added
             // here. When the request's type is not a key at all, the text is just its own label.
