@@ -48,9 +48,9 @@ namespace br.com.lanraro.fretefacil.process {
             // changes the passed request. If nothing was chosen or no id matches, the winning
             // company column stays empty.
             if (pedido.InteresseEscolhido != null) {
-                foreach (InteresseEmPedido il in pedido.Interesses) {
-                    if (il.IdInteresse == pedido.InteresseEscolhido.IdInteresse) {
-                        pedido.InteresseEscolhido = il;
+                foreach (InteresseEmPedido interesse in pedido.Interesses) {
+                    if (interesse.IdInteresse == pedido.InteresseEscolhido.IdInteresse) {
+                        pedido.InteresseEscolhido = interesse;
                         empresaVencedora = pedido.InteresseEscolhido.Autor.Empresa.NomeFantasia;
                         break;
                     }
@@ -95,8 +95,8 @@ namespace br.com.lanraro.fretefacil.process {
             sb.AppendLine("Lances");
             sb.AppendLine("Empresa;Nome;Data;Moeda;Valor;Forma de pagamento;Prazo(dias);Email;Telefone;Detalhes;");
             // One line per bid, in the order of Interesses. An empty list leaves only the header.
-            foreach (InteresseEmPedido fpd in pedido.Interesses) {
-                sb.AppendLine(fpd.Autor.Empresa.NomeFantasia + ";" + fpd.Autor.PrimeiroNome + " " + fpd.Autor.UltimoNome + ";" + fpd.DataLance.ToLongDateString() + ";" + fpd.MoedaPreco + ";" + fpd.Preco.ToString("#,##0.00") + ";" + fpd.FormaDePagamento + ";" + fpd.PrazoDias + ";" + fpd.Autor.Email + ";(" + fpd.Autor.DDD + ")" + fpd.Autor.Telefone + ";" + fpd.Detalhe);
+            foreach (InteresseEmPedido interesse in pedido.Interesses) {
+                sb.AppendLine(interesse.Autor.Empresa.NomeFantasia + ";" + interesse.Autor.PrimeiroNome + " " + interesse.Autor.UltimoNome + ";" + interesse.DataLance.ToLongDateString() + ";" + interesse.MoedaPreco + ";" + interesse.Preco.ToString("#,##0.00") + ";" + interesse.FormaDePagamento + ";" + interesse.PrazoDias + ";" + interesse.Autor.Email + ";(" + interesse.Autor.DDD + ")" + interesse.Autor.Telefone + ";" + interesse.Detalhe);
             }
 
             //
