@@ -86,9 +86,9 @@ namespace br.com.lanraro.fretefacil.process
         }
         static byte[] GenerateKey(string key, byte[] salt)
         {
-            var interactions = 100000;
+            var iterations = 100000;
 
-            return Rfc2898DeriveBytes.Pbkdf2(key, salt, interactions, HashAlgorithmName.SHA256, 16);
+            return Rfc2898DeriveBytes.Pbkdf2(key, salt, iterations, HashAlgorithmName.SHA256, 16);
         }
     }
 }
