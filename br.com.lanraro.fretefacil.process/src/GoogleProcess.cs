@@ -76,13 +76,13 @@ namespace br.com.lanraro.fretefacil.process
             GetParam destino = new GetParam("destinations", pedido.EnderecoDestino.ToString());
             GetParam sensor = new GetParam("sensor", "false");
             
-            DistanceObject obj = ProcessServices.RequestManager.GetJsonObject<DistanceObject>(URL.DistanciaEnderecos, origem, destino, sensor);
-            if (obj != null && obj.rows != null && obj.rows.Count > 0 && 
-                obj.rows[0].elements != null && obj.rows[0].elements.Count > 0 && 
-                obj.rows[0].elements[0].distance != null) {
+            DistanceObject resposta = ProcessServices.RequestManager.GetJsonObject<DistanceObject>(URL.DistanciaEnderecos, origem, destino, sensor);
+            if (resposta != null && resposta.rows != null && resposta.rows.Count > 0 && 
+                resposta.rows[0].elements != null && resposta.rows[0].elements.Count > 0 && 
+                resposta.rows[0].elements[0].distance != null) {
 
                 // The reply value is in metres, so 12500 becomes 12.5 km.
-                pedido.DistanciaAproximadaEmKm = obj.rows [0].elements [0].distance.value / 1000d;
+                pedido.DistanciaAproximadaEmKm = resposta.rows [0].elements [0].distance.value / 1000d;
 
                 return true;
                 
@@ -101,13 +101,13 @@ namespace br.com.lanraro.fretefacil.process
             GetParam address = new GetParam("address", endereco.ToString());
             GetParam sensor = new GetParam("sensor", "false");
             
-            EnderecoDetalheObject obj = ProcessServices.RequestManager.GetJsonObject<EnderecoDetalheObject>(URL.EnderecoDetalhe, address, sensor);
+            EnderecoDetalheObject resposta = ProcessServices.RequestManager.GetJsonObject<EnderecoDetalheObject>(URL.EnderecoDetalhe, address, sensor);
             // Unlike the overload below, results, geometry and location_type are not null-checked
             // here, so a reply lacking them throws instead of returning false.
-            if (obj != null && obj.results.Count > 0 && !obj.results[0].geometry.location_type.Equals("APPROXIMATE")) {
+            if (resposta != null && resposta.results.Count > 0 && !resposta.results[0].geometry.location_type.Equals("APPROXIMATE")) {
                 // Coordinates are narrowed to float, keeping about seven significant digits.
-                endereco.Latitude = (float)obj.results[0].geometry.location.lat;
-                endereco.Longitude = (float)obj.results[0].geometry.location.lng;
+                endereco.Latitude = (float)resposta.results[0].geometry.location.lat;
+                endereco.Longitude = (float)resposta.results[0].geometry.location.lng;
                 return true;
             }
             
@@ -123,10 +123,10 @@ namespace br.com.lanraro.fretefacil.process
             GetParam address = new GetParam("address", endereco);
             GetParam sensor = new GetParam("sensor", "false");
             
-            EnderecoDetalheObject obj = ProcessServices.RequestManager.GetJsonObject<EnderecoDetalheObject>(URL.EnderecoDetalhe, address, sensor);
-            if (obj != null && obj.results.Count > 0 && obj.results[0].geometry != null && obj.results[0].geometry.location != null) {
-                latitude = obj.results[0].geometry.location.lat;
-                longitude = obj.results[0].geometry.location.lng;
+            EnderecoDetalheObject resposta = ProcessServices.RequestManager.GetJsonObject<EnderecoDetalheObject>(URL.EnderecoDetalhe, address, sensor);
+            if (resposta != null && resposta.results.Count > 0 && resposta.results[0].geometry != null && resposta.results[0].geometry.location != null) {
+                latitude = resposta.results[0].geometry.location.lat;
+                longitude = resposta.results[0].geometry.location.lng;
                 return true;
             }
             
