@@ -132,12 +132,12 @@ namespace br.com.lanraro.fretefacil.process {
             PedidoOperationRequest req = new PedidoOperationRequest(ProcessServices.Token) {
                 Pedido = pedido
             };
-            OpResponse<object> protocol = ProcessServices.RequestManager.PostJsonObject<OpResponse<object>>(URL.FecharCotacao, req);
+            OpResponse<object> retorno = ProcessServices.RequestManager.PostJsonObject<OpResponse<object>>(URL.FecharCotacao, req);
             // A null reply is treated as no connection, so callers always get a response object.
-            if (protocol == null) {
-                protocol = new OpResponse<object>(MensagemServices.Mensagens[ProcessMessage.SemConexao]);
+            if (retorno == null) {
+                retorno = new OpResponse<object>(MensagemServices.Mensagens[ProcessMessage.SemConexao]);
             }
-            return protocol;
+            return retorno;
         }
 
         /// <summary>
@@ -567,16 +567,16 @@ namespace br.com.lanraro.fretefacil.process {
                 StringBusca = busca
             };
             OpResponse<IList<SecaoPedido>> resp = new OpResponse<IList<SecaoPedido>>();
-            OpResponse<IList<Pedido>> protocol = ProcessServices.RequestManager.PostJsonObject<OpResponse<IList<Pedido>>>(url, req);
-            if (protocol == null) {
-                protocol = new OpResponse<IList<Pedido>>(MensagemServices.Mensagens[ProcessMessage.SemConexao]);
+            OpResponse<IList<Pedido>> retorno = ProcessServices.RequestManager.PostJsonObject<OpResponse<IList<Pedido>>>(url, req);
+            if (retorno == null) {
+                retorno = new OpResponse<IList<Pedido>>(MensagemServices.Mensagens[ProcessMessage.SemConexao]);
             }
-            resp.Success = protocol.Success;
-            resp.Message = protocol.Message;
-            resp.Code = protocol.Code;
+            resp.Success = retorno.Success;
+            resp.Message = retorno.Message;
+            resp.Code = retorno.Code;
 
-            if (protocol.Success) {
-                AgruparPedidoPorData(resp, protocol);
+            if (retorno.Success) {
+                AgruparPedidoPorData(resp, retorno);
                 // The lock covers only the lookup and the store, not the remote call. Two callers
                 // can search the same string at once, and the last one to finish replaces the
                 // entry. The ContainsKey branch keeps Add from throwing in that case.
