@@ -19,10 +19,10 @@ namespace br.com.lanraro.fretefacil.model
             var hoje = DateTime.Now;
             // Arrival, departure and expiry all default to today's local midnight, so a new offer
             // expires today until set.
-            var model = new DateTime(hoje.Year, hoje.Month, hoje.Day, 0, 0, 0, DateTimeKind.Local);
-            DataDeChegada = model;
-            DataDeSaida = model;
-            DataExpiracao = model;
+            var meiaNoite = new DateTime(hoje.Year, hoje.Month, hoje.Day, 0, 0, 0, DateTimeKind.Local);
+            DataDeChegada = meiaNoite;
+            DataDeSaida = meiaNoite;
+            DataExpiracao = meiaNoite;
 
             // A proof object always exists, though its URL and position start null.
             Comprovante = new ComprovanteEntrega();
@@ -35,8 +35,8 @@ namespace br.com.lanraro.fretefacil.model
         public int DiasParaExpirar()
         {
             var hoje = DateTime.Now;
-            var model = new DateTime(hoje.Year, hoje.Month, hoje.Day, 0, 0, 0);
-            TimeSpan diasParaExpirar = DataExpiracao.Subtract(model);
+            var meiaNoite = new DateTime(hoje.Year, hoje.Month, hoje.Day, 0, 0, 0);
+            TimeSpan diasParaExpirar = DataExpiracao.Subtract(meiaNoite);
             return (int)diasParaExpirar.TotalDays;
         }
 

@@ -15,8 +15,8 @@ namespace br.com.lanraro.fretefacil.model
             var hoje = DateTime.Now;
             // Compares against today's midnight, so a Data of yesterday 00:00 gives 1, and a
             // future date gives a negative count.
-            var model = new DateTime(hoje.Year, hoje.Month, hoje.Day, 0, 0, 0);
-            TimeSpan diasAtras = model.Subtract(Data);            
+            var meiaNoite = new DateTime(hoje.Year, hoje.Month, hoje.Day, 0, 0, 0);
+            TimeSpan diasAtras = meiaNoite.Subtract(Data);            
             // Truncates toward zero: 1.5 days becomes 1, -0.5 becomes 0.
             DiasAtras = (int)diasAtras.TotalDays;
             Pedidos = new List<Pedido>();

@@ -12,8 +12,8 @@ namespace br.com.lanraro.fretefacil.model
         {
             Data = data;
             var hoje = DateTime.Now;
-            var model = new DateTime(hoje.Year, hoje.Month, hoje.Day, 0, 0, 0);
-            TimeSpan diasAtras = model.Subtract(Data);            
+            var meiaNoite = new DateTime(hoje.Year, hoje.Month, hoje.Day, 0, 0, 0);
+            TimeSpan diasAtras = meiaNoite.Subtract(Data);            
             // Truncated toward zero; future dates give zero or negative values.
             DiasAtras = (int)diasAtras.TotalDays;
             Promocoes = new List<Promocao>();
