@@ -37,8 +37,7 @@ namespace br.com.lanraro.fretefacil.model
             {
                 dias ++;
             }
-            string formatado = dias + " dias" ;
-            return formatado;
+            return dias + " dias";
         }
     }
 }

@@ -25,8 +25,7 @@ namespace br.com.lanraro.fretefacil.model
         {
             // Copies only id, author, title and status; every other field keeps constructor
             // defaults.
-            Pedido pedido = new Pedido { IdOferta = oferta.IdOferta, Autor = oferta.Autor, Titulo = oferta.Titulo, Status = oferta.Status };
-            return pedido;
+            return new Pedido { IdOferta = oferta.IdOferta, Autor = oferta.Autor, Titulo = oferta.Titulo, Status = oferta.Status };
         }
 
         public void SetarEnderecoOrigem(ViaCep viacep)

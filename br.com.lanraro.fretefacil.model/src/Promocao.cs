@@ -16,8 +16,7 @@ namespace br.com.lanraro.fretefacil.model
 		public static Promocao PromocaoFromOfertaBuscaVoucher(Oferta oferta)
         {
             // Copies only id, author, title and status from the offer.
-            Promocao promocao = new Promocao { IdOferta = oferta.IdOferta, Autor = oferta.Autor, Titulo = oferta.Titulo, Status = oferta.Status };
-            return promocao;
+            return new Promocao { IdOferta = oferta.IdOferta, Autor = oferta.Autor, Titulo = oferta.Titulo, Status = oferta.Status };
         }
 
 		public TipoMoeda MoedaPreco { get; set; }
