@@ -47,10 +47,10 @@ namespace br.com.lanraro.commons.android
 
         protected override void OnDestroy()
         {
-            // Drawables are unbound starting from the first child of that container, if any, after
+            // Drawables are unbound starting from the first child of the content view, if any, after
             // base teardown, and a collection is then forced.
             base.OnDestroy();
-            Android.Views.View view = ((ViewGroup) FindViewById(16908290)).GetChildAt(0);
+            Android.Views.View view = ((ViewGroup) FindViewById(Android.Resource.Id.Content)).GetChildAt(0);
             if (view != null) UnbindDrawables(view);
             System.GC.Collect();
         }
