@@ -46,7 +46,7 @@ namespace br.com.lanraro.fretefacil.android
 
 			SetContentView(Resource.Layout.cotacoes);
 
-			_isEmbarcador = ((Usuario)ProcessServices.Perfil.UsuarioLogado).TipoConta == TipoConta.Embarcador;
+			_isEmbarcador = ProcessServices.Perfil.UsuarioLogado.TipoConta == TipoConta.Embarcador;
 
 			if (_isEmbarcador) {
 				// The starting tab depends on the account type. It has to match a button id

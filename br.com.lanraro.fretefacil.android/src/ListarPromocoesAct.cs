@@ -40,7 +40,7 @@ namespace br.com.lanraro.fretefacil.android
 
             // The account type is read once at creation. It sets the default tab and decides which
             // tab bar and which search call are used.
-            _isEmbarcador = ((Usuario)ProcessServices.Perfil.UsuarioLogado).TipoConta == TipoConta.Embarcador;
+            _isEmbarcador = ProcessServices.Perfil.UsuarioLogado.TipoConta == TipoConta.Embarcador;
             if (_isEmbarcador) {
                 _idBtnAbaSelecionada = Resource.Id.btnEmbarcadorNovas;
             } else {

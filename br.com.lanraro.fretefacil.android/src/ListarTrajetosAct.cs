@@ -48,7 +48,7 @@ namespace br.com.lanraro.fretefacil.android
 
             _<TextView>(Resource.Id.textViewTitulo).Text = GetString(Resource.String.Screen_ListarTrajetos_Titulo);
 
-            _isEmbarcador = ((Usuario) ProcessServices.Perfil.UsuarioLogado).TipoConta == TipoConta.Embarcador;
+            _isEmbarcador = ProcessServices.Perfil.UsuarioLogado.TipoConta == TipoConta.Embarcador;
 
             RenderBotoes();
             Queue(PopularTrajetos);

@@ -62,7 +62,7 @@ namespace br.com.lanraro.fretefacil.android
 
             // Read once here. It decides both which service call loads the route and which detail
             // screen an offer opens.
-            _isEmbarcador = ((Usuario) ProcessServices.Perfil.UsuarioLogado).TipoConta == TipoConta.Embarcador;
+            _isEmbarcador = ProcessServices.Perfil.UsuarioLogado.TipoConta == TipoConta.Embarcador;
 
             RenderMap();
 

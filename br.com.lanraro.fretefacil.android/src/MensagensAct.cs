@@ -42,7 +42,7 @@ namespace br.com.lanraro.fretefacil.android
 			SetContentView(Resource.Layout.MensagensAct);
             
 			_idInteresse    = Intent.GetLongExtra("idInteresse", 0);
-			_isEmbarcador   = ((Usuario)ProcessServices.Perfil.UsuarioLogado).TipoConta == TipoConta.Embarcador;
+			_isEmbarcador   = ProcessServices.Perfil.UsuarioLogado.TipoConta == TipoConta.Embarcador;
 
 			Queue(PopularInicial);
 

@@ -44,7 +44,7 @@ namespace br.com.lanraro.fretefacil.android
             this._<TextView>(Resource.Id.txv_toptitle).Text = GetString(Resource.String.perfil_toptitle);
 
             //Verifica se é embarcador , pois nao é possivel ver o perfil de embarcador em transportador
-            _isEmbarcador = ((Usuario)ProcessServices.Perfil.UsuarioLogado).TipoConta == TipoConta.Embarcador;
+            _isEmbarcador = ProcessServices.Perfil.UsuarioLogado.TipoConta == TipoConta.Embarcador;
 
             // With no idUsuario, the logged-in user's own profile is shown. With an idOferta above
             // zero, the screen rates the carrier on that delivered offer.
@@ -56,7 +56,7 @@ namespace br.com.lanraro.fretefacil.android
 
             if (_souEu)
             {
-                Queue (() => PopularUsuario(((Usuario)ProcessServices.Perfil.UsuarioLogado).IdUsuario));
+                Queue (() => PopularUsuario(ProcessServices.Perfil.UsuarioLogado.IdUsuario));
             }
             else
             {
