@@ -343,7 +343,7 @@ namespace br.com.lanraro.fretefacil.android
 			var interesse = (InteresseEmPedido)null;
 
 			if (_resumo.Interesse != null)
-				interesse = (InteresseEmPedido)_resumo.Interesse;
+				interesse = _resumo.Interesse;
 				
 			if (interesse != null)
 			{
