@@ -308,7 +308,7 @@ namespace br.com.lanraro.fretefacil.android
 
             // The rating starts at zero stars; the star click handlers set it from 1 to 5.
             _notaAvaliado = 0;
-            AvaliacaoEstrelas.Render(this._ (Resource.Id.lay_avaliando), (float)_notaAvaliado);
+            AvaliacaoEstrelas.Render(this._ (Resource.Id.lay_avaliando), _notaAvaliado);
         }
 
         private void RenderReviewsRecebidas ()
@@ -363,27 +363,27 @@ namespace br.com.lanraro.fretefacil.android
             // stars.
             this._ (Resource.Id.lay_avaliando)._ (Resource.Id.img_estrela1).Click += delegate {
                 _notaAvaliado = 1;
-                AvaliacaoEstrelas.Render(this._ (Resource.Id.lay_avaliando), (float)_notaAvaliado);
+                AvaliacaoEstrelas.Render(this._ (Resource.Id.lay_avaliando), _notaAvaliado);
             };
 
             this._ (Resource.Id.lay_avaliando)._ (Resource.Id.img_estrela2).Click += delegate {
                 _notaAvaliado = 2;
-                AvaliacaoEstrelas.Render(this._ (Resource.Id.lay_avaliando), (float)_notaAvaliado);
+                AvaliacaoEstrelas.Render(this._ (Resource.Id.lay_avaliando), _notaAvaliado);
             };
 
             this._ (Resource.Id.lay_avaliando)._ (Resource.Id.img_estrela3).Click += delegate {
                 _notaAvaliado = 3;
-                AvaliacaoEstrelas.Render(this._ (Resource.Id.lay_avaliando), (float)_notaAvaliado);
+                AvaliacaoEstrelas.Render(this._ (Resource.Id.lay_avaliando), _notaAvaliado);
             };
 
             this._ (Resource.Id.lay_avaliando)._ (Resource.Id.img_estrela4).Click += delegate {
                 _notaAvaliado = 4;
-                AvaliacaoEstrelas.Render(this._ (Resource.Id.lay_avaliando), (float)_notaAvaliado);
+                AvaliacaoEstrelas.Render(this._ (Resource.Id.lay_avaliando), _notaAvaliado);
             };
 
             this._ (Resource.Id.lay_avaliando)._ (Resource.Id.img_estrela5).Click += delegate {
                 _notaAvaliado = 5;
-                AvaliacaoEstrelas.Render(this._ (Resource.Id.lay_avaliando), (float)_notaAvaliado);
+                AvaliacaoEstrelas.Render(this._ (Resource.Id.lay_avaliando), _notaAvaliado);
             };
         }
         #endregion
