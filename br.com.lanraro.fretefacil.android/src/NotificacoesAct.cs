@@ -271,8 +271,7 @@ namespace br.com.lanraro.fretefacil.android
         {
             // Indexing the dictionary throws if an action has no text entry, so every action shown
             // needs one.
-            string textMessageValue = MensagemServices.TipoAcaoTexto[n.Acao];
-            descricao.Text = textMessageValue;        
+            descricao.Text = MensagemServices.TipoAcaoTexto[n.Acao];
         }
 
         void FillCotacaoNotification(Notificacao notificacao, TextView t, View rowView)
