@@ -393,22 +393,22 @@ namespace br.com.lanraro.fretefacil.android
 		private void RenderMensagens()
 		{
 			// A new adapter is built on every render, sized from the current _mensagens.
-			var refresh = new ArrayAdapterDelegate(this, RenderItem) {
+			var adapter = new ArrayAdapterDelegate(this, RenderItem) {
 				Length      = _mensagens.Count
 			};
 
 			var lista = this._<ListView>(Resource.Id.mensagens);
-			lista.Adapter = refresh;
+			lista.Adapter = adapter;
 		}
 
 		private global::Android.Views.View RenderItem(LayoutInflater inflater, int position, global::Android.Views.View convertView, ViewGroup parent)
 		{
-			Mensagem obj = _mensagens[position];
+			Mensagem mensagem = _mensagens[position];
 
 			// A message is mine when my author flag differs from its "to owner" flag; for example
 			// the author sends with EhParaDonoDaOferta false, so false != true shows it on my
 			// side.
-			var souEu = _isAutor != obj.EhParaDonoDaOferta;
+			var souEu = _isAutor != mensagem.EhParaDonoDaOferta;
 
 			global::Android.Views.View view;
 
@@ -423,7 +423,7 @@ namespace br.com.lanraro.fretefacil.android
 
 			// Shows the logo of the sender: a message to the owner comes from the interest author,
 			// any other from the offer author.
-			if (obj.EhParaDonoDaOferta)
+			if (mensagem.EhParaDonoDaOferta)
 			{
 				view._<ImageView> (Resource.Id.logoEmpresa).SetUrlDrawable (_resumo.Interesse.Autor.Empresa.URLLogoTipo, Resource.Drawable.empresa_generico);
 			}
@@ -432,8 +432,8 @@ namespace br.com.lanraro.fretefacil.android
 				view._<ImageView> (Resource.Id.logoEmpresa).SetUrlDrawable (_resumo.Autor.Empresa.URLLogoTipo, Resource.Drawable.empresa_generico);
 			}
 
-			view._<TextView>(Resource.Id.texto).Text	= obj.Texto;
-			view._<TextView>(Resource.Id.data).Text 	= MensagemServices.FormatarDataHojeOntem(obj.Data);
+			view._<TextView>(Resource.Id.texto).Text	= mensagem.Texto;
+			view._<TextView>(Resource.Id.data).Text 	= MensagemServices.FormatarDataHojeOntem(mensagem.Data);
 
 			return view;
 		}
