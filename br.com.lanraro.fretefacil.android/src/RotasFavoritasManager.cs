@@ -98,8 +98,8 @@ namespace br.com.lanraro.fretefacil.android
 			else
 				ret.Add("Destino");
 			
-			foreach (Estado coi in _estados)
-				ret.Add (coi.SiglaEstado);
+			foreach (Estado estado in _estados)
+				ret.Add (estado.SiglaEstado);
 			
 			return ret;
 		}
@@ -142,10 +142,10 @@ namespace br.com.lanraro.fretefacil.android
 			LinearLayout.LayoutParams param = new LinearLayout.LayoutParams(LinearLayout.LayoutParams.MatchParent, LinearLayout.LayoutParams.WrapContent);			
 			param.SetMargins (15, 15, 15, 15);
 
-			foreach(Rota coi in _rotas) {          
+			foreach(Rota rota in _rotas) {          
 				View rowView = _act.LayoutInflater.Inflate(Resource.Layout.RotasFavoritasViewItem, null);                     
 				rowView.LayoutParameters = param;
-				RenderRota(rowView, coi);                        
+				RenderRota(rowView, rota);                        
 				view.AddView(rowView);                      
 			}   
 
@@ -177,32 +177,32 @@ namespace br.com.lanraro.fretefacil.android
 			Spinner spinnerOrigem = rowView._<Spinner>(Resource.Id.SpinRotaOrigem);
 			Spinner spinnerDestino = rowView._<Spinner> (Resource.Id.SpinRotaDestino);
 
-			IList<string> listTrue = ObterSiglasEstados (true);
-			IList<string> listFalse = ObterSiglasEstados (false);
+			IList<string> siglasOrigem = ObterSiglasEstados (true);
+			IList<string> siglasDestino = ObterSiglasEstados (false);
 					
 			// Each spinner gets a new list with the placeholder at index 0. Its text is drawn
 			// light gray to look like a hint.
-			ArrayAdapterDelegate adapterTrue =  new ArrayAdapterDelegate(_act, Resource.Layout.SpinItem, (v, position, convertView, parent) => {
+			ArrayAdapterDelegate adapterOrigem =  new ArrayAdapterDelegate(_act, Resource.Layout.SpinItem, (v, position, convertView, parent) => {
 				TextView tv = (TextView)v;
-				tv.Text = listTrue[position];
+				tv.Text = siglasOrigem[position];
 				if(tv.Text.Contains("Origem") || tv.Text.Contains("Destino"))
 					tv.SetTextColor(Color.LightGray); 
-			}, listTrue);
+			}, siglasOrigem);
 
-			ArrayAdapterDelegate adapterFalse = new ArrayAdapterDelegate(_act, Resource.Layout.SpinItem, (v, position, convertView, parent) => {
+			ArrayAdapterDelegate adapterDestino = new ArrayAdapterDelegate(_act, Resource.Layout.SpinItem, (v, position, convertView, parent) => {
 				TextView tv = (TextView) v;
-				tv.Text = listFalse[position];
+				tv.Text = siglasDestino[position];
 				if(tv.Text.Contains("Origem") || tv.Text.Contains("Destino"))
 					tv.SetTextColor(Color.LightGray); 
-			}, listFalse);
+			}, siglasDestino);
 
 			// The adapter length must equal the list size: the placeholder plus the number of
 			// states.
-			adapterTrue.Length = listTrue.Count;
-			adapterFalse.Length = listFalse.Count;
+			adapterOrigem.Length = siglasOrigem.Count;
+			adapterDestino.Length = siglasDestino.Count;
 
-			spinnerOrigem.Adapter = adapterTrue;
-			spinnerDestino.Adapter = adapterFalse;
+			spinnerOrigem.Adapter = adapterOrigem;
+			spinnerDestino.Adapter = adapterDestino;
 		}
 
 		private void RegisterChangeInteractions(View rowView, Rota rota)
