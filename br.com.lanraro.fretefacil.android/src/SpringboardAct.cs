@@ -130,10 +130,10 @@ namespace br.com.lanraro.fretefacil.android
         void NavSuaOpiniao()
         {
             // The account type decides which feedback form opens.
-            var protocol = _isEmbarcador
+            var url = _isEmbarcador
                 ? "https://forms.example/opiniao-embarcador"
                 : "https://forms.example/opiniao-transportador";
-            var intent = new Intent(Intent.ActionView, Android.Net.Uri.Parse(protocol));
+            var intent = new Intent(Intent.ActionView, Android.Net.Uri.Parse(url));
             StartActivity(intent);
 		}
 
