@@ -384,28 +384,28 @@ namespace br.com.lanraro.fretefacil.android
         void BuscarPorVoucher()
         {
             var edt = _<EditText>(Resource.Id.springboardnumerovoucher);
-            var oferta = ProcessServices.Cotacao.BuscarVoucherExato(edt.Text);
+            var resp = ProcessServices.Cotacao.BuscarVoucherExato(edt.Text);
 
-            if (oferta.Success)
+            if (resp.Success)
             {
-                var o = oferta.Data;
+                var oferta = resp.Data;
                 // The author's account type picks the screen. A shipper's offer opens the quote
                 // detail, anything else opens the promotion detail, and both get "idOferta".
-                if (o.Autor.TipoConta == TipoConta.Embarcador)
+                if (oferta.Autor.TipoConta == TipoConta.Embarcador)
                 {
                     var intent = new Intent(this, typeof(DetalheCotacaoAct));
-                    intent.PutExtra("idOferta", o.IdOferta);
+                    intent.PutExtra("idOferta", oferta.IdOferta);
                     StartActivity(intent);
                 }
                 else
                 {
                     var intent = new Intent(this, typeof(DetalhePromocaoAct));
-                    intent.PutExtra("idOferta", o.IdOferta);
+                    intent.PutExtra("idOferta", oferta.IdOferta);
                     StartActivity(intent);
                 }
             }
             else {
-                UiShowToast(oferta);
+                UiShowToast(resp);
             }
         }
 
