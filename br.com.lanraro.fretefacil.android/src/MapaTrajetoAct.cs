@@ -167,8 +167,8 @@ namespace br.com.lanraro.fretefacil.android
             // it.
             var brasil = new LatLng(-13.068777, -52.308655);
 
-            var map = (MapFragment) FragmentManager.FindFragmentById(Resource.Id.liveMap);
-            _map = map.Map;
+            var mapFragment = (MapFragment) FragmentManager.FindFragmentById(Resource.Id.liveMap);
+            _map = mapFragment.Map;
             _map.MoveCamera(CameraUpdateFactory.NewLatLngZoom(brasil, 5));
         }
 
@@ -233,10 +233,10 @@ namespace br.com.lanraro.fretefacil.android
                 }
             }
 
-            foreach (var of in _trajeto.Ofertas) {
+            foreach (var oferta in _trajeto.Ofertas) {
                 var ofertaMarkerOptions = new MarkerOptions();
                 // An offer is placed at the first position of its own route.
-                var ofertaLocation = new LatLng(of.Trajeto.Posicoes[0].Latitude, of.Trajeto.Posicoes[0].Longitude);
+                var ofertaLocation = new LatLng(oferta.Trajeto.Posicoes[0].Latitude, oferta.Trajeto.Posicoes[0].Longitude);
                 ofertaMarkerOptions.SetPosition(ofertaLocation);
                 ofertaMarkerOptions.SetTitle("Oferta");
                 ofertaMarkerOptions.InvokeIcon(BitmapDescriptorFactory.DefaultMarker(BitmapDescriptorFactory.HueGreen));
@@ -244,7 +244,7 @@ namespace br.com.lanraro.fretefacil.android
                 // Marker ids are unique per map, so Add does not collide on the first render.
                 // Calling this method again would rebuild _markers while the old markers stay on
                 // the map.
-                _markers.Add(marker.Id, of.IdOferta);
+                _markers.Add(marker.Id, oferta.IdOferta);
 
                 boundsBuilder.Include(ofertaLocation);
             }
