@@ -396,23 +396,23 @@ namespace br.com.lanraro.fretefacil.android
             if (p.Status == Status.Suspenso || p.Status == Status.Expirado ||
                 p.Status == Status.Encerrado) {
 
-                var txtGanhador = rowView._<Button>(Resource.Id.btnGanhador);
+                var btnGanhador = rowView._<Button>(Resource.Id.btnGanhador);
                 // Only closed promotions keep the receipt button. For suspended or expired ones it
                 // is hidden, and the winner button is realigned to fill the row alone.
                 if (p.Status != Status.Encerrado) {
                     rowView._(Resource.Id.btnComprovante).Visibility = ViewStates.Gone;
-                    txtGanhador.Gravity = GravityFlags.Left | GravityFlags.CenterVertical;
-                    txtGanhador.SetLineSpacing(0, 1);
+                    btnGanhador.Gravity = GravityFlags.Left | GravityFlags.CenterVertical;
+                    btnGanhador.SetLineSpacing(0, 1);
                 }
-                var ctxA = rowView._<View>(Resource.Id.lnlOpcoesPreenchido);
-                ctxA.Visibility = ViewStates.Visible;
-                ctxA.Click += delegate {
+                var opcoes = rowView._<View>(Resource.Id.lnlOpcoesPreenchido);
+                opcoes.Visibility = ViewStates.Visible;
+                opcoes.Click += delegate {
                     AbrirCtxMenu (rowView);
                 };
                 rowView._<Button>(Resource.Id.btnTracar).Click += delegate {
                     NavTrajeto(p.Trajeto.IdTrajeto);
 				};
-                txtGanhador.Click += delegate {
+                btnGanhador.Click += delegate {
                     NavDiario (p.IdOferta);
 				};
                 rowView._<Button>(Resource.Id.btnComprovante).Click += delegate {
