@@ -19,13 +19,13 @@ using System.Globalization;
 namespace br.com.lanraro.fretefacil.android
 {
     /// <summary>
-    /// Lists the user's routes for one status, paging by appending each page to _pedidos.
+    /// Lists the user's routes for one status, paging by appending each page to _ofertas.
     /// </summary>
     [Activity (ScreenOrientation=ScreenOrientation.Portrait)]
     public class ListarTrajetosAct : MLActivity2
     {
         private int _pagina = 1;
-        private IList<OfertaTrajeto> _pedidos = new List<OfertaTrajeto>();
+        private IList<OfertaTrajeto> _ofertas = new List<OfertaTrajeto>();
         private Dictionary<View, int> _posicoes = new Dictionary<View, int>();
 
         private StatusTrajeto _status = StatusTrajeto.EmAndamento;
@@ -96,7 +96,7 @@ namespace br.com.lanraro.fretefacil.android
                 // clears them; a page of a status no longer selected is dropped.
                 Ui(() => {
                     if (status != _status) return;
-                    _pedidos = _pedidos.Concat(resp.Data).ToList();
+                    _ofertas = _ofertas.Concat(resp.Data).ToList();
                     RenderTrajetos();
                 });
             }
@@ -134,7 +134,7 @@ namespace br.com.lanraro.fretefacil.android
             // Changing status starts again from page 1 with an empty list, so results from
             // different statuses never mix.
             _pagina = 1;
-            _pedidos.Clear();
+            _ofertas.Clear();
             RenderTrajetos();
 
             Queue(PopularTrajetos);
@@ -166,7 +166,7 @@ namespace br.com.lanraro.fretefacil.android
         {
             var adapter = new ArrayAdapterDelegate(this, Resource.Layout.Screen_ListarTrajetos_ResultItem, RenderItem);
 
-            adapter.Length = _pedidos.Count;
+            adapter.Length = _ofertas.Count;
 
             var list = _<ListView>(Resource.Id.list);
 
@@ -183,11 +183,11 @@ namespace br.com.lanraro.fretefacil.android
 
         private void RenderItem(View rowView, int position, View convertView, ViewGroup parent)
         {
-            rowView._<TextView> (Resource.Id.Screen_ListarTrajetos_ResultItem_TextCarga).Text = _pedidos[position].Titulo;
+            rowView._<TextView> (Resource.Id.Screen_ListarTrajetos_ResultItem_TextCarga).Text = _ofertas[position].Titulo;
 
             // Index 0 is taken as the latest record, as the label says. This assumes Posicoes is
             // ordered newest first and is not empty.
-            var dateOfPosition = _pedidos[position].Trajeto.Posicoes[0].HoraDoRegistro;
+            var dateOfPosition = _ofertas[position].Trajeto.Posicoes[0].HoraDoRegistro;
 
                 rowView._<TextView> (Resource.Id.Screen_ListarTrajetos_ResultItem_TextData).Text =  "Último registro: " + dateOfPosition.ToString("ddd, dd/MMMM",new CultureInfo("pt-BR"));
 
@@ -196,7 +196,7 @@ namespace br.com.lanraro.fretefacil.android
             _posicoes[rowView] = position;
             if (convertView == null) rowView.Click += (sender, evt) => { 
                 // EhPedido is passed as the map screen's isCotacao flag.
-                NavTrajeto(_pedidos[_posicoes[rowView]].Trajeto.IdTrajeto, _pedidos[_posicoes[rowView]].EhPedido);
+                NavTrajeto(_ofertas[_posicoes[rowView]].Trajeto.IdTrajeto, _ofertas[_posicoes[rowView]].EhPedido);
             };
         }
 
