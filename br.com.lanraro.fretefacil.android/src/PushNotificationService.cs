@@ -21,7 +21,7 @@ namespace br.com.lanraro.fretefacil.android
     {
         static PowerManager.WakeLock sWakeLock;
         static object LOCK = new object();
-        private int ButtonClickNotificationId = 5000;
+        private int NotificationId = 5000;
 
 
         public PushNotificationService()
@@ -124,7 +124,7 @@ namespace br.com.lanraro.fretefacil.android
             NotificationManager mNotificationManager = (NotificationManager)GetSystemService(Context.NotificationService);
             // Every push uses the same id, so a new message replaces the previous alert rather
             // than stacking.
-            mNotificationManager.Notify(ButtonClickNotificationId, builder.Build());
+            mNotificationManager.Notify(NotificationId, builder.Build());
 
             SendBroadcastToActivities(context, mensagem);
         }
