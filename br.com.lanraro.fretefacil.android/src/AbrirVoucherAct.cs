@@ -44,7 +44,7 @@ namespace br.com.lanraro.fretefacil.android {
       }
 
       private void IniciarAutoComplete() {
-         var textoCidadeOrigem = _<AutoCompleteTextView>(Resource.Id.textoRazaoSocialEmpresa);
+         var textoRazaoSocialEmpresa = _<AutoCompleteTextView>(Resource.Id.textoRazaoSocialEmpresa);
          // Searches companies by name (RazaoSocial) from the typed prefix, using 3 and 1000 as the
          // adapter's limits. A failed request returns null.
          _adapterRazaoSocial = new AutoCompleteAdapter<Empresa>(this, Resource.Layout.item_autocomplete_cidade, prefixo => {
@@ -54,7 +54,7 @@ namespace br.com.lanraro.fretefacil.android {
             }
             return null;
          }, RenderAutoComplete, 3, 1000);
-         textoCidadeOrigem.Adapter = _adapterRazaoSocial;
+         textoRazaoSocialEmpresa.Adapter = _adapterRazaoSocial;
       }
 
       private void PopularRazaoSocial(int position) {
