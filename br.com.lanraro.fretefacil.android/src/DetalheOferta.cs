@@ -166,8 +166,8 @@ namespace br.com.lanraro.fretefacil.android
             _<ImageView> (rowView,Resource.Id.listaInteressePerfilview_logo).SetUrlDrawable (interesse.Autor.Empresa.URLLogoTipo);
             _<TextView>  (rowView,Resource.Id.listaInteressePerfilview_nome).Text = interesse.Autor.PrimeiroNome;
             _<TextView>  (rowView,Resource.Id.listaInteressePerfilview_msgs).Text = interesse.QtdMensagens + " Mensagens";
-            var pedido = interesse as InteresseEmPedido;
-            if(pedido != null)
+            var interesseEmPedido = interesse as InteresseEmPedido;
+            if(interesseEmPedido != null)
             {
                 // Rank is the position in the interest list plus one, e.g. position 0 shows "1º";
                 // only interests in a Pedido show it.
