@@ -529,19 +529,19 @@ namespace br.com.lanraro.fretefacil.android
                 RenderComoEmbarcador();
             }
             // Status.
-            var detalheOferta_status = _<TextView>(Resource.Id.detalheOferta_TipoFrete);
+            var detalheOferta_TipoFrete = _<TextView>(Resource.Id.detalheOferta_TipoFrete);
             // Only the three known parent types get an icon; any other value leaves the freight
             // type text without one.
             switch(_promocao.TipoFretePai)
             {
             case TipoFrete.Agregado:
-                detalheOferta_status.SetCompoundDrawablesWithIntrinsicBounds(Resource.Drawable.statusminiagregado,0,0,0);
+                detalheOferta_TipoFrete.SetCompoundDrawablesWithIntrinsicBounds(Resource.Drawable.statusminiagregado,0,0,0);
                 break;
             case TipoFrete.Frota:
-                detalheOferta_status.SetCompoundDrawablesWithIntrinsicBounds(Resource.Drawable.statusminifrota,0,0,0);
+                detalheOferta_TipoFrete.SetCompoundDrawablesWithIntrinsicBounds(Resource.Drawable.statusminifrota,0,0,0);
                 break;
             case TipoFrete.Frete:
-                detalheOferta_status.SetCompoundDrawablesWithIntrinsicBounds(Resource.Drawable.statusminifrete,0,0,0);
+                detalheOferta_TipoFrete.SetCompoundDrawablesWithIntrinsicBounds(Resource.Drawable.statusminifrete,0,0,0);
                 break;
             }
         }
