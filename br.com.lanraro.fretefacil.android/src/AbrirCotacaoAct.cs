@@ -55,8 +55,8 @@ namespace br.com.lanraro.fretefacil.android
             // returned intent finalizes the quote.
             if (requestCode == 1 && data != null)
             {
-                // A missing extra falls back to 1 cast to TipoFrete.
-                var tipoFrete = (TipoFrete)data.GetIntExtra("tipoFrete", 1);
+                // A missing extra falls back to road freight.
+                var tipoFrete = (TipoFrete)data.GetIntExtra("tipoFrete", (int)TipoFrete.Rodoviario);
                 Queue(() => _ofertaManager.Finalizar(tipoFrete));
             }
         }

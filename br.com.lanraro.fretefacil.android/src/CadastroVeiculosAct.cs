@@ -38,7 +38,7 @@ namespace br.com.lanraro.fretefacil.android {
          if (requestCode != 1 || data == null) {
             return;
          }
-         var tipo = (TipoFrete)data.GetIntExtra("tipoFrete", 1);
+         var tipo = (TipoFrete)data.GetIntExtra("tipoFrete", (int)TipoFrete.Rodoviario);
          _man.AdicionarVeiculoFavorito(tipo);
       }
 

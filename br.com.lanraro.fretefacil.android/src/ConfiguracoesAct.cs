@@ -91,9 +91,9 @@ namespace br.com.lanraro.fretefacil.android
             { 
                 if (data == null) return;
                 
-                // The picker returns the vehicle type as an int; 1 is used when the extra is
-                // missing.
-                var veiculo  = (TipoFrete)data.GetIntExtra ("tipoFrete", 1);
+                // The picker returns the vehicle type as an int; Rodoviario is used when the extra
+                // is missing.
+                var veiculo  = (TipoFrete)data.GetIntExtra ("tipoFrete", (int)TipoFrete.Rodoviario);
                 // _veicuMan exists only after RenderViewTransportador has run, so this needs the
                 // carrier settings to have loaded.
                 _veicuMan.AdicionarVeiculoFavorito(veiculo);
