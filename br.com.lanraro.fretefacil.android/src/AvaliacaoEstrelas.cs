@@ -23,7 +23,7 @@ namespace br.com.lanraro.fretefacil.android {
          var widthGeralDoFundo = parent._(Resource.Id.widthGeralDoFundo);
          // Width 0 with a weight makes the filled area's share follow the score: for example 3.5
          // fills 3.5 parts of the row's total weight.
-         widthGeralDoFundo.LayoutParameters = new LinearLayout.LayoutParams(0, -1) {
+         widthGeralDoFundo.LayoutParameters = new LinearLayout.LayoutParams(0, LinearLayout.LayoutParams.MatchParent) {
             Weight = nota
          };
          // The same five image views get the black set on a dark background and the white set

@@ -128,7 +128,7 @@ namespace br.com.lanraro.fretefacil.android {
          // The rows are rebuilt from scratch on every change. One LayoutParams instance with
          // 15-pixel margins is shared by all rows.
          veics.RemoveAllViews();
-         var layoutParams = new LinearLayout.LayoutParams(-1, -2);
+         var layoutParams = new LinearLayout.LayoutParams(LinearLayout.LayoutParams.MatchParent, LinearLayout.LayoutParams.WrapContent);
          layoutParams.SetMargins(15, 15, 15, 15);
          foreach (var veiculo in _veiculosFavoritos) {
             var rowView = _act.LayoutInflater.Inflate(Resource.Layout.frag_veiculo, null);
