@@ -156,7 +156,7 @@ namespace br.com.lanraro.fretefacil.android
 			if (bmp.Height > height)
 			{
 				var divisor = (double)bmp.Height / height;
-				bmp = Bitmap.CreateScaledBitmap(bmp, (int)(bmp.Width / divisor), (int)height, true);
+				bmp = Bitmap.CreateScaledBitmap(bmp, (int)(bmp.Width / divisor), height, true);
 			}
 
 			Byte[] bitmapData;
