@@ -31,10 +31,9 @@ namespace br.com.lanraro.fretefacil.android
             _<TextView>(Resource.Id.textViewNavbarTitulo).Text = GetString(Resource.String.navbarTitleAbrirCotacao);
             _(Resource.Id.navbarBarIndicadorAtualizacao).Visibility = ViewStates.Invisible;
 
-            Pedido p = new Pedido();
             // The offer is held in a static on AbrirOfertaManager and shared with it, so it is
             // reset to an empty Pedido each time this screen is created.
-            AbrirOfertaManager.Oferta = p;
+            AbrirOfertaManager.Oferta = new Pedido();
 
             RegisterMainInteraction();
             RenderEditTextMasks();

@@ -41,10 +41,9 @@ namespace br.com.lanraro.fretefacil.android
             // The save button from the shared layout is hidden here; publishing goes through
             // BtnAbrirOferta.
             _(Resource.Id.BtnSalvar).Visibility = ViewStates.Invisible;
-            var oferta = new Promocao();
             // The manager constructor below reads this static Oferta to set the freight and
             // cargo-currency buttons, so it has to be assigned first.
-            AbrirOfertaManager.Oferta = oferta;
+            AbrirOfertaManager.Oferta = new Promocao();
             AtribuirMoedaPreco(TipoMoeda.Real);
             RegisterMainInteraction();
             _ofertaManager = new AbrirOfertaManager(this);
@@ -199,8 +198,7 @@ namespace br.com.lanraro.fretefacil.android
 
         private void RenderAutoComplete(View rowView, string result, int position, View convertView, ViewGroup parent)
         {
-            var text = ((TextView) rowView);
-            text.Text = result;
+            ((TextView) rowView).Text = result;
 
         }
 

@@ -282,14 +282,12 @@ namespace br.com.lanraro.fretefacil.android
             {
                 // The cast with as gives null if the server list is not a List<Rota>, and the
                 // manager would then get null.
-                var list = _rotasTransportador as System.Collections.Generic.List<Rota>;
-                _rotasMan.Rotas = list;
+                _rotasMan.Rotas = _rotasTransportador as System.Collections.Generic.List<Rota>;
             }
 
             if (_veiculosTransportador != null && _veiculosTransportador.Count > 0)
             {
-                var list = _veiculosTransportador as System.Collections.Generic.List<TipoFrete>;
-                _veicuMan.VeiculosFavoritos = list;
+                _veicuMan.VeiculosFavoritos = _veiculosTransportador as System.Collections.Generic.List<TipoFrete>;
             }
         }
 
