@@ -76,7 +76,7 @@ namespace br.com.lanraro.fretefacil.android
 
         /// <summary>
         /// Accepts "1234,56" or "1234.56". Text that does not parse gives 0, because TryParse
-        /// leaves the result at zero and the success flag is never checked.
+        /// leaves the result at zero and its return value is never checked.
         /// </summary>
         private double ParseValor(string valor)
         {
@@ -84,7 +84,7 @@ namespace br.com.lanraro.fretefacil.android
             // to parse.
             valor = valor.Replace(',', '.');
             double result;
-            bool success = Double.TryParse(valor, NumberStyles.Any, CultureInfo.InvariantCulture, out result);
+            Double.TryParse(valor, NumberStyles.Any, CultureInfo.InvariantCulture, out result);
             return result;
         }
 
