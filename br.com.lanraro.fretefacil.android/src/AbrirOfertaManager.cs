@@ -252,10 +252,10 @@ namespace br.com.lanraro.fretefacil.android
             {
                 if(e.HasFocus == false)
                 {
-                    var val = MLActivity2.ExtractFloatValue(act, editTextResId);
+                    var valor = MLActivity2.ExtractFloatValue(act, editTextResId);
                     // F2 follows the current culture, so the dot replacement only matters where
                     // that culture uses a dot.
-                    string resultado = val.ToString("F2");
+                    string resultado = valor.ToString("F2");
                     resultado = resultado.Replace(".", ",");
                     view.Text = resultado;
                 }
