@@ -74,8 +74,8 @@ namespace br.com.lanraro.fretefacil.android {
 
       private string SaveImage(byte[] image) {
          string path = null;
-         using (var r = Android.OS.Environment.GetExternalStoragePublicDirectory(Android.OS.Environment.DirectoryPictures)) {
-            path = IOPath.Combine(r.Path, "iFrete");
+         using (var picturesDir = Android.OS.Environment.GetExternalStoragePublicDirectory(Android.OS.Environment.DirectoryPictures)) {
+            path = IOPath.Combine(picturesDir.Path, "iFrete");
             var dir = new OFile(path);
             if (!dir.Exists() || !dir.IsDirectory) {
                dir.Mkdirs();
@@ -101,19 +101,19 @@ namespace br.com.lanraro.fretefacil.android {
       }
 
       private byte[] DrawableToByte(Drawable drawable) {
-         Bitmap bit = null;
+         Bitmap bitmap = null;
          if (drawable is BitmapDrawable) {
-            bit = ((BitmapDrawable)drawable).Bitmap;
+            bitmap = ((BitmapDrawable)drawable).Bitmap;
          } else {
             // Drawables that are not bitmaps are drawn onto a new ARGB bitmap at their intrinsic
             // size.
-            bit = Bitmap.CreateBitmap(drawable.IntrinsicWidth, drawable.IntrinsicHeight, Bitmap.Config.Argb8888);
-            var canvas = new Canvas(bit);
+            bitmap = Bitmap.CreateBitmap(drawable.IntrinsicWidth, drawable.IntrinsicHeight, Bitmap.Config.Argb8888);
+            var canvas = new Canvas(bitmap);
             drawable.SetBounds(0, 0, canvas.Width, canvas.Height);
             drawable.Draw(canvas);
          }
          using (var stream = new System.IO.MemoryStream()) {
-            bit.Compress(Bitmap.CompressFormat.Jpeg, 100, stream);
+            bitmap.Compress(Bitmap.CompressFormat.Jpeg, 100, stream);
             return stream.ToArray();
          }
       }
